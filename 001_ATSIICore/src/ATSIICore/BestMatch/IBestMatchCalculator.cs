@@ -1,0 +1,17 @@
+using AlraLio.ColorEnumerations;
+using AlraLio.ColorEnumerations.ColorStructs;
+
+using ATSIICore.Units.DensityData;
+using ATSIICore.Units.SpectrophotometricData;
+using ATSIICore.Database;
+
+namespace ATSIICore.BestMatch
+{
+	/// <summary>
+	/// Compares a measurement with a reference Lab value, relative to the paper's color data.
+	/// </summary>
+	public interface IBestMatchCalculator
+	{
+		IBestMatchResult Calculate(ColorData paperColorData, CIELABCOORD referenceLab, ColorData measurementColorData);
+	}
+}

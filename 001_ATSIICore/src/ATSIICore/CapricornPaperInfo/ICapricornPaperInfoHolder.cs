@@ -1,0 +1,13 @@
+using ATSII.CapricornPaperInfo;
+
+namespace ATSIICore.CapricornPaperInfo
+{
+	/// <summary>
+	/// HasPaperInfo should be checked before PaperInfo is used.
+	/// </summary>
+	public interface ICapricornPaperInfoHolder
+	{
+		bool HasPaperInfo();
+		TCapricornPaperInfo PaperInfo { get; }
+	}
+}

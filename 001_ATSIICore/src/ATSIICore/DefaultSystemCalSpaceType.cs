@@ -1,0 +1,40 @@
+using ATSIICore.Util;
+using AlraLio.ColorEnumerations;
+
+namespace ATSIICore
+{
+	public class DefaultSystemCalSpaceType : IDefaultSystemCalSpaceType
+	{
+		private readonly IMeasurementOptions _measurementOptions;
+		private readonly IInstrumentOptions _instrumentOptions;
+
+		public DefaultSystemCalSpaceType(IMeasurementOptions measurementOptions,
+										 IInstrumentOptions instrumentOptions)
+		{
+			_measurementOptions = measurementOptions;
+			_instrumentOptions = instrumentOptions;
+		}
+
+		/// <summary>
+		/// If the system setting is the spectrophotometer, that is returned. Otherwise the
+		/// connected handheld model picks the space, and an unknown model also falls back to the
+		/// spectrophotometer.
+		/// </summary>
+		public ECalSpaceType GetDefaultSystemCalSpaceType()
+		{
+			if (_measurementOptions.GetCalSpaceTypeSystemSetting() != ECalSpaceType.CT_Spectrophotometer)
+			{
+				switch (_instrumentOptions.GetHandheldModel())
+				{
+					case EHandheldType.Aries:
+						return ECalSpaceType.CT_Spectrophotometer;
+					case EHandheldType.SpectroEye:
+						return ECalSpaceType.CT_SpectroEye;
+					case EHandheldType.Handheld530:
+						return ECalSpaceType.CT_530;
+				}
+			}
+			return ECalSpaceType.CT_Spectrophotometer;
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace ATSIICore.Library
+{
+	/// <summary>
+	/// Refreshes the selection list shown to the user.
+	/// </summary>
+	public interface IReloadList
+	{
+		void ReloadSelectionList();
+	}
+}

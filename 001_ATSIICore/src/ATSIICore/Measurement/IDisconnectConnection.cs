@@ -1,0 +1,10 @@
+namespace ATSIICore.Measurement
+{
+    /// <summary>
+    /// Closes the instrument connection.
+    /// </summary>
+    public interface IDisconnectConnection
+    {
+        void Disconnect();
+    }
+}

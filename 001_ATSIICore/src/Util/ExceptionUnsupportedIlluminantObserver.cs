@@ -1,0 +1,11 @@
+using System;
+
+namespace Util
+{
+	public class ExceptionUnsupportedIlluminantObserver : Exception
+	{
+		public ExceptionUnsupportedIlluminantObserver()
+		{	
+		}
+	}
+}

@@ -1,0 +1,23 @@
+namespace com.privilio.v3 {
+
+/// <summary>
+/// Pinned to 13, one past EXE_HAS_SKIPPED_UNKNOWN_ELEMENTS (12).
+/// </summary>
+public enum elxp_xml_event {
+  EXE_EOM = 0, 
+  EXE_UNKNOWN, 
+  EXE_FATAL_ERROR, 
+  EXE_BADLY_FORMED, 
+  EXE_START_TAG_END, 
+  EXE_CDATA, 
+  EXE_ELEMENT_END, 
+  EXE_TOKEN, 
+  EXE_XSI_TYPE, 
+  EXE_XSI_NIL, 
+  EXE_XSI_SCHEMALOCATION, 
+  EXE_XSI_NONAMESPACESCHEMALOCATION, 
+  EXE_HAS_SKIPPED_UNKNOWN_ELEMENTS, 
+  EXE_LAST_XML_EVENT = 13
+}
+
+}

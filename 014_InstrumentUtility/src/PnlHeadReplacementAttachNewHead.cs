@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace InstrumentUtility
+{
+    public partial class PnlHeadReplacementAttachNewHead : UserControl
+    {
+        public PnlHeadReplacementAttachNewHead()
+        {
+            // Loads the label text and picture from this control's localized resources.
+            InitializeComponent();
+        }
+    }
+}

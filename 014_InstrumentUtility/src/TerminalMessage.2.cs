@@ -1,0 +1,7 @@
+namespace InstrumentUtility
+{
+    /// <summary>
+    /// Signature of ITerminalModel.TerminalMessageListener.
+    /// </summary>
+    public delegate void TerminalMessageDelegate(ITerminalMessage tm);
+}

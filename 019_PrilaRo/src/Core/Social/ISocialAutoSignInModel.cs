@@ -1,0 +1,7 @@
+namespace PrilaRo.Core.Social
+{
+	public interface ISocialAutoSignInModel
+	{
+		void BeginAutoSignIn();
+	}
+}

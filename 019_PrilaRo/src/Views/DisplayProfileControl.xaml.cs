@@ -1,0 +1,17 @@
+using WelroLio.UI.Core;
+using WelroLio.UI.Controls;
+using System.Windows;
+using System.Windows.Controls;
+using WelroLio.UI.Managers;
+using WelroLio.UI.Views;
+
+namespace PrilaRo.Views
+{
+    public partial class DisplayProfileControl : ModelReferencingControlBase, IDisplayProfileView
+    {
+        public DisplayProfileControl()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using WelroLio.UI.Models;
+using System.Windows.Input;
+using PrilaRo.Core.Properties;
+
+namespace PrilaRo.Views.EasyExport
+{
+    /// <summary>
+    /// Base view model for all EasyExport views. Will be used to to decide when you can perform various actions, like
+    /// opening EasyExport.
+    /// </summary>
+    public interface IEasyExportBaseViewModel : IUIStateControllingViewModel
+    {
+        /// <summary>
+        /// Gets the command to open an instance of EasyExport.
+        /// </summary>
+        ICommand EasyExportCommand { get; }
+    }
+}

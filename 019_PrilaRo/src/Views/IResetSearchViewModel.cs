@@ -1,0 +1,17 @@
+using System.Windows.Input;
+using WelroLio.UI.Models;
+using PrilaRo.Core.Properties;
+
+namespace PrilaRo.Views
+{
+    /// <summary>
+    /// View model for the reset search text menu item.
+    /// </summary>
+    public interface IResetSearchViewModel : IModelContextBasedViewModel
+    {
+         /// <summary>
+         /// Gets the reset search command.
+         /// </summary>
+         ICommand ResetSearchCommand { get; }
+    }
+}

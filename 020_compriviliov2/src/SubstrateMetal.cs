@@ -1,0 +1,68 @@
+namespace com.privilio.v2 {
+  using System;
+  using System.Runtime.InteropServices;
+  
+/// <summary>
+/// Top-level metal substrate document with file and memory load and file save.
+/// </summary>
+public class SubstrateMetal : SubstrateMetalType {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The base receives the upcast pointer so both levels refer to one native object.
+  /// </summary>
+  internal SubstrateMetal(IntPtr cPtr, bool cMemoryOwn) : base(CxFModulePINVOKE.SubstrateMetalUpcast(cPtr), cMemoryOwn) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  internal static HandleRef getCPtr(SubstrateMetal obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~SubstrateMetal() {
+    Dispose();
+  }
+
+  /// <summary>
+  /// Ownership is cleared first, making repeated disposal harmless.
+  /// </summary>
+  public override void Dispose() {
+    lock(this) {
+      if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
+        swigCMemOwn = false;
+        CxFModulePINVOKE.delete_SubstrateMetal(swigCPtr);
+      }
+      swigCPtr = new HandleRef(null, IntPtr.Zero);
+      GC.SuppressFinalize(this);
+      base.Dispose();
+    }
+  }
+
+  public SubstrateMetal() : this(CxFModulePINVOKE.new_SubstrateMetal__SWIG_0(), true) {
+  }
+
+  public SubstrateMetal(SubstrateMetal ar_rhs) : this(CxFModulePINVOKE.new_SubstrateMetal__SWIG_1(SubstrateMetal.getCPtr(ar_rhs)), true) {
+    if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPendingException.Retrieve();
+  }
+
+  public elmx_error marshal(string ac_file_name) {
+    elmx_error ret = (elmx_error)CxFModulePINVOKE.SubstrateMetal_marshal__SWIG_0(swigCPtr, ac_file_name);
+    return ret;
+  }
+
+  public elmx_error unmarshal(string ac_file_name) {
+    elmx_error ret = (elmx_error)CxFModulePINVOKE.SubstrateMetal_unmarshal__SWIG_0(swigCPtr, ac_file_name);
+    return ret;
+  }
+
+  /// <summary>
+  /// Loads from an in-memory document; the caller supplies its size explicitly.
+  /// </summary>
+  public elmx_error unmarshal(string ap_memory, uint a_memory_size) {
+    elmx_error ret = (elmx_error)CxFModulePINVOKE.SubstrateMetal_unmarshal__SWIG_1(swigCPtr, ap_memory, a_memory_size);
+    return ret;
+  }
+
+}
+
+}

@@ -1,0 +1,30 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace MobileCommunications
+{
+    /// <summary>
+    /// Minimal SQLite C API used to build the upload database file.
+    /// </summary>
+    internal class SQLite3Wrapper
+    {
+        [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern int sqlite3_open(
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "MobileCommunications.UTF8Marshaler")] string path,
+                  out IntPtr db);
+
+        [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void sqlite3_close(IntPtr db);
+
+        /// <summary>
+        /// Any return code is discarded because the method is declared void, so callers cannot
+        /// detect a failed statement.
+        /// </summary>
+        [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl)]
+        public static extern void sqlite3_exec(IntPtr db,
+            [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "MobileCommunications.UTF8Marshaler")]
+            string cmd,
+             IntPtr callback, IntPtr userState,
+                  IntPtr error);
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+
+namespace AlraLio.DeviceServices
+{
+    /// <summary>
+    /// Negative for the calibration in progress, so a value greater than zero means calibrated.
+    /// </summary>
+    [Serializable]
+    public enum XRCalibrationStatus
+    {
+        Calibrating   = -1,
+        NotCalibrated = 0,
+        Calibrated    = 1,
+    }
+}

@@ -1,0 +1,41 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+using AlraLio.Localization;
+using AlraLio.UI.Scalable.Control;
+
+namespace AlraLio.UI
+{
+    public class BtnDone : ScalableButton
+    {
+        /// <summary>
+        /// The selected picture box gets no image here; only the active and inactive ones do.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(AlraLio.UI.BtnDone));
+            this.m_pictureboxActive.Image       = ((System.Drawing.Image)(resources.GetObject("m_pictureboxActive.Image")));
+            this.m_pictureboxActive.Location    = new System.Drawing.Point(337, 17);
+            this.m_pictureboxActive.Name        = "m_pictureboxActive";
+            this.m_pictureboxActive.TabIndex = 0;
+            this.m_pictureboxActive.TabStop = false;
+            this.m_pictureboxActive.Tag = "";
+            this.m_pictureboxInactive.Image     = ((System.Drawing.Image)(resources.GetObject("m_pictureboxInactive.Image")));
+            this.m_pictureboxInactive.Location  = new System.Drawing.Point(178, 17);
+            this.m_pictureboxInactive.Name      = "m_pictureboxInactive";
+            this.m_pictureboxInactive.TabIndex = 0;
+            this.m_pictureboxInactive.TabStop = false;
+            this.m_pictureboxSelected.Location  = new System.Drawing.Point(17, 17);
+            this.m_pictureboxSelected.Name      = "m_pictureboxSelected";
+            this.m_pictureboxSelected.TabIndex = 0;
+            this.m_pictureboxSelected.TabStop = false;
+        }
+
+        public BtnDone()
+            : base()
+        {
+            InitializeComponent();
+            Init();
+        }
+    }
+}

@@ -1,0 +1,32 @@
+namespace AlraLio.UI.Scalable.Control
+{
+    using System.Drawing;
+    using System.Resources;
+    using System.Windows.Forms;
+
+    public class BtnAdmin : ScalableButton
+    {
+        public BtnAdmin()
+        {
+            this.InitializeComponent();
+            this.Init();
+        }
+
+        /// <summary>
+        /// Sets the control name to BtnAdmin. The inactive image is not loaded here.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            ResourceManager manager = new ResourceManager(typeof(BtnAdmin));
+            this.m_pictureboxActive.Image = (Image) manager.GetObject("m_pictureboxActive.Image");
+            this.m_pictureboxActive.Location = new Point(0x151, 0x11);
+            this.m_pictureboxActive.Name = "m_pictureboxActive";
+            this.m_pictureboxInactive.Location = new Point(0xb2, 0x11);
+            this.m_pictureboxInactive.Name = "m_pictureboxInactive";
+            this.m_pictureboxSelected.Image = (Image) manager.GetObject("m_pictureboxSelected.Image");
+            this.m_pictureboxSelected.Location = new Point(0x11, 0x11);
+            this.m_pictureboxSelected.Name = "m_pictureboxSelected";
+            base.Name = "BtnAdmin";
+        }
+    }
+}

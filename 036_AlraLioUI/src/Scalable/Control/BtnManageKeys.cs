@@ -1,0 +1,36 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Resources;
+using AlraLio.UI.Scalable.Form;
+
+namespace AlraLio.UI.Scalable.Control
+{
+	/// <summary>
+	/// Picture button whose three state images come from this class's resources.
+	/// </summary>
+	public class BtnManageKeys : ScalableButton
+	{
+		private void InitializeComponent()
+		{
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(BtnManageKeys));
+			this.m_pictureboxActive.Image = ((System.Drawing.Image)(resources.GetObject("m_pictureboxActive.Image")));
+			this.m_pictureboxActive.Location = new System.Drawing.Point(337, 17);
+			this.m_pictureboxActive.Name = "m_pictureboxActive";
+			this.m_pictureboxInactive.Image = ((System.Drawing.Image)(resources.GetObject("m_pictureboxInactive.Image")));
+			this.m_pictureboxInactive.Location = new System.Drawing.Point(178, 17);
+			this.m_pictureboxInactive.Name = "m_pictureboxInactive";
+			this.m_pictureboxSelected.Image = ((System.Drawing.Image)(resources.GetObject("m_pictureboxSelected.Image")));
+			this.m_pictureboxSelected.Location = new System.Drawing.Point(17, 17);
+			this.m_pictureboxSelected.Name = "m_pictureboxSelected";
+		}
+
+		public BtnManageKeys()
+		{
+			// This call is required by the Windows.Forms Designer.
+			InitializeComponent();
+			// Init runs after InitializeComponent so that the picture boxes already hold their
+			// images.
+			Init();
+		}
+	}
+}

@@ -1,0 +1,60 @@
+using System.Windows.Forms;
+using System.ComponentModel.Design;
+using System.Drawing;
+using AlraLio.UI.Scalable.Control;
+
+namespace AlraLio.UI.Scalable.Control
+{
+	/// <summary>
+	/// Button for medium width.
+	/// </summary>
+	public class BtnMediumWidth : ScalableButton
+	{
+		#region Constructor
+
+		/// <summary>
+		/// Class constructor.
+		/// </summary>
+		public BtnMediumWidth()
+			: base()
+		{
+			// The images and the 200x112 control size are set before Init runs, so Init sees the
+			// designed layout.
+			InitializeComponent();
+			Init();
+		}
+
+		#endregion
+
+		/// <summary>
+		/// Initializes control.
+		/// </summary>
+		private void InitializeComponent()
+		{
+			System.Resources.ResourceManager resources = new System.Resources.ResourceManager( typeof( Control.BtnMediumWidth ) );
+
+			//
+			// m_pictureboxActive
+			//
+			this.m_pictureboxActive.Image = ( ( System.Drawing.Image )( resources.GetObject( "m_pictureboxActive.Image" ) ) );
+			this.m_pictureboxActive.Location = new System.Drawing.Point( 337, 17 );
+			this.m_pictureboxActive.Name = "m_pictureboxActive";
+
+			//
+			// m_pictureboxInactive
+			//
+			this.m_pictureboxInactive.Image = ( ( System.Drawing.Image )( resources.GetObject( "m_pictureboxInactive.Image" ) ) );
+			this.m_pictureboxInactive.Location = new System.Drawing.Point( 178, 17 );
+			this.m_pictureboxInactive.Name = "m_pictureboxInactive";
+
+			//
+			// m_pictureboxSelected
+			//
+			this.m_pictureboxSelected.Image = ( ( System.Drawing.Image )( resources.GetObject( "m_pictureboxSelected.Image" ) ) );
+			this.m_pictureboxSelected.Location = new System.Drawing.Point( 17, 17 );
+			this.m_pictureboxSelected.Name = "m_pictureboxSelected";
+			this.Name = "BtnMediumWidth";
+			this.Size = new System.Drawing.Size( 200, 112 );
+		}
+	}
+}

@@ -1,0 +1,48 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace AlraLio.UI.Scalable.Control
+{
+    /// <summary>
+    /// Summary description for BtnModify.
+    /// </summary>
+    public class BtnModify : ScalableButton
+    {
+        /// <summary>
+        /// This method is the designer generated init method
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(BtnModify));
+
+            // 
+            // m_pictureboxActive
+            // 
+            this.m_pictureboxActive.Image = ((Image)(resources.GetObject("m_pictureboxActive.Image")));
+            this.m_pictureboxActive.Location = new System.Drawing.Point(337, 17);
+            this.m_pictureboxActive.Name = "m_pictureboxActive";
+            // 
+            // m_pictureboxInactive
+            // 
+            this.m_pictureboxInactive.Image = ((Image)(resources.GetObject("m_pictureboxInactive.Image")));
+            this.m_pictureboxInactive.Location = new System.Drawing.Point(178, 17);
+            this.m_pictureboxInactive.Name = "m_pictureboxInactive";
+            // 
+            // m_pictureboxSelected
+            // 
+            this.m_pictureboxSelected.Location = new System.Drawing.Point(17, 17);
+            this.m_pictureboxSelected.Name = "m_pictureboxSelected";
+        }
+
+        /// <summary>
+        /// This method is the default constructor
+        /// </summary>
+		public BtnModify()
+		{
+            InitializeComponent();
+            // InitializeComponent must come first so Init sees the loaded images and positions.
+            Init();
+        }
+    
+	}
+}

@@ -1,0 +1,10 @@
+namespace AlraLio.Utility
+{
+    public interface ICalibrationCheckDirectoryHelper
+    {
+        /// <summary>
+        /// Returns the directory where calibration-check output is written.
+        /// </summary>
+        string GetCalibrationCheckOutputDirectory();
+    }
+}

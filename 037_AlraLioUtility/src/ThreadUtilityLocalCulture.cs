@@ -1,0 +1,38 @@
+using System.Threading;
+using System.Globalization;
+
+using AlraLio.Threading;
+using AlraLio.Localization;
+
+
+namespace AlraLio.Utility
+{
+	public class ThreadUtilityLocalCulture : AlraLio.Threading.ThreadUtility
+	{
+		private ThreadUtilityLocalCulture()
+		{
+		}
+
+		/// <summary>
+		/// Creates a thread and executes the CallbackFunction letting user specify the CultureInfo object which determines the culture
+		/// for this thread
+		/// </summary>
+		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, ThreadPriority threadPriority, CultureInfo ci)
+		{
+			Thread wT = ThreadUtility.CreateAndStartThread(CallBackFunction, strThreadName, threadPriority);
+			CultureManager.SetThreadCulture(ci, wT);			
+			return wT;
+		}
+
+		/// <summary>
+		/// Creates a thread and executes the CallBackFunction letting user specify the CultureInfo object which determines the culture
+		/// for this thread
+		/// </summary>
+		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, CultureInfo ci)
+		{
+			Thread wT = ThreadUtility.CreateAndStartThread(CallBackFunction, strThreadName);
+			CultureManager.SetThreadCulture(ci, wT);
+			return wT;
+		}
+	}
+}
