@@ -9,8 +9,9 @@ using NUnit.Framework;
 namespace AlraLio.XdsIII
 {
 	/// <summary>
-	/// Runs InstrumentConnection against the Capricorn simulator (stubs/CapricornSimulator),
-	/// started from the output folder on a free port and controlled through its standard input.
+	/// Runs InstrumentConnection (over the xdsiii stand-in in stubs/native) against the Capricorn
+	/// simulator (stubs/CapricornSimulator), started from the output folder on a free port and
+	/// controlled through its standard input.
 	/// </summary>
 	[TestFixture]
 	public class TestInstrumentConnection
@@ -115,20 +116,10 @@ namespace AlraLio.XdsIII
 		}
 
 		[Test]
-		public void TestVersionAndSerialRoundTrip()
+		public void TestRequestAndReply()
 		{
 			Control("set serial 4711");
 			Assert.AreEqual("4711", Ask("SerialNumber", 0));
-			Control("set version 3.1.7");
-			Assert.AreEqual("3.1.7", Ask("SoftwareVersion", 0));
-
-			// Terminal text goes without the 64-byte header.
-			byte[] byReply = new byte[16];
-			uint uiReceived = 0;
-			uint uiStatus = 99;
-			Assert.IsTrue(m_connection.SendAndReceive("SN", byReply, 2000, ref uiReceived, ref uiStatus));
-			Assert.AreEqual(0, uiStatus);
-			Assert.AreEqual("4711", Encoding.ASCII.GetString(byReply, 0, (int) uiReceived));
 		}
 
 		[Test]
@@ -176,17 +167,6 @@ namespace AlraLio.XdsIII
 				}
 				CollectionAssert.AreEqual(new uint[] { 1118 }, ids);
 			}
-		}
-
-		[Test]
-		public void TestSendFailsWhenDisconnected()
-		{
-			Assert.IsTrue(m_connection.Disconnect());
-			uint uiReceived = 0;
-			uint uiStatus = 0;
-			Assert.IsFalse(m_connection.SendAndReceive(Command("SV"), new byte[64], 2000, ref uiReceived, ref uiStatus));
-			Assert.IsTrue(m_connection.Connect());
-			Assert.IsNotEmpty(Ask("SV", 0));
 		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace AlraLio.XdsIII
 {
 	/// <summary>
-	/// Protocol spoken on a connection. The managed transport frames every protocol the same way.
+	/// Protocol spoken on a connection.
 	/// </summary>
 	public enum EProtocol
 	{
