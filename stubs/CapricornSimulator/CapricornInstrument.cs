@@ -99,6 +99,7 @@ namespace CapricornSimulator
 			Properties["track"] = "1016.0";
 			Properties["ambient"] = "23.5";
 			Properties["spotreflectance"] = "50";
+			Properties["paperreflectance"] = "90";
 
 			WorkingTimeMs["StartCal"] = 1500;
 			WorkingTimeMs["PerformNewLampCalibration"] = 4000;
@@ -292,7 +293,9 @@ namespace CapricornSimulator
 				case "CancelMeasurement":
 				case "0301LE":
 				case "0002LE":
+					break;
 				case "MeasurePaper":
+					MeasurePaper(reply);
 					break;
 				case "SpotMeasurement":
 					SpotMeasurement(reply);
