@@ -35,7 +35,7 @@ namespace ATSIICore.Data
 						ATSIIConstants.ILLUMOBS,
 						ATSIIConstants.EDENSITYSTATUS,
 						default(ECalSpaceType)),
-					EDensityResponse.VISUAL_RESPONSE),
+					EDensityResponse.YELLOW_RESPONSE),
 				ids,
 				EDeltaECalculation.CIE_94,
 				validPrintContrast);
@@ -99,7 +99,7 @@ namespace ATSIICore.Data
 				// copy of the solid's data after deserialization.
 				Assert.AreEqual(i % 10, readcolor.ColorData.GetRefls(i), .001);
 			}
-			Assert.AreEqual(EDensityResponse.VISUAL_RESPONSE, newTargetInk.TargetColor.DensityResponse);
+			Assert.AreEqual(EDensityResponse.YELLOW_RESPONSE, newTargetInk.TargetColor.DensityResponse);
 			TargetColor rtc12 = newTargetInk.GetTintTargetColor(12);
 			TargetColor rtc33 = newTargetInk.GetTintTargetColor(33);
 			TargetColor rtc75 = newTargetInk.GetTintTargetColor(75);

@@ -89,10 +89,10 @@ namespace ATSIICore.Density
 		public void testDominantResponse() {
 			// The dominant response is a plain settable property; the last value assigned is the
 			// one read back.
-			m_collector.DominantResponse = EDensityResponse.VISUAL_RESPONSE;
-			Assert.AreEqual(EDensityResponse.VISUAL_RESPONSE,m_collector.DominantResponse);
-			m_collector.DominantResponse = EDensityResponse.VISUAL_RESPONSE;
-			Assert.AreEqual(EDensityResponse.VISUAL_RESPONSE,m_collector.DominantResponse);	
+			m_collector.DominantResponse = EDensityResponse.CYAN_RESPONSE;
+			Assert.AreEqual(EDensityResponse.CYAN_RESPONSE,m_collector.DominantResponse);
+			m_collector.DominantResponse = EDensityResponse.MAGENTA_RESPONSE;
+			Assert.AreEqual(EDensityResponse.MAGENTA_RESPONSE,m_collector.DominantResponse);	
 		}
 	}
 }
