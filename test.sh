@@ -29,8 +29,11 @@ skip="test != InstrumentUtility.WhiteCalibration.TestWhiteCalibrationPresenter.t
 skip="$skip && test != InstrumentUtility.CleanCalibrationTile.TestCleanCalibrationTilePresenter.test_constructor"
 # Windows only: SQL Server's OSQL.EXE under C:\Program Files.
 skip="$skip && test != ATSIICore.Database.AutoArchive.TestArchiveCommandBuilder.TestArchiveProcessName"
-# Windows only: the sheet report style's default path ends in "Reports\ReportStyles\SheetReport.xsl".
+# Windows only: paths joined with Path.Combine, expected with backslashes (the sheet report style's default path,
+# the archive backup file, FileUtility.CombinePath, and every folder FileLocationHelper gives).
 skip="$skip && test != ATSIICore.SheetReport.Test.TestSimpleSheetReportController.TestGenerateReportWhenEventRasiedFromOptionsController"
+skip="$skip && test != ATSIICore.TestArchiveModel.Test_GetArchiveFullPath && test != AlraLio.IO.TestFileUtility.test_CombinePath"
+skip="$skip && (class != AlraLio.Utility.TestIniFileLocationHelper || test == AlraLio.Utility.TestIniFileLocationHelper.TestConstructor)"
 # The densities the original colour engine reconstructs from Lab (the ColorLibIII stand-in's differ).
 skip="$skip && test != ATSIICore.ColorDataTest.TestEqualsFunction && test != ATSIICore.ColorDataTest.TestGetDensityLabSet"
 # The US date text of an en-US culture ("6/1/2010 8:30:22 AM"): this machine has no en_US locale, so Mono

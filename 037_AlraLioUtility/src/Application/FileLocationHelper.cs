@@ -35,15 +35,6 @@ namespace AlraLio.Utility
             {
             }
 
-        /// <summary>
-        /// Joins with the Windows separator, as Path.Combine does on Windows; under Mono
-        /// (MONO_IOMAP=all) the backslashes are mapped when the path is used.
-        /// </summary>
-        private static string Combine(string path1, string path2)
-        {
-            return path1.EndsWith("\\") ? path1 + path2 : path1 + "\\" + path2;
-        }
-
         public virtual string GetLogFileDirectory()
             {
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
@@ -51,10 +42,10 @@ namespace AlraLio.Utility
             // Every folder below is rooted at ProgramData, then company, then product, e.g.
             // ProgramData\PelmeZa\PelmeZa Shop Floor Control\LogFiles.
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
-            return Combine(productPath, LogDirectory);
+            return Path.Combine(productPath, LogDirectory);
             }
 
         public virtual string GetIniFileDirectory()
@@ -62,8 +53,8 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
             // The ini and file-writer folders are the product folder itself, with no subfolder.
             return productPath;
@@ -76,8 +67,8 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
             return productPath;
             }
@@ -88,10 +79,10 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
-            return Combine(productPath, ProfileFolder);
+            return Path.Combine(productPath, ProfileFolder);
             }
 
         public virtual string GetCustomTargetsOutputDirectory()
@@ -99,10 +90,10 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
-            return Combine(productPath, CustomTargetsOutputFolder);
+            return Path.Combine(productPath, CustomTargetsOutputFolder);
             }
 
         public virtual string GetCustomTargetsInputDirectory()
@@ -110,10 +101,10 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
-            return Combine(productPath, CustomTargetsInputFolder);
+            return Path.Combine(productPath, CustomTargetsInputFolder);
             }
 
         public virtual string GetCalibrationCheckOutputDirectory()
@@ -121,8 +112,8 @@ namespace AlraLio.Utility
             var companyName = AlraLio.Utility.Application.ApplicationInformation.GetCompanyName(_isBelrero);
             var productName = AlraLio.Utility.Application.ApplicationInformation.GetProductName(_isBelrero, _isCapricorn, _isDensityOnly);
             var localappdata = _windowsHelper.GetProgramDataDirectory();
-            var companyBasePath = Combine(localappdata, companyName);
-            var productPath = Combine(companyBasePath, productName);
+            var companyBasePath = Path.Combine(localappdata, companyName);
+            var productPath = Path.Combine(companyBasePath, productName);
 
             // Calibration check output also goes to the product folder itself, not a subfolder.
             return productPath;

@@ -37,7 +37,7 @@ namespace AlraLio.IO
 		public string CombinePath(string directory, string name)
 		{
 			// Combine the directory and the file name into a single string.
-			return directory.EndsWith("\\") ? directory + name : directory + "\\" + name;
+			return Path.Combine(directory, name);
 		}
 
 		#region IFileUtility Members

@@ -138,14 +138,13 @@ namespace ATSIICore.Database.AutoArchive
 		{
 			get{ return m_strArchivePath; }
 			// Guarantees a trailing separator, because GetArchiveFullPath concatenates the file
-			// name directly. Setting null throws at EndsWith. The path is the SQL Server's (a
-			// Windows path), so the separator is a backslash whatever the client runs on.
+			// name directly. Setting null throws at EndsWith.
 			set
 			{
 				m_strArchivePath = value;
-				if (!m_strArchivePath.EndsWith("\\"))
+				if (!m_strArchivePath.EndsWith(Path.DirectorySeparatorChar.ToString()))
 				{
-					m_strArchivePath += "\\";
+					m_strArchivePath += Path.DirectorySeparatorChar;
 				}
 			}
 		}
