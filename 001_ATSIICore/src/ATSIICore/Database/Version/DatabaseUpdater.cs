@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Data.SqlClient;
 using System.IO;
 using System.Windows.Forms;
@@ -60,12 +59,6 @@ namespace ATSIICore.Database.Version
 			if (di.Exists)
 			{
 				return di.FullName;
-			}
-			else if (ConfigurationManager.AppSettings["DatabasePatchesFolder"] != null)
-			{
-				// The fallback folder can be set in the application's config file (appSettings
-				// key DatabasePatchesFolder), e.g. on a machine without drive letters.
-				return ConfigurationManager.AppSettings["DatabasePatchesFolder"];
 			}
 			else
 			{
