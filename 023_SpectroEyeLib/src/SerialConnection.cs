@@ -21,6 +21,7 @@ namespace SpectroEyeLib
 		private readonly IDelegateHelper _delegateHelper;
 		private bool _isListeningForData;
 		private Thread _pollingThread;
+		private static readonly bool _isMono = Type.GetType("Mono.Runtime") != null;
 
 		public SerialConnection(ILogger logger, IDelegateHelper delegateHelper)
 		{
@@ -47,8 +48,9 @@ namespace SpectroEyeLib
 				}
 
 				_isListeningForData = value;
-				// Mono never raises SerialPort.DataReceived, so received data is also polled while the port is open.
-				if (value && (_pollingThread == null || !_pollingThread.IsAlive))
+				// Mono never raises SerialPort.DataReceived, so there received data is polled while the port is
+				// open; elsewhere the event alone reads the port.
+				if (value && _isMono && (_pollingThread == null || !_pollingThread.IsAlive))
 				{
 					_pollingThread = new Thread(PollForData) { IsBackground = true, Name = "SerialConnection polling" };
 					_pollingThread.Start();
