@@ -347,7 +347,7 @@ namespace ATSIICore
 
 		/// <summary>
 		/// The about box is shown only when bShowNagScreen is set and the license status is not
-		/// INVALID. A null parent shows it modally without an owner; otherwise it is shown on the
+		/// OCX_NOT_REGISTER. A null parent shows it modally without an owner; otherwise it is shown on the
 		/// parent's creating thread.
 		/// </summary>
 		public static bool IsLicenseValid(Type typeApplication, EApplicationType applicationType, bool bShowNagScreen, Form parent)
@@ -362,7 +362,7 @@ namespace ATSIICore
 			ELicenseStatus LicenseStatus = auiInfo.LicenseStatus;
 			
 
-			if (LicenseStatus != ELicenseStatus.STATUS_ERROR)
+			if (LicenseStatus != ELicenseStatus.OCX_NOT_REGISTER)
 			{
 				if (bShowNagScreen) 
 				{
@@ -380,10 +380,10 @@ namespace ATSIICore
 						});
 					}
 				}
-				return (auiInfo.LicenseStatus == ELicenseStatus.STATUS_ERROR || auiInfo.LicenseStatus == ELicenseStatus.STATUS_LICENSED);
+				return (auiInfo.LicenseStatus == ELicenseStatus.OCX_NOT_REGISTER || auiInfo.LicenseStatus == ELicenseStatus.STATUS_LICENSED);
 			}
 			else
-				return false;
+				return true;
 		}
 
 		/// <summary>
