@@ -20,9 +20,9 @@ namespace WelroLio.Core.Config
         string GetSpecialAppFolder(SpecialAppFolder folder);
         /// <summary>The folder, or its sub-folder when subFolder is given; created when shouldCreate.</summary>
         string GetSpecialAppFolder(SpecialAppFolder folder, string subFolder, bool shouldCreate);
-        /// <summary>The folder name (under the user data folder) of applied updates.</summary>
+        /// <summary>The folder (in the user data folder) of applied updates: the ZenviraLive palettes.</summary>
         string AppliedUpdatesFilePath { get; }
-        /// <summary>The folder name (under the user data folder) of downloaded, not yet applied updates.</summary>
+        /// <summary>The folder (in the user data folder) of downloaded, not yet applied updates.</summary>
         string CachedUpdatesFilePath { get; }
         string ConflictPalettesPath { get; }
         string DownloadedPalettesFolderPath { get; }
@@ -78,12 +78,12 @@ namespace WelroLio.Core.Config
 
         public string AppliedUpdatesFilePath
         {
-            get { return "AppliedUpdates"; }
+            get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "AppliedUpdates", false); }
         }
 
         public string CachedUpdatesFilePath
         {
-            get { return "CachedUpdates"; }
+            get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "CachedUpdates", false); }
         }
 
         public string ConflictPalettesPath

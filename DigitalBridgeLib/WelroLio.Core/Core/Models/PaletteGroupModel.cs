@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Config;
+using WelroLio.Core.Events;
 
 namespace WelroLio.Core.Models
 {
@@ -98,18 +99,25 @@ namespace WelroLio.Core.Models
     }
 
     /// <summary>
-    /// System palettes live in the application's palette folder, downloaded ones in the downloads
+    /// System palettes live in the application's palette folder, ZenviraLive ones in the applied
+    /// updates folder (not yet applied ones in the update cache), received ones in the downloads
     /// folder, all others in "Palettes\&lt;origin&gt;\&lt;type&gt;" under the user data folder.
+    /// The groups are published as regenerated once the initial palettes are loaded and after each
+    /// change of the palette list from then on.
     /// </summary>
     [InjectedSingleton]
     public class PaletteGroupModel : IPaletteGroupModel
     {
         private readonly IAppFileUtility _appFileUtility;
+        private readonly IPaletteListModel _paletteListModel;
+        private readonly IEventAggregatorWrapper _eventAggregator;
         private readonly List<PaletteGroup> _groups;
 
-        public PaletteGroupModel(IAppFileUtility appFileUtility, IPaletteListModel paletteListModel)
+        public PaletteGroupModel(IAppFileUtility appFileUtility, IPaletteListModel paletteListModel, IEventAggregatorWrapper eventAggregator)
         {
             _appFileUtility = appFileUtility;
+            _paletteListModel = paletteListModel;
+            _eventAggregator = eventAggregator;
             MasterStandardGroup = new PaletteGroup(PaletteOrigins.Core, PaletteTypes.MasterStandard, paletteListModel);
             _groups = new List<PaletteGroup>
             {
@@ -118,8 +126,18 @@ namespace WelroLio.Core.Models
                 new PaletteGroup(PaletteOrigins.ZenviraLive, PaletteTypes.ProductionColors, paletteListModel),
                 new PaletteGroup(PaletteOrigins.UserCustom, PaletteTypes.Spot, paletteListModel) { ShouldHideGroupWhenEmpty = true },
                 new PaletteGroup(PaletteOrigins.UserCustom, PaletteTypes.ProcessFanDeck, paletteListModel) { ShouldHideGroupWhenEmpty = true },
-                new PaletteGroup(PaletteOrigins.UserCustom, PaletteTypes.Bridge, paletteListModel) { ShouldHideGroupWhenEmpty = true }
+                new PaletteGroup(PaletteOrigins.UserCustom, PaletteTypes.Bridge, paletteListModel) { ShouldHideGroupWhenEmpty = true },
+                new PaletteGroup(PaletteOrigins.Received, PaletteTypes.Fandeck | PaletteTypes.StandardSingle, paletteListModel) { ShouldHideGroupWhenEmpty = true }
             };
+            _paletteListModel.PalettesChanged += OnPalettesChanged;
+        }
+
+        private void OnPalettesChanged()
+        {
+            if (_paletteListModel.AllInitialPalettesLoaded)
+            {
+                _eventAggregator.Publish(new PaletteGroupsRegeneratedEventPayload());
+            }
         }
 
         public IList<PaletteGroup> Groups
@@ -167,6 +185,8 @@ namespace WelroLio.Core.Models
                 case PaletteOrigins.System:
                     return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _appFileUtility.SystemPalettesFolderPath);
                 case PaletteOrigins.ZenviraLive:
+                    return paletteType == PaletteTypes.ProductionColors ? _appFileUtility.AppliedUpdatesFilePath : _appFileUtility.CachedUpdatesFilePath;
+                case PaletteOrigins.Received:
                     return _appFileUtility.DownloadedPalettesFolderPath;
                 default:
                     return _appFileUtility.GetSpecialAppFolder(

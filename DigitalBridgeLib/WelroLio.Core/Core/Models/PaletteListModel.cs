@@ -9,12 +9,15 @@ namespace WelroLio.Core.Models
 {
     /// <summary>
     /// The palettes the application knows, with look-ups by id, name and kind. Adding a palette
-    /// publishes <see cref="PaletteAddedToListEventPayload"/>; setting AllInitialPalettesLoaded
+    /// publishes <see cref="PaletteAddedToListEventPayload"/> (and, once the initial palettes are
+    /// loaded, <see cref="DefaultPaletteAddedToListEventPayload"/>); setting AllInitialPalettesLoaded
     /// publishes <see cref="AllPalettesLoadedEventPayload"/>.
     /// </summary>
     public interface IPaletteListModel
     {
         IList<IPalette> Palettes { get; }
+        /// <summary>Raised after a palette is added, removed or replaced, and when the initial palettes are all loaded.</summary>
+        event Action PalettesChanged;
         bool AllInitialPalettesLoaded { get; set; }
         void AddPalette(IPalette palette);
         void AddPalettes(IEnumerable<IPalette> palettes);
@@ -38,6 +41,8 @@ namespace WelroLio.Core.Models
         private readonly IEventAggregatorWrapper _eventAggregator;
         private readonly List<IPalette> _palettes = new List<IPalette>();
         private bool _allInitialPalettesLoaded;
+
+        public event Action PalettesChanged;
 
         public PaletteListModel(IEventAggregatorWrapper eventAggregator)
         {
@@ -64,7 +69,17 @@ namespace WelroLio.Core.Models
                 if (value)
                 {
                     _eventAggregator.Publish(new AllPalettesLoadedEventPayload());
+                    RaisePalettesChanged();
                 }
+            }
+        }
+
+        private void RaisePalettesChanged()
+        {
+            Action handler = PalettesChanged;
+            if (handler != null)
+            {
+                handler();
             }
         }
 
@@ -75,6 +90,11 @@ namespace WelroLio.Core.Models
                 _palettes.Add(palette);
             }
             _eventAggregator.Publish(new PaletteAddedToListEventPayload(palette));
+            if (_allInitialPalettesLoaded)
+            {
+                _eventAggregator.Publish(new DefaultPaletteAddedToListEventPayload(palette));
+            }
+            RaisePalettesChanged();
         }
 
         public void AddPalettes(IEnumerable<IPalette> palettes)
@@ -91,6 +111,7 @@ namespace WelroLio.Core.Models
             {
                 _palettes.Remove(palette);
             }
+            RaisePalettesChanged();
         }
 
         public void ReplacePalette(IPalette existingPalette, IPalette newPalette)
@@ -107,6 +128,7 @@ namespace WelroLio.Core.Models
                     _palettes[index] = newPalette;
                 }
             }
+            RaisePalettesChanged();
         }
 
         private static bool SameId(string id1, string id2)

@@ -12,7 +12,8 @@ namespace WelroLio.Core.Models
     /// <summary>
     /// Imports the palette files of every group's folder (headers only; colours load on demand)
     /// into the palette list on a worker thread, then marks the initial palettes loaded. A file
-    /// that cannot be read is logged and skipped.
+    /// that cannot be read is logged and skipped. Creating the loader starts the palette file
+    /// service and the palette-from-files creator, which handle the palette requests from then on.
     /// </summary>
     [InjectedSingleton]
     public class PaletteListModelLoader : IPaletteListModelLoader
@@ -22,15 +23,19 @@ namespace WelroLio.Core.Models
         private readonly IFileImporterExporter _fileImporterExporter;
         private readonly IDelegateHelper _delegateHelper;
         private readonly ILogger _logger;
+        private readonly IPaletteFileService _paletteFileService;
+        private readonly IPaletteFromFilesCreator _paletteFromFilesCreator;
 
         public PaletteListModelLoader(IPaletteListModel paletteListModel, IPaletteGroupModel paletteGroupModel, IFileImporterExporter fileImporterExporter,
-            IDelegateHelper delegateHelper, ILogger logger)
+            IDelegateHelper delegateHelper, ILogger logger, IPaletteFileService paletteFileService, IPaletteFromFilesCreator paletteFromFilesCreator)
         {
             _paletteListModel = paletteListModel;
             _paletteGroupModel = paletteGroupModel;
             _fileImporterExporter = fileImporterExporter;
             _delegateHelper = delegateHelper;
             _logger = logger;
+            _paletteFileService = paletteFileService;
+            _paletteFromFilesCreator = paletteFromFilesCreator;
         }
 
         public void BeginLoadPalettes()

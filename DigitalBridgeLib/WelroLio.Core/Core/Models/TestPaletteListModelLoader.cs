@@ -53,9 +53,10 @@ namespace WelroLio.Core.Models
                 File.WriteAllText(Path.Combine(folder, "Deck A.pal"), "");
                 File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
                 AppFileUtility appFileUtility = new AppFileUtility { SystemPalettesFolderPath = folder };
-                PaletteListModel paletteList = new PaletteListModel(new EventAggregatorWrapper(new NoEvents()));
-                PaletteListModelLoader loader = new PaletteListModelLoader(paletteList, new PaletteGroupModel(appFileUtility, paletteList),
-                    new FileNameImporter(), new DelegateHelper(), new LogWrapper(null));
+                EventAggregatorWrapper events = new EventAggregatorWrapper(new NoEvents());
+                PaletteListModel paletteList = new PaletteListModel(events);
+                PaletteListModelLoader loader = new PaletteListModelLoader(paletteList, new PaletteGroupModel(appFileUtility, paletteList, events),
+                    new FileNameImporter(), new DelegateHelper(), new LogWrapper(null), null, null);
 
                 loader.BeginLoadPalettes();
                 for (int wait = 0; wait < 100 && !paletteList.AllInitialPalettesLoaded; wait++)
