@@ -49,5 +49,9 @@ namespace WelroLio.Properties
         public static string DoNotRemindMe { get { return ResourceManager.GetString("DoNotRemindMe", Culture); } }
         public static string DeltaETolerance_DefaultName { get { return ResourceManager.GetString("DeltaETolerance_DefaultName", Culture); } }
         public static string Error_BasicAppErrorMessage { get { return ResourceManager.GetString("Error_BasicAppErrorMessage", Culture); } }
+        public static string WorkflowAutoRunLauncher_PromptTitle { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_PromptTitle", Culture); } }
+        public static string WorkflowAutoRunLauncher_PromptText { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_PromptText", Culture); } }
+        public static string WorkflowAutoRunLauncher_Run { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_Run", Culture); } }
+        public static string WorkflowAutoRunLauncher_Skip { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_Skip", Culture); } }
     }
 }

@@ -202,14 +202,15 @@ namespace WelroLio.Core.ImportExport
             get { return false; }
         }
 
+        /// <summary>A step exports the colour values of the lighting its option names (any, while the option is empty).</summary>
         public virtual bool SupportsWorkflowStepOptions
         {
-            get { return false; }
+            get { return true; }
         }
 
         public virtual IList<WorkflowStepOption> DefaultWorkflowStepOptions
         {
-            get { return new List<WorkflowStepOption>(); }
+            get { return new List<WorkflowStepOption> { new WorkflowStepOption { Key = WorkflowStep.LightingSpecNameOptionKey } }; }
         }
 
         /// <summary>The executable searched for in the program folders; none by default.</summary>
@@ -350,10 +351,8 @@ namespace WelroLio.Core.ImportExport
         {
             errorMessages = new List<string>();
             paths = new List<string>();
-            if (ExportPathsConfig == null)
-            {
-                SetExportPathsConfig(false);
-            }
+            // Read each time, so the application folders the user adds count at once.
+            SetExportPathsConfig(false);
             if (ExportPathsConfig == null)
             {
                 errorMessages.Add(string.Format("{0}: no export path configuration", DisplayName));
@@ -370,7 +369,10 @@ namespace WelroLio.Core.ImportExport
             {
                 if (_fileUtility.DirectoryExists(customDirPath))
                 {
-                    AddAppNameAndPath(appNames, paths, _fileUtility.CombinePath(customDirPath, fileName, false));
+                    // A custom path is an application's folder: its palette folder is found as in an installed one.
+                    string exportDirPath = _injectionContainer.GetInstance<IDirDiscoveryUtility>().GetFirstSubDirPath(customDirPath,
+                        GetSubDirsToFind(_fileUtility.GetExtension(fileName)), SubDirsToIgnore) ?? customDirPath;
+                    AddAppNameAndPath(appNames, paths, _fileUtility.CombinePath(exportDirPath, fileName, false));
                 }
                 else
                 {

@@ -22,6 +22,9 @@ namespace WelroLio.Core.ImportExport.AppExport
     /// </summary>
     public class WorkflowStep
     {
+        /// <summary>The option naming the lighting (colour spec) whose colour values the step exports.</summary>
+        public const string LightingSpecNameOptionKey = "LightingSpecName";
+
         private readonly List<WorkflowStepOption> _options = new List<WorkflowStepOption>();
 
         public string PluginUniqueId { get; set; }
@@ -52,13 +55,17 @@ namespace WelroLio.Core.ImportExport.AppExport
 
     /// <summary>
     /// The saved workflows; raises WorkflowListChanged when one is added or removed and
-    /// WorkflowDataWritten when one is saved.
+    /// WorkflowDataWritten when they are saved.
     /// </summary>
     public interface IWorkflowListModel
     {
         IList<Workflow> Workflows { get; }
         event Action WorkflowListChanged;
         event Action WorkflowDataWritten;
+        void AddWorkflow(Workflow workflow);
+        void RemoveWorkflow(Workflow workflow);
+        /// <summary>Writes the workflows (after a workflow or its steps were changed).</summary>
+        void SaveWorkflows();
     }
 
     /// <summary>
