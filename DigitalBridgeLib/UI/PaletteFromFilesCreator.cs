@@ -131,7 +131,7 @@ namespace WelroLio.Core.Models
 
         /// <summary>
         /// The picture's most frequent colours (pixels grouped by the top four bits of each channel;
-        /// each colour is its group's mean), as sRGB colours made from the picture.
+        /// each colour is its group's mean), as sRGB colours.
         /// </summary>
         private IList<IColor> ExtractColors(string filePath)
         {
@@ -158,13 +158,9 @@ namespace WelroLio.Core.Models
                     }
                 }
             }
-            string pictureName = Path.GetFileName(filePath);
-            return groups.Values.OrderByDescending(sums => sums[3]).Take(ExtractedColorCount).Select(sums =>
-            {
-                IColor color = _colorFactory.CreateFromSrgb(ColorValueGenerated.False, (double)sums[0] / sums[3], (double)sums[1] / sums[3], (double)sums[2] / sums[3]);
-                color.SourceData = new SourceDataContainer(pictureName, SourceDataOriginTypes.Image, null);
-                return color;
-            }).ToList();
+            return groups.Values.OrderByDescending(sums => sums[3]).Take(ExtractedColorCount)
+                .Select(sums => _colorFactory.CreateFromSrgb(ColorValueGenerated.False, (double)sums[0] / sums[3], (double)sums[1] / sums[3], (double)sums[2] / sums[3]))
+                .ToList();
         }
     }
 }
