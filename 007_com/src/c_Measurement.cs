@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// One measurement of a SpotInkCharacterisation measurement set (the generated file is missing from the repo); the members the callers use.
+/// One measurement of a SpotInkCharacterisation measurement set; the members the callers use.
 /// </summary>
 public class c_Measurement : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Root of the SpotInkCharacterisation custom resource (the generated file is missing from the repo); the members the callers use.
+/// Root of the SpotInkCharacterisation custom resource; the members the callers use.
 /// </summary>
 public class c_SpotInkCharacterisation : IDisposable {
   private HandleRef swigCPtr;

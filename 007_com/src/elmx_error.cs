@@ -1,6 +1,6 @@
 namespace com.privilio.CxF3SpotInkCharacterisationV3 {
 
-/// <summary>LMX result codes (the generated file is missing from this folder; same values as the other CxF bindings).</summary>
+/// <summary>LMX result codes, the same values as the other CxF bindings.</summary>
 public enum elmx_error {
   ELMX_OK = 0, 
   ELMX_NO_FILE, 

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the ZenviraLive DependentStandard element (the generated file is missing from the repo); only what c_PLColor needs.
+/// Wrapper of the ZenviraLive DependentStandard element; only what c_PLColor needs.
 /// </summary>
 public class c_DependentStandard : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the ZenviraLive Finish element (the generated file is missing from the repo); only what c_PLColor needs.
+/// Wrapper of the ZenviraLive Finish element; only what c_PLColor needs.
 /// </summary>
 public class c_Finish : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the ZenviraLive MasterStandard element (the generated file is missing from the repo); the members the callers use.
+/// Wrapper of the ZenviraLive MasterStandard element; the members the callers use.
 /// </summary>
 public class c_MasterStandard : IDisposable {
   private HandleRef swigCPtr;

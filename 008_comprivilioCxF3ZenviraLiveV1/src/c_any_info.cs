@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// LMX support type (the generated file is missing from the repo); only what the other wrappers need.
+/// LMX support type; only what the other wrappers need.
 /// </summary>
 public class c_any_info : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// LMX big integer value (the generated file is missing from the repo); the members the callers use.
+/// LMX big integer value; the members the callers use.
 /// </summary>
 public class c_big_int : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the CxF3 ColorSRGB colour value (the generated file is missing from the repo); the members the callers use.
+/// Wrapper of the CxF3 ColorSRGB colour value; the members the callers use.
 /// </summary>
 public class ColorSRGB : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the CxF3 value of a custom colour space (the generated file is missing from the repo); only what the other wrappers need.
+/// Wrapper of the CxF3 value of a custom colour space; only what the other wrappers need.
 /// </summary>
 public class CustomDataType : IDisposable {
   private HandleRef swigCPtr;

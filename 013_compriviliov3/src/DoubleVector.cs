@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Vector returned by a CxF convenience getter (the generated file is missing from the repo); no caller reads it, so only what CxF needs.
+/// Vector returned by a CxF convenience getter; no caller reads it, so only what CxF needs.
 /// </summary>
 public class DoubleVector : IDisposable {
   private HandleRef swigCPtr;

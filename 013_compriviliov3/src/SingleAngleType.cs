@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the CxF3 SingleAngle geometry (the generated file is missing from the repo); the members the callers use.
+/// Wrapper of the CxF3 SingleAngle geometry; the members the callers use.
 /// </summary>
 public class SingleAngleType : IDisposable {
   private HandleRef swigCPtr;

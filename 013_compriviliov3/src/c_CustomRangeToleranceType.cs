@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Wrapper of the CxF3 custom range tolerance (the generated file is missing from the repo); only what the other wrappers need.
+/// Wrapper of the CxF3 custom range tolerance; only what the other wrappers need.
 /// </summary>
 public class c_CustomRangeToleranceType : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// A CxF2 colour set (the generated file is missing from the repo); the members the callers use.
+/// A CxF2 colour set; the members the callers use.
 /// </summary>
 public class ColorSetType : IDisposable {
   private HandleRef swigCPtr;

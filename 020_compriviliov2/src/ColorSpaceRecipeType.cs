@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// CxF2 recipe colour space (the generated file is missing from the repo); the members its subclass uses.
+/// CxF2 recipe colour space; the members its subclass uses.
 /// </summary>
 public class ColorSpaceRecipeType : ColorSpaceType {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// CxF2 colour space specification for tristimulus values computed from a spectrum (the generated file is missing from the repo); the members its subclass and callers use.
+/// CxF2 colour space specification for tristimulus values computed from a spectrum; the members its subclass and callers use.
 /// </summary>
 public class ColorSpaceSpecificationSpectrumTristimulusType : ColorSpaceSpecificationSpectrumType {
   private HandleRef swigCPtr;

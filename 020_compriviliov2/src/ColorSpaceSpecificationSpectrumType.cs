@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// CxF2 colour space specification of a reflectance or transmittance spectrum (the generated file is missing from the repo); the members its subclasses and callers use.
+/// CxF2 colour space specification of a reflectance or transmittance spectrum; the members its subclasses and callers use.
 /// </summary>
 public class ColorSpaceSpecificationSpectrumType : ColorSpaceSpecificationType {
   private HandleRef swigCPtr;

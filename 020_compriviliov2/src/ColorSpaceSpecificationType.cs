@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Base of the CxF2 colour space specifications (the generated file is missing from the repo); the members its subclasses use.
+/// Base of the CxF2 colour space specifications; the members its subclasses use.
 /// </summary>
 public class ColorSpaceSpecificationType : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Base of the CxF2 colour space elements (the generated file is missing from the repo); the members its subclasses and callers use.
+/// Base of the CxF2 colour space elements; the members its subclasses and callers use.
 /// </summary>
 public class ColorSpaceType : IDisposable {
   private HandleRef swigCPtr;

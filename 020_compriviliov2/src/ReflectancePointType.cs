@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// One point of a CxF2 reflectance spectrum (the generated file is missing from the repo); the members the callers use.
+/// One point of a CxF2 reflectance spectrum; the members the callers use.
 /// </summary>
 public class ReflectancePointType : IDisposable {
   private HandleRef swigCPtr;

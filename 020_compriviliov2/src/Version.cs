@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// The CxF2 preamble Version element (the generated file is missing from the repo); only what Preamble needs.
+/// The CxF2 preamble Version element; only what Preamble needs.
 /// </summary>
 public class Version : IDisposable {
   private HandleRef swigCPtr;

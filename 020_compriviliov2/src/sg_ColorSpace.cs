@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Choice of one CxF2 colour space of a colour (the generated file is missing from the repo); the members the callers use.
+/// Choice of one CxF2 colour space of a colour; the members the callers use.
 /// </summary>
 public class sg_ColorSpace : IDisposable {
   private HandleRef swigCPtr;

@@ -4,7 +4,7 @@ using System;
 using System.Runtime.InteropServices;
 
 /// <summary>
-/// Choice of the CxF2 substrate of a sample (the generated file is missing from the repo); only what the other wrappers need.
+/// Choice of the CxF2 substrate of a sample; only what the other wrappers need.
 /// </summary>
 public class sg_Substrate : IDisposable {
   private HandleRef swigCPtr;

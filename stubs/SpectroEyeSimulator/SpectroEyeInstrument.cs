@@ -1,5 +1,5 @@
 // Stands in for the SpectroEye instrument (a handheld spectrophotometer on a serial line) that 010 CxFLoader and
-// 023 SpectroEyeLib talk to. It answers the commands those two send (see gaps/cxf-spectroeye.md §3): target id,
+// 023 SpectroEyeLib talk to. It answers the commands those two send: target id,
 // parameters, measurement query, device data, language, and the DOS file system of drives A: (reference libraries,
 // \DATABASE\REFLIB) and B: (colour guides, ColGuide) with free space, entries, status, create, delete, block
 // read/write with checksum, format and colour-guide slots 16..20 (read from the .CGD headers).
