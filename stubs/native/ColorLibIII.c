@@ -1,7 +1,7 @@
 /*
  * Stand-in for the native colour library ColorLibIII (ColorLibIII.dll), which 033
  * AlraLio.ColorMath.ColorLib P/Invokes. Only the entry points the repository calls are here:
- * ReflToCIELAB, CIELabToCIELCH, LabToDElab, LabToDEcmc, LabToDE94, LabToDE2000, ReflToDensities,
+ * ReflToXYZ, ReflToCIELAB, CIELabToCIELCH, LabToDElab, LabToDEcmc, LabToDE94, LabToDE2000, ReflToDensities,
  * DensityToHueGray, DensityToDotArea, DensityToPrintContrast, DensityToTrap, EstimateReflsEx,
  * EstimateReflsExForBestVisualColor, EstimateColor, ReflToBrightness, DetermineDensityResponse.
  *
@@ -274,6 +274,14 @@ static void lab_to_xyz(const CIELABCOORD* lab, const double* white, XYZCOORD* xy
     xyz->X = white[0] * lab_finv(fy + lab->a / 500.0);
     xyz->Y = white[1] * lab_finv(fy);
     xyz->Z = white[2] * lab_finv(fy - lab->b / 200.0);
+}
+
+BOOL ReflToXYZ(const double* r, int io, XYZCOORD* xyz)
+{
+    if (!r || !xyz || !tables(io))
+        return FALSE;
+    refl_to_xyz(r, io, xyz);
+    return TRUE;
 }
 
 BOOL ReflToCIELAB(const double* r, int io, CIELABCOORD* lab)
