@@ -4,7 +4,8 @@
 // LmxEngine by name ("<Type>_<op>_<Member>[__SWIG_n]", "new_<Type>", "delete_<Type>"); the engine keeps the
 // document as an XML tree and does what the name says, reading member kinds (text, number, child element, list,
 // choice, enum) off the wrapper classes by reflection.
-// Limits, unlike the native library: no XSD validation (is_occurs_ok is always true), new elements are appended
+// Limits, unlike the native library: no XSD validation (is_occurs_ok only checks that the members the wrapper
+// marks as needed, those with no isset_, and the element's own list of values are present), new elements are appended
 // in call order rather than schema order, members are attributes or elements by a small name table (reads accept
 // either), and the CxF2 namespace is an assumption. Entry points the jobs do not reach (xml reader and stream
 // overloads, module helper functions, most convenience getters) set a NotSupportedException as the wrappers'
@@ -366,7 +367,7 @@ public class LmxEngine {
     XElement e = El(a[0]);
     object[] args = a.Skip(1).ToArray();
     switch (op) {
-      case "is_occurs_ok": return true;
+      case "is_occurs_ok": return OccursOk(tt, e);
       case "clone": return Put(new XElement(e));
       case "swap": {
         XElement o = El(args[0]), tmp = new XElement(e);
@@ -502,6 +503,28 @@ public class LmxEngine {
       }
     }
     throw new NotSupportedException("LMX stand-in: " + n + " is not supported");
+  }
+
+  // Whether the element holds what it needs: each single member with no isset_ (LMX writes isset_ for optional
+  // members only), except the alternatives of a choice, and its own values where they are a list or a number.
+  static bool OccursOk(Type tt, XElement e) {
+    MethodInfo[] ms = Methods(tt);
+    Type chosen = null;
+    for (Type b = tt; b != null && chosen == null; b = b.BaseType) chosen = Chosen(b);
+    foreach (MethodInfo g in ms.Where(x => x.Name.StartsWith("get_") && x.GetParameters().Length == 0 && x.ReturnType != typeof(void))) {
+      string m = g.Name.Substring(4);
+      if (IsOwn(tt, m)) {
+        if (g.ReturnType != typeof(string) && OwnText(e).Trim().Length == 0) return false;
+        continue;
+      }
+      if (ms.Any(x => x.Name == "isset_" + m || x.Name == "size_" + m) || !ms.Any(x => x.Name == "set_" + m || x.Name == "assign_" + m)) continue;
+      if (chosen != null && Enum.GetNames(chosen).Contains("E" + m)) continue;
+      if (Find(e, m, g.ReturnType) == null) return false;
+    }
+    foreach (MethodInfo l in ms.Where(x => x.Name.StartsWith("size_") && IsOwn(tt, x.Name.Substring(5)))) {
+      if (Tokens(e).Count == 0) return false;
+    }
+    return true;
   }
 
   // get/assign/select of one alternative on an anonymous choice: the choice object is the chosen element itself.
