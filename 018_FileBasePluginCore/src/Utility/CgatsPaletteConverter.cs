@@ -256,6 +256,7 @@ namespace FileBasePlugin.Core.Utility
 							labValue.L, labValue.A, labValue.B
 						};
 				case ColorSpaces.Rgb:
+				case ColorSpaces.Srgb:
 				case ColorSpaces.Hex:
 					var rgbValue = (IColorValueRgb)colorValue;
 					return new[]

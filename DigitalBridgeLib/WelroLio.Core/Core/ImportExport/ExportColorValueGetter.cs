@@ -60,6 +60,11 @@ namespace WelroLio.Core.ImportExport
                 {
                     colorValue = resolvedColor.ColorValues.FirstOrDefault(value => value.ColorSpace == item.ColorSpace);
                 }
+                // A format's plain RGB (ColorSpaces.Rgb) is the colour's RGB value in any RGB space.
+                if (colorValue == null && item.ColorSpace == ColorSpaces.Rgb)
+                {
+                    colorValue = resolvedColor.ColorValues.Rgb;
+                }
                 if (colorValue != null)
                 {
                     values.Add(new ResolvedColorValue(colorValue, null));
