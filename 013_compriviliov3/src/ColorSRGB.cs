@@ -39,32 +39,32 @@ public class ColorSRGB : IDisposable {
   public ColorSRGB() : this(CxFModulePINVOKE.new_ColorSRGB__SWIG_0(), true) {
   }
 
-  public short get_R() {
-    short ret = CxFModulePINVOKE.ColorSRGB_get_R(swigCPtr);
+  public double get_R() {
+    double ret = CxFModulePINVOKE.ColorSRGB_get_R(swigCPtr);
     return ret;
   }
 
-  public elmx_error set_R(short a) {
+  public elmx_error set_R(double a) {
     elmx_error ret = (elmx_error)CxFModulePINVOKE.ColorSRGB_set_R(swigCPtr, a);
     return ret;
   }
 
-  public short get_G() {
-    short ret = CxFModulePINVOKE.ColorSRGB_get_G(swigCPtr);
+  public double get_G() {
+    double ret = CxFModulePINVOKE.ColorSRGB_get_G(swigCPtr);
     return ret;
   }
 
-  public elmx_error set_G(short a) {
+  public elmx_error set_G(double a) {
     elmx_error ret = (elmx_error)CxFModulePINVOKE.ColorSRGB_set_G(swigCPtr, a);
     return ret;
   }
 
-  public short get_B() {
-    short ret = CxFModulePINVOKE.ColorSRGB_get_B(swigCPtr);
+  public double get_B() {
+    double ret = CxFModulePINVOKE.ColorSRGB_get_B(swigCPtr);
     return ret;
   }
 
-  public elmx_error set_B(short a) {
+  public elmx_error set_B(double a) {
     elmx_error ret = (elmx_error)CxFModulePINVOKE.ColorSRGB_set_B(swigCPtr, a);
     return ret;
   }

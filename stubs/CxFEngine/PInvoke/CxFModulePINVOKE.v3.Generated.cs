@@ -619,12 +619,12 @@ internal static class CxFModulePINVOKE {
   public static void ColorRecipe_unset_Comments(params object[] a)=>E.V(a);
   public static void ColorRecipe_unset_Process(params object[] a)=>E.V(a);
   public static void ColorRecipe_unset_Substrate(params object[] a)=>E.V(a);
-  public static short ColorSRGB_get_B(params object[] a)=>E.R<short>(a);
+  public static double ColorSRGB_get_B(params object[] a)=>E.D(a);
   public static IntPtr ColorSRGB_get_ColorSpecification(params object[] a)=>E.P(a);
-  public static short ColorSRGB_get_G(params object[] a)=>E.R<short>(a);
+  public static double ColorSRGB_get_G(params object[] a)=>E.D(a);
   public static short ColorSRGB_get_MaxRange(params object[] a)=>E.R<short>(a);
   public static IntPtr ColorSRGB_get_Name(params object[] a)=>E.P(a);
-  public static short ColorSRGB_get_R(params object[] a)=>E.R<short>(a);
+  public static double ColorSRGB_get_R(params object[] a)=>E.D(a);
   public static bool ColorSRGB_is_occurs_ok(params object[] a)=>E.B(a);
   public static bool ColorSRGB_isset_MaxRange(params object[] a)=>E.B(a);
   public static bool ColorSRGB_isset_Name(params object[] a)=>E.B(a);
