@@ -7,9 +7,10 @@
 // Limits, unlike the native library: no XSD validation (is_occurs_ok only checks that the members the wrapper
 // marks as needed, those with no isset_, and the element's own list of values are present), new elements are appended
 // in call order rather than schema order, members are attributes or elements by a small name table (reads accept
-// either), and the CxF2 namespace is an assumption. Entry points the jobs do not reach (xml reader and stream
-// overloads, module helper functions, most convenience getters) set a NotSupportedException as the wrappers'
-// pending exception and return ELMX_UNDEFINED_ERROR where the entry point returns an error code.
+// either), the CxF2 namespace is an assumption, and an alternative of a choice that is a list holds one item per
+// choice. Entry points the jobs do not reach (xml reader and stream overloads, module helper functions, most
+// convenience getters) set a NotSupportedException as the wrappers' pending exception and return
+// ELMX_UNDEFINED_ERROR where the entry point returns an error code.
 namespace CxFEngine {
 using System;
 using System.Collections.Generic;
@@ -65,6 +66,8 @@ public class LmxEngine {
 
   public T R<T>(object[] a, [CallerMemberName] string n = null) {
     object r;
+    // A pending error belongs to the call that raised it: wrappers of calls that answer an error code never retrieve it.
+    pending = null;
     try {
       r = Run(Regex.Replace(n, "__SWIG_[0-9]+$", ""), a);
     } catch (Exception e) {
@@ -175,6 +178,8 @@ public class LmxEngine {
 
   string Serialise(XElement e) {
     XElement copy = new XElement(e);
+    // A choice holder left without an alternative (e.g. a colour value the caller skipped) writes nothing.
+    foreach (XElement holder in copy.Descendants().Where(x => IsHolder(x.Name.LocalName)).ToList()) holder.Remove();
     if (copy.Name.Namespace != XNamespace.None && copy.GetPrefixOfNamespace(copy.Name.Namespace) == null
         && copy.Attribute("xmlns") == null && e.Parent == null) {
       copy.SetAttributeValue(XNamespace.Xmlns + (copy.Name.Namespace == xmlns ? prefix : "cp"), copy.Name.NamespaceName);
@@ -412,10 +417,11 @@ public class LmxEngine {
     if (op == "getenum" || op == "setenum") {
       MethodInfo em = Methods(tt).First(x => x.Name == op + "_" + m);
       Type et = op == "getenum" ? em.ReturnType : em.GetParameters()[0].ParameterType;
+      // A value with no schema text (the _unknown member) is refused and sets nothing.
+      string text = op == "setenum" ? EnumName(et, System.Convert.ToInt32(args[0], Inv)) : null;
+      if (op == "setenum" && text == null) return false;
       XObject o = IsOwn(tt, m) ? e : op == "getenum" ? Find(e, m, typeof(string)) : Make(e, m, typeof(string), HasOwnContent(tt));
       if (op == "getenum") return o == null ? 0 : EnumValue(et, (o == e ? OwnText(e) : Text(o)).Trim());
-      string text = EnumName(et, System.Convert.ToInt32(args[0], Inv));
-      if (text == null) return false;
       if (o == e) SetOwnText(e, text); else SetText(o, text);
       return true;
     }
@@ -528,8 +534,16 @@ public class LmxEngine {
   }
 
   // get/assign/select of one alternative on an anonymous choice: the choice object is the chosen element itself.
+  // An alternative that is a list (e.g. ColorCMYK of the device colour values) holds one item here.
   object Choice(XElement e, string op, string m, object[] args, string n) {
     bool same = e.Name.LocalName == m && e.Annotation<Placeholder>() == null;
+    if (op == "size") return same ? 1u : 0u;
+    if (op == "append") {
+      if (same) throw new NotSupportedException("LMX stand-in: " + n + ": one item per choice");
+      Choice(e, args.Length == 0 ? "select" : "assign", m, args, n);
+      return ELMX_OK;
+    }
+    if (op == "back") op = "get";
     if (op == "get" || op == "select") {
       if (!same) {
         if (op == "get" && e.Annotation<Placeholder>() == null) throw new NotSupportedException("LMX stand-in: " + n + ": another alternative is chosen");
@@ -540,7 +554,7 @@ public class LmxEngine {
       return op == "get" ? (object)Put(e) : null;
     }
     if (op == "assign") {
-      Overwrite(e, Get(args[0]));
+      Overwrite(e, Get(args[args.Length - 1]));
       e.Name = (e.Parent != null ? e.Parent.Name.Namespace : e.Name.Namespace) + m;
       e.RemoveAnnotations<Placeholder>();
       return Put(e);
