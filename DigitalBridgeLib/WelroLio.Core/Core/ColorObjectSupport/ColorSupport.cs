@@ -30,7 +30,7 @@ namespace WelroLio.Core.ColorObjectSupport
 
         public IColorSpec ConvertToDefaultSpec(int firstWavelength, int wavelengthIncrement)
         {
-            return GetShared(new ColorSpec(IlluminantTypes.None, ObserverTypes.None)
+            return GetShared(new ColorSpec(IlluminantTypes.NotApplicable, ObserverTypes.None)
             {
                 FirstWavelength = firstWavelength,
                 WavelengthIncrement = wavelengthIncrement
@@ -40,7 +40,7 @@ namespace WelroLio.Core.ColorObjectSupport
         public IColorSpec ConvertToDefaultSpec(IColorSpec colorSpec, int firstWavelength, int wavelengthIncrement)
         {
             ColorSpec spec = CopyMeasurementCondition(colorSpec);
-            spec.IlluminantType = IlluminantTypes.None;
+            spec.IlluminantType = IlluminantTypes.NotApplicable;
             spec.Observer = ObserverTypes.None;
             spec.FirstWavelength = firstWavelength;
             spec.WavelengthIncrement = wavelengthIncrement;
@@ -60,7 +60,7 @@ namespace WelroLio.Core.ColorObjectSupport
         {
             return GetShared(new ColorSpec(name)
             {
-                IlluminantType = IlluminantTypes.None,
+                IlluminantType = IlluminantTypes.NotApplicable,
                 Observer = ObserverTypes.None,
                 MeasurementGeometry = geometry,
                 MeasurementType = measurementType,

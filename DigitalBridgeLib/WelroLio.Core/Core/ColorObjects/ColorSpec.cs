@@ -137,7 +137,7 @@ namespace WelroLio.Core.ColorObjects
         public static readonly IColorSpec DefaultD65ColorSpec = new ColorSpec(IlluminantTypes.IlluminantD65, ObserverTypes.Observer2) { Name = "D65/2" };
         public static readonly IColorSpec DefaultD6510ColorSpec = new ColorSpec(IlluminantTypes.IlluminantD65, ObserverTypes.Observer10) { Name = "D65/10" };
         public static readonly IColorSpec DefaultSrgbColorSpec = new ColorSpec(IlluminantTypes.IlluminantD65, ObserverTypes.Observer2) { Name = "sRGB" };
-        public static readonly IColorSpec DefaultCmykColorSpec = new ColorSpec(IlluminantTypes.None, ObserverTypes.None) { Name = "CMYK" };
+        public static readonly IColorSpec DefaultCmykColorSpec = new ColorSpec(IlluminantTypes.NotApplicable, ObserverTypes.None) { Name = "CMYK" };
 
         private readonly List<IColorSpec> _colorSpecs = new List<IColorSpec>
         {
