@@ -79,15 +79,13 @@ namespace WelroLio.Core.ImportExport
 
         public IList<IPalette> ImportPaletteFile(string filePath, PaletteOrigins defaultPaletteOrigin, PaletteTypes defaultPaletteType, ColorLoadMode colorLoadMode)
         {
-            IPaletteFileImportExportPlugin plugin = FindPluginForFile(filePath, true);
-            if (plugin == null)
+            // Plug-ins sharing an extension (CxF2 and CxF3 .cxf) are asked in turn; one that doesn't read the file returns none.
+            IList<IPalette> palettes = FindPluginsForFile(filePath, true)
+                .Select(plugin => plugin.ImportPaletteFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode))
+                .FirstOrDefault(result => result != null && result.Count > 0);
+            if (palettes == null)
             {
                 _logger.ErrorFormat("No plugin imports [{0}]", filePath);
-                return null;
-            }
-            IList<IPalette> palettes = plugin.ImportPaletteFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode);
-            if (palettes == null || palettes.Count == 0)
-            {
                 return null;
             }
             foreach (IPalette palette in palettes.Where(palette => palette.LocalDataFilePath == null))
@@ -100,7 +98,7 @@ namespace WelroLio.Core.ImportExport
         public bool ExportPaletteFile(IPalette palette, string filePath, IPaletteExportSettings exportSettings, string optionId)
         {
             IPaletteFileImportExportPlugin plugin = optionId == null
-                ? FindPluginForFile(filePath, false)
+                ? FindPluginsForFile(filePath, false).FirstOrDefault()
                 : Plugins.FirstOrDefault(candidate => candidate.SupportedFileOptions.Any(option => option.UniqueId == optionId));
             if (plugin == null)
             {
@@ -112,14 +110,14 @@ namespace WelroLio.Core.ImportExport
 
         public bool LoadColorData(IPalette palette, bool shouldLoadTintColors)
         {
-            IPaletteFileImportExportPlugin plugin = FindPluginForFile(palette.LocalDataFilePath, true);
-            return plugin != null && plugin.SupportsLoadingColorData && plugin.LoadColorData(palette, shouldLoadTintColors);
+            IPaletteFileImportExportPlugin plugin = FindPluginsForFile(palette.LocalDataFilePath, true).FirstOrDefault(candidate => candidate.SupportsLoadingColorData);
+            return plugin != null && plugin.LoadColorData(palette, shouldLoadTintColors);
         }
 
         public bool LoadColorFileData(IPalette palette)
         {
-            IPaletteFileImportExportPlugin plugin = FindPluginForFile(palette.LocalDataFilePath, true);
-            return plugin != null && plugin.SupportsLoadingColorFileData && plugin.LoadColorFileData(palette);
+            IPaletteFileImportExportPlugin plugin = FindPluginsForFile(palette.LocalDataFilePath, true).FirstOrDefault(candidate => candidate.SupportsLoadingColorFileData);
+            return plugin != null && plugin.LoadColorFileData(palette);
         }
 
         public FileImportExportOption FindImportFileOptionById(string optionId)
@@ -145,15 +143,15 @@ namespace WelroLio.Core.ImportExport
             }
         }
 
-        private IPaletteFileImportExportPlugin FindPluginForFile(string filePath, bool forImport)
+        private IEnumerable<IPaletteFileImportExportPlugin> FindPluginsForFile(string filePath, bool forImport)
         {
             if (string.IsNullOrEmpty(filePath))
             {
-                return null;
+                return Enumerable.Empty<IPaletteFileImportExportPlugin>();
             }
             string extension = Path.GetExtension(filePath);
-            return Plugins.FirstOrDefault(plugin => plugin.SupportedFileOptions.Any(
-                option => string.Equals(option.Extension, extension, StringComparison.OrdinalIgnoreCase) && (!forImport || option.IsImportable)));
+            return Plugins.Where(plugin => plugin.SupportedFileOptions.Any(
+                option => string.Equals(option.Extension, extension, StringComparison.OrdinalIgnoreCase) && (forImport ? option.IsImportable : option.IsExportable)));
         }
     }
 }
