@@ -479,7 +479,7 @@ namespace FileCxfPlugin.Core.ImportExport
                     Name = cxfColor.get_Name(),
                 };
             // Registering the object's id lets later lookups by CxF id find this color.
-            _localIdTracker.AssociateObjectWithId(cxfColor.get_Id(), color);
+            _localIdTracker.AssociateObjectWithId<IColor>(cxfColor.get_Id(), color);
             
             if (cxfColor.isset_GUID())
             {
