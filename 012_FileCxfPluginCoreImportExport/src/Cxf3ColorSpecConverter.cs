@@ -134,7 +134,7 @@ namespace FileCxfPlugin.Core.ImportExport
                     break;
 
                 case MeasurementSpec.Eenum_MeasurementType.EMeasurementType__PolychromeSampleSet:
-                case MeasurementSpec.Eenum_MeasurementType.EMeasurementType_unknown:
+                case MeasurementSpec.Eenum_MeasurementType.EMeasurementType__Unknown:
                     colorSpec.MeasurementType = SpecMeasurementTypes.Unknown;
                     break;
             }
@@ -826,7 +826,7 @@ namespace FileCxfPlugin.Core.ImportExport
 
                     case SpecMeasurementTypes.Unknown:
                         wasSet = true;
-                        cxfMeasurementSpec.setenum_MeasurementType(MeasurementSpec.Eenum_MeasurementType.EMeasurementType_unknown);
+                        cxfMeasurementSpec.setenum_MeasurementType(MeasurementSpec.Eenum_MeasurementType.EMeasurementType__Unknown);
                         break;
                 }
             }

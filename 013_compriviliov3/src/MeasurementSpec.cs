@@ -459,7 +459,8 @@ namespace com.privilio.v3 {
       EMeasurementType__MonochromeSampleSet,
       EMeasurementType__PolychromeSingle,
       EMeasurementType__PolychromeAverage,
-      EMeasurementType__PolychromeSampleSet
+      EMeasurementType__PolychromeSampleSet,
+      EMeasurementType__Unknown
     }
   }
 }
