@@ -150,8 +150,11 @@ namespace WelroLio.Core.ImportExport
                 return Enumerable.Empty<IPaletteFileImportExportPlugin>();
             }
             string extension = Path.GetExtension(filePath);
-            return Plugins.Where(plugin => plugin.SupportedFileOptions.Any(
-                option => string.Equals(option.Extension, extension, StringComparison.OrdinalIgnoreCase) && (forImport ? option.IsImportable : option.IsExportable)));
+            Func<FileImportExportOption, bool> hasExtension = option => string.Equals(option.Extension, extension, StringComparison.OrdinalIgnoreCase);
+            // For export, a plug-in that offers the extension for export comes first (CxF3 before the import-only CxF2); the app's
+            // own palette format (.deck) is written by extension although it is not offered for export.
+            return Plugins.Where(plugin => plugin.SupportedFileOptions.Any(option => hasExtension(option) && (!forImport || option.IsImportable)))
+                .OrderBy(plugin => forImport || plugin.SupportedFileOptions.Any(option => hasExtension(option) && option.IsExportable) ? 0 : 1);
         }
     }
 }
