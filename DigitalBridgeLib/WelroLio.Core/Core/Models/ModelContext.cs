@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Config;
+using WelroLio.Core.Events;
 
 namespace WelroLio.Core.Models
 {
     /// <summary>The selected palette of a model context.</summary>
     public interface IPaletteSelectionModel
     {
-        /// <summary>Setting raises PaletteSelected.</summary>
+        /// <summary>Setting raises PaletteSelected; a different palette also publishes PaletteSelectionChangedInContext.</summary>
         IPalette SelectedPalette { get; set; }
         bool HasSelectedPalette { get; }
         event Action<IPalette> PaletteSelected;
@@ -17,7 +18,15 @@ namespace WelroLio.Core.Models
 
     public class PaletteSelectionModel : IPaletteSelectionModel
     {
+        private readonly IModelContext _modelContext;
+        private readonly IEventAggregatorWrapper _eventAggregator;
         private IPalette _selectedPalette;
+
+        public PaletteSelectionModel(IModelContext modelContext, IEventAggregatorWrapper eventAggregator)
+        {
+            _modelContext = modelContext;
+            _eventAggregator = eventAggregator;
+        }
 
         public event Action<IPalette> PaletteSelected;
 
@@ -26,11 +35,16 @@ namespace WelroLio.Core.Models
             get { return _selectedPalette; }
             set
             {
+                bool isChanged = value != _selectedPalette;
                 _selectedPalette = value;
                 Action<IPalette> handler = PaletteSelected;
                 if (handler != null)
                 {
                     handler(value);
+                }
+                if (isChanged)
+                {
+                    _eventAggregator.Publish(new PaletteSelectionChangedInContextEventPayload(_modelContext));
                 }
             }
         }
@@ -44,50 +58,180 @@ namespace WelroLio.Core.Models
     /// <summary>The lighting (colour spec) colours are shown under in a model context.</summary>
     public interface ILightingSpecSelectionModel
     {
+        /// <summary>Setting another spec publishes LightingSelectionChangedInContext.</summary>
         IColorSpec SelectedLightingSpec { get; set; }
     }
 
     public class LightingSpecSelectionModel : ILightingSpecSelectionModel
     {
-        public LightingSpecSelectionModel()
+        private readonly IModelContext _modelContext;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private IColorSpec _selectedLightingSpec = ColorSpecListModel.DefaultD50ColorSpec;
+
+        public LightingSpecSelectionModel(IModelContext modelContext, IEventAggregatorWrapper eventAggregator)
         {
-            SelectedLightingSpec = ColorSpecListModel.DefaultD50ColorSpec;
+            _modelContext = modelContext;
+            _eventAggregator = eventAggregator;
         }
 
-        public IColorSpec SelectedLightingSpec { get; set; }
+        public IColorSpec SelectedLightingSpec
+        {
+            get { return _selectedLightingSpec; }
+            set
+            {
+                if (value == _selectedLightingSpec)
+                {
+                    return;
+                }
+                _selectedLightingSpec = value;
+                _eventAggregator.Publish(new LightingSelectionChangedInContextEventPayload(_modelContext, value));
+            }
+        }
     }
 
     /// <summary>The ΔE tolerance used in a model context.</summary>
     public interface IDeltaEToleranceSelectionModel
     {
+        /// <summary>At first the first of the user's tolerances; setting another publishes DeltaEToleranceSelectionChangedInContext.</summary>
         IDeltaETolerance SelectedTolerance { get; set; }
     }
 
     public class DeltaEToleranceSelectionModel : IDeltaEToleranceSelectionModel
     {
-        public IDeltaETolerance SelectedTolerance { get; set; }
+        private readonly IModelContext _modelContext;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private readonly Func<IDeltaETolerance> _getDefaultTolerance;
+        private IDeltaETolerance _selectedTolerance;
+        private bool _isSelected;
+
+        public DeltaEToleranceSelectionModel(IModelContext modelContext, IEventAggregatorWrapper eventAggregator, Func<IDeltaETolerance> getDefaultTolerance)
+        {
+            _modelContext = modelContext;
+            _eventAggregator = eventAggregator;
+            _getDefaultTolerance = getDefaultTolerance;
+        }
+
+        public IDeltaETolerance SelectedTolerance
+        {
+            get
+            {
+                if (!_isSelected)
+                {
+                    _selectedTolerance = _getDefaultTolerance();
+                    _isSelected = true;
+                }
+                return _selectedTolerance;
+            }
+            set
+            {
+                if (value == SelectedTolerance)
+                {
+                    return;
+                }
+                _selectedTolerance = value;
+                _eventAggregator.Publish(new DeltaEToleranceSelectionChangedInContextEventPayload(_modelContext, value));
+            }
+        }
     }
 
-    /// <summary>Whether a search filter limits the colours shown in a model context.</summary>
+    /// <summary>The search filter that limits the colours shown in a model context.</summary>
     public interface IPaletteFilterModel
     {
-        bool IsFilterInEffect { get; set; }
+        bool IsFilterInEffect { get; }
+        /// <summary>The text colours are searched for; null when no filter is in effect.</summary>
+        string FilterText { get; }
+        /// <summary>Filters by the text (publishing FilterAppliedInContext when it changes); blank text resets the filter.</summary>
+        void ApplyFilter(string filterText);
+        /// <summary>Clears the filter, publishing FilterResetInContext when one was in effect.</summary>
+        void ResetFilter();
+        /// <summary>Whether the colour is shown: always without a filter, else when its name contains the text (ignoring case).</summary>
+        bool IsColorShown(IColor color);
     }
 
     public class PaletteFilterModel : IPaletteFilterModel
     {
-        public bool IsFilterInEffect { get; set; }
+        private readonly IModelContext _modelContext;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+
+        public PaletteFilterModel(IModelContext modelContext, IEventAggregatorWrapper eventAggregator)
+        {
+            _modelContext = modelContext;
+            _eventAggregator = eventAggregator;
+        }
+
+        public string FilterText { get; private set; }
+
+        public bool IsFilterInEffect
+        {
+            get { return FilterText != null; }
+        }
+
+        public void ApplyFilter(string filterText)
+        {
+            string text = filterText == null ? string.Empty : filterText.Trim();
+            if (text.Length == 0)
+            {
+                ResetFilter();
+                return;
+            }
+            if (string.Equals(text, FilterText, StringComparison.CurrentCultureIgnoreCase))
+            {
+                return;
+            }
+            FilterText = text;
+            _eventAggregator.Publish(new FilterAppliedInContextEventPayload(_modelContext));
+        }
+
+        public void ResetFilter()
+        {
+            if (!IsFilterInEffect)
+            {
+                return;
+            }
+            FilterText = null;
+            _eventAggregator.Publish(new FilterResetInContextEventPayload(_modelContext));
+        }
+
+        public bool IsColorShown(IColor color)
+        {
+            string filterText = FilterText;
+            return filterText == null
+                   || (color.Name != null && color.Name.IndexOf(filterText, StringComparison.CurrentCultureIgnoreCase) >= 0);
+        }
     }
 
     /// <summary>The bridge item the colours are shown as reproduced in.</summary>
     public interface IBridgeToItemSelectionModel
     {
+        /// <summary>Setting another item publishes BridgeItemSelectionChangedInContext.</summary>
         INamedBridgeItem DisplaySelectedBridgeToItem { get; set; }
     }
 
     public class BridgeToItemSelectionModel : IBridgeToItemSelectionModel
     {
-        public INamedBridgeItem DisplaySelectedBridgeToItem { get; set; }
+        private readonly IModelContext _modelContext;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private INamedBridgeItem _displaySelectedBridgeToItem;
+
+        public BridgeToItemSelectionModel(IModelContext modelContext, IEventAggregatorWrapper eventAggregator)
+        {
+            _modelContext = modelContext;
+            _eventAggregator = eventAggregator;
+        }
+
+        public INamedBridgeItem DisplaySelectedBridgeToItem
+        {
+            get { return _displaySelectedBridgeToItem; }
+            set
+            {
+                if (value == _displaySelectedBridgeToItem)
+                {
+                    return;
+                }
+                _displaySelectedBridgeToItem = value;
+                _eventAggregator.Publish(new BridgeItemSelectionChangedInContextEventPayload(_modelContext));
+            }
+        }
     }
 
     /// <summary>The display (monitor) colours are shown for.</summary>
@@ -124,15 +268,17 @@ namespace WelroLio.Core.Models
 
     public class ModelContext : IModelContext
     {
-        public ModelContext(string name, bool isPrimary)
+        /// <summary>The selection models publish their changes through the event aggregator; a context's tolerance is
+        /// at first the one getDefaultTolerance gives.</summary>
+        public ModelContext(string name, bool isPrimary, IEventAggregatorWrapper eventAggregator, Func<IDeltaETolerance> getDefaultTolerance)
         {
             Name = name;
             IsPrimary = isPrimary;
-            PaletteSelectionModel = new PaletteSelectionModel();
-            LightingSpecSelectionModel = new LightingSpecSelectionModel();
-            DeltaEToleranceSelectionModel = new DeltaEToleranceSelectionModel();
-            PaletteFilterModel = new PaletteFilterModel();
-            BridgeToItemSelectionModel = new BridgeToItemSelectionModel();
+            PaletteSelectionModel = new PaletteSelectionModel(this, eventAggregator);
+            LightingSpecSelectionModel = new LightingSpecSelectionModel(this, eventAggregator);
+            DeltaEToleranceSelectionModel = new DeltaEToleranceSelectionModel(this, eventAggregator, getDefaultTolerance);
+            PaletteFilterModel = new PaletteFilterModel(this, eventAggregator);
+            BridgeToItemSelectionModel = new BridgeToItemSelectionModel(this, eventAggregator);
             DisplayIndexProvider = new CurrentDisplayIndexProvider();
         }
 
@@ -182,10 +328,29 @@ namespace WelroLio.Core.Models
         public const string PrimaryContextName = "Primary";
 
         private readonly List<IModelContext> _contexts = new List<IModelContext>();
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private readonly IDeltaEToleranceListModel _deltaEToleranceListModel;
 
-        public ModelContextListModel()
+        /// <summary>
+        /// Every context starts with the first of the user's tolerances; a request to reset a context's filter
+        /// (ResetFilterInContext) resets it.
+        /// </summary>
+        public ModelContextListModel(IEventAggregatorWrapper eventAggregator, IDeltaEToleranceListModel deltaEToleranceListModel)
         {
-            _contexts.Add(new ModelContext(PrimaryContextName, true));
+            _eventAggregator = eventAggregator;
+            _deltaEToleranceListModel = deltaEToleranceListModel;
+            _contexts.Add(CreateModelContext(PrimaryContextName, true));
+            eventAggregator.Subscribe<ResetFilterInContextEventPayload>(OnResetFilterInContext);
+        }
+
+        private IModelContext CreateModelContext(string name, bool isPrimary)
+        {
+            return new ModelContext(name, isPrimary, _eventAggregator, () => _deltaEToleranceListModel.Tolerances.FirstOrDefault());
+        }
+
+        private void OnResetFilterInContext(ResetFilterInContextEventPayload e)
+        {
+            e.ModelContext.PaletteFilterModel.ResetFilter();
         }
 
         public IModelContext PrimaryContext
@@ -200,7 +365,7 @@ namespace WelroLio.Core.Models
                 IModelContext context = _contexts.FirstOrDefault(each => each.Name == name);
                 if (context == null)
                 {
-                    context = new ModelContext(name, false);
+                    context = CreateModelContext(name, false);
                     _contexts.Add(context);
                 }
                 return context;
