@@ -25,7 +25,7 @@ namespace WelroLio.Core.Bridging
     }
 
     [InjectedSingleton]
-    public class BridgeUtility : IBridgeUtility
+    public partial class BridgeUtility : IBridgeUtility
     {
         public void ApplyDefaultBridgeColor(IColor color, IColor bridgeColor, INamedBridgeItem bridgeToItem, IColorSpec colorSpec)
         {
@@ -34,15 +34,6 @@ namespace WelroLio.Core.Bridging
             bridgeColor.PageOffset = color.PageOffset;
             bridgeColor.PageDescription = color.PageDescription;
             color.BridgeColor = bridgeColor;
-        }
-
-        /// <summary>
-        /// The bridge colours come from the native colour engine's transform to the bridge item,
-        /// which is not part of this build.
-        /// </summary>
-        public IBridgeInfoGenerator CreateBridgeInfoGenerator(BridgeConditionsSet bridgeConditions)
-        {
-            throw new NotSupportedException("Bridge info generation needs the native colour engine, which is not available.");
         }
     }
 

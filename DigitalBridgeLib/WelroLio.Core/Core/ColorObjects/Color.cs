@@ -91,6 +91,7 @@ namespace WelroLio.Core.ColorObjects
         private readonly Dictionary<string, BridgeInfo> _bridgeInfos = new Dictionary<string, BridgeInfo>();
         private readonly AttributeDictionary _attributes = new AttributeDictionary();
 
+        private IColor _bridgeColor;
         private double _tintPercentage = FullTintPercentage;
         private bool _hasTintPercentage;
 
@@ -144,7 +145,17 @@ namespace WelroLio.Core.ColorObjects
 
         public IColorValueDictionary ColorValues { get { return _colorValues; } }
         public bool HasColorValues { get { return _colorValues.Count > 0; } }
-        public IColor BridgeColor { get; set; }
+        /// <summary>The bridge colour of the bridge info of BridgeInfoKey where there is one, else the one set.</summary>
+        public IColor BridgeColor
+        {
+            get
+            {
+                BridgeInfo bridgeInfo;
+                return HasBridgeInfoKey && _bridgeInfos.TryGetValue(BridgeInfoKey, out bridgeInfo) ? bridgeInfo.BridgeColor : _bridgeColor;
+            }
+            set { _bridgeColor = value; }
+        }
+
         public string BridgeInfoKey { get; set; }
         public bool HasBridgeInfoKey { get { return !string.IsNullOrEmpty(BridgeInfoKey); } }
         public IDictionary<string, BridgeInfo> BridgeInfos { get { return _bridgeInfos; } }

@@ -107,24 +107,4 @@ namespace WelroLio.Core.Config
         /// <summary>False when the engine cannot run on this machine.</summary>
         bool InitializePrism();
     }
-
-    /// <summary>
-    /// The display-colour engine is not part of this library: nothing needs starting, so it reports success.
-    /// </summary>
-    [InjectedSingleton]
-    public class PrismBootstapper : IPrismBootstapper
-    {
-        private readonly ILogger _logger;
-
-        public PrismBootstapper(ILogger logger)
-        {
-            _logger = logger;
-        }
-
-        public bool InitializePrism()
-        {
-            _logger.Debug("No display-colour engine to start");
-            return true;
-        }
-    }
 }

@@ -53,21 +53,4 @@ namespace WelroLio.Core.Interop
         {
         }
     }
-
-    /// <summary>
-    /// A display ICC profile the native colour engine builds from measured display colours and
-    /// writes to a file, kept until disposed. The native display-profile engine is not part of
-    /// this build, so creating one throws InteropObjectCreationException (its callers' failure path).
-    /// </summary>
-    public class XRDisplayProfile : IDisposable
-    {
-        public XRDisplayProfile(IList<IXRColor> colors, string filePath, XRProfileDisplayParams profileParams)
-        {
-            throw new InteropObjectCreationException("The native display profile engine is not available.");
-        }
-
-        public void Dispose()
-        {
-        }
-    }
 }
