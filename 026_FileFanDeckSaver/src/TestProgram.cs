@@ -27,7 +27,8 @@ namespace FileFanDeckSaver
         {
             _dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(_dir);
-            _container = new InjectionContainer(new InjectionContainerImplementationUnity(new UnityContainer()));
+            // As the program does: nothing is created at registration.
+            _container = new InjectionContainer(new InjectionContainerImplementationUnity(new UnityContainer())) { UseTypeAutoInstantiation = false };
             _container.RegisterContainingAssembly();
             _container.RegisterAssembly(typeof(IFanDeckPaletteConverter).Assembly);
         }

@@ -48,11 +48,12 @@ namespace WelroLio.Core.Config
 
         /// <summary>
         /// A container with this library and the plug-in's assembly registered, and the app-level
-        /// model the application shell gives (none when null); the event aggregator is left out.
+        /// model the application shell gives (none when null); the event aggregator is left out, so nothing is
+        /// created at registration.
         /// </summary>
         public static InjectionContainer Create(Assembly pluginAssembly, IAppLevelModel appLevelModel)
         {
-            InjectionContainer container = new InjectionContainer(new UnityImplementation());
+            InjectionContainer container = new InjectionContainer(new UnityImplementation()) { UseTypeAutoInstantiation = false };
             container.RegisterContainingAssembly();
             container.RegisterAssembly(pluginAssembly);
             container.RegisterSingletonInstance<IAppLevelModel>(appLevelModel);

@@ -53,7 +53,8 @@ namespace WelroLio.Core.Config
         [SetUp]
         public void SetUp()
         {
-            _container = new InjectionContainer(new UnityImplementation());
+            // No event aggregator is registered here, so the listeners the application creates at registration are not.
+            _container = new InjectionContainer(new UnityImplementation()) { UseTypeAutoInstantiation = false };
             _container.RegisterContainingAssembly();
         }
 
