@@ -1,6 +1,7 @@
 using PrilaRo.Core.Config;
 using PrilaRo.Views;
 using WelroLio.Core;
+using WelroLio.Core.Config;
 using WelroLio.Core.Events;
 using WelroLio.Core.Models;
 using WelroLio.UI.Core;
@@ -12,6 +13,7 @@ namespace PrilaRo.Core.ImportExport
     /// Watches for the points at which the primary context's palette may need a legacy context
     /// scan, and opens the progress dialog that runs it.
     /// </summary>
+    [InjectedSingleton(AutoInstantiate = true)]
     public class LegacyPaletteSelectionChangedWatcher : ILegacyPaletteSelectionChangedWatcher
     {
         private readonly IAppDialogShower _appDialogShower;
@@ -55,7 +57,7 @@ namespace PrilaRo.Core.ImportExport
                 return;
             }
 
-            if (!modelContext.SelectedPalette.IsUserCreatedUserPalette || !modelContext.IsPrimary)
+            if (!modelContext.HasSelectedPalette || !modelContext.SelectedPalette.IsUserCreatedUserPalette || !modelContext.IsPrimary)
             {
                 return;
             }
