@@ -33,6 +33,8 @@ namespace PrilaRo.Views
             _commandHandler = commandHandler;
             _dispatcherWrapper = dispatcherWrapper;
             _paletteListModel = paletteListModel;
+            // The primary context's until another context is set.
+            _bridgeToItemSelectionModel = ModelContext.BridgeToItemSelectionModel;
 
             RegisterListeners(viewModelBehaviorHelper, eventAggregator);
         }
