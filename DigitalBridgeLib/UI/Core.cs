@@ -314,9 +314,13 @@ namespace WelroLio.UI.Core
 
         private IPalette SelectedPalette(IUIStateControllingViewModel viewModel)
         {
+            return ModelContextOf(viewModel).SelectedPalette;
+        }
+
+        private IModelContext ModelContextOf(IUIStateControllingViewModel viewModel)
+        {
             IModelContextBasedViewModel contextBased = viewModel as IModelContextBasedViewModel;
-            IModelContext context = contextBased != null && contextBased.ModelContext != null ? contextBased.ModelContext : _modelContextListModel.PrimaryContext;
-            return context.SelectedPalette;
+            return contextBased != null && contextBased.ModelContext != null ? contextBased.ModelContext : _modelContextListModel.PrimaryContext;
         }
 
         /// <summary>
@@ -367,14 +371,38 @@ namespace WelroLio.UI.Core
             {
                 return;
             }
-            _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e => viewModel.IsUIEnabled = false);
-            _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e => viewModel.IsUIEnabled = true);
+            _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e =>
+            {
+                if (e.ModelContext == ModelContextOf(viewModel))
+                {
+                    viewModel.IsUIEnabled = false;
+                }
+            });
+            _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e =>
+            {
+                if (e.ModelContext == ModelContextOf(viewModel))
+                {
+                    viewModel.IsUIEnabled = true;
+                }
+            });
         }
 
         public void HideOnFilterApplied(IUIStateControllingViewModel viewModel)
         {
-            _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e => viewModel.IsUIVisible = false);
-            _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e => viewModel.IsUIVisible = true);
+            _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e =>
+            {
+                if (e.ModelContext == ModelContextOf(viewModel))
+                {
+                    viewModel.IsUIVisible = false;
+                }
+            });
+            _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e =>
+            {
+                if (e.ModelContext == ModelContextOf(viewModel))
+                {
+                    viewModel.IsUIVisible = true;
+                }
+            });
         }
 
         public void CloseOnModalDialogShown(IViewReferencingModel viewModel, Action closeAction)
