@@ -111,7 +111,7 @@ namespace PrilaRo.Views
                 }
 
                 IPalette selectedPalette = _paletteSelectionModel.SelectedPalette;
-                if (selectedPalette.Status != PaletteStatus.Default)
+                if (selectedPalette.Status != PaletteStatus.Normal)
                 {
                     return false;
                 }

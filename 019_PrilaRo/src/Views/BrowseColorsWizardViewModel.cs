@@ -72,7 +72,7 @@ namespace PrilaRo.Views
                 return base.IsUIVisible && 
                     _paletteSelectionModel.HasSelectedPalette && 
                     _paletteSelectionModel.SelectedPalette.IsUserCreatedUserPalette && 
-                    (_paletteSelectionModel.SelectedPalette.Status == PaletteStatus.Default); 
+                    (_paletteSelectionModel.SelectedPalette.Status == PaletteStatus.Normal); 
             }
             set { base.IsUIVisible = value; }
         }
@@ -93,7 +93,7 @@ namespace PrilaRo.Views
                 return _paletteListModel.AllInitialPalettesLoaded && (_paletteSelectionModel.SelectedPalette != null) &&
                         !string.IsNullOrEmpty(_paletteSelectionModel.SelectedPalette.ContextPaletteObjectId) &&
                         _paletteListModel.HasSystemPaletteWithId(_paletteSelectionModel.SelectedPalette.ContextPaletteObjectId) &&
-                        (_paletteSelectionModel.SelectedPalette.Status == PaletteStatus.Default) && base.IsUIEnabled;
+                        (_paletteSelectionModel.SelectedPalette.Status == PaletteStatus.Normal) && base.IsUIEnabled;
             }
             set { base.IsUIEnabled = value; }
         }

@@ -85,7 +85,7 @@ namespace PrilaRo.Views
                 {
                     return false;
                 }
-                return palette.PaletteType == PaletteTypes.Master;
+                return palette.PaletteType == PaletteTypes.MasterStandard;
             }
         }
 

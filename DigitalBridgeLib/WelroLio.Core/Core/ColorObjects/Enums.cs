@@ -78,7 +78,6 @@ namespace WelroLio.Core.ColorObjects
         ZenviraLiveFandeck,
         FashionAndHome,
         Bridge,
-        Master,
         MasterStandard,
         Dependent,
         StandardSingle,
@@ -93,7 +92,6 @@ namespace WelroLio.Core.ColorObjects
     public enum PaletteStatus
     {
         Normal,
-        Default,
         Active,
         Enabled,
         Available,
