@@ -33,6 +33,8 @@ namespace PrilaRo.Views
             _commandHandler = commandHandler;
             _dispatcherWrapper = dispatcherWrapper;
             _paletteListModel = paletteListModel;
+            // The primary context's until another context is set.
+            _bridgeToItemSelectionModel = ModelContext.BridgeToItemSelectionModel;
 
             RegisterListeners(viewModelBehaviorHelper, eventAggregator);
         }
@@ -109,7 +111,7 @@ namespace PrilaRo.Views
                 }
 
                 IPalette selectedPalette = _paletteSelectionModel.SelectedPalette;
-                if (selectedPalette.Status != PaletteStatus.Default)
+                if (selectedPalette.Status != PaletteStatus.Normal)
                 {
                     return false;
                 }
