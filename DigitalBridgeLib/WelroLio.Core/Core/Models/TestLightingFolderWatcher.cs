@@ -31,9 +31,10 @@ namespace WelroLio.Core.Models
             try
             {
                 TestEventBus events = new TestEventBus();
+                EventAggregatorWrapper eventAggregator = new EventAggregatorWrapper(events);
                 ColorSpecListModel colorSpecs = new ColorSpecListModel();
-                ModelContextListModel contexts = new ModelContextListModel();
-                new LightingFolderWatcher(appFileUtility, colorSpecs, new EventAggregatorWrapper(events), contexts, new LogWrapper(null)).StartWatchingLightingFiles();
+                ModelContextListModel contexts = new ModelContextListModel(eventAggregator, new TestModelContext.ToleranceList());
+                new LightingFolderWatcher(appFileUtility, colorSpecs, eventAggregator, contexts, new LogWrapper(null)).StartWatchingLightingFiles();
                 Assert.IsTrue(colorSpecs.FindColorSpecNamed("Shop Window").IsSpectralIlluminant);
 
                 File.WriteAllText(Path.Combine(lightingFolder, "Gallery.txt"), "");

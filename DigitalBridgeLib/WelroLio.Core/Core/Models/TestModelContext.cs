@@ -38,7 +38,7 @@ namespace WelroLio.Core.Models
             public int Count<T>() { return Published.FindAll(payload => payload is T).Count; }
         }
 
-        private class ToleranceList : IDeltaEToleranceListModel
+        internal class ToleranceList : IDeltaEToleranceListModel
         {
             private readonly IList<IDeltaETolerance> _tolerances = new List<IDeltaETolerance>
             {
