@@ -10,7 +10,8 @@ namespace WelroLio.Core.Config
     /// <summary>
     /// Container over an <see cref="IInjectionContainerImplementation"/> that registers whole
     /// assemblies by convention: class X for interface IX, [ImplementsInjectionInterface] for other
-    /// interfaces, [InjectByDefaultUsing] on interfaces; [InjectedSingleton] classes are shared.
+    /// interfaces, [InjectByDefaultUsing] on interfaces; [InjectedSingleton] classes are shared;
+    /// a generic class X&lt;T&gt; for its open interface IX&lt;T&gt;.
     /// It registers itself as <see cref="IInjectionContainer"/>.
     /// </summary>
     public class InjectionContainer : IInjectionContainer
@@ -146,21 +147,27 @@ namespace WelroLio.Core.Config
                     continue;
                 }
 
-                if (!type.IsClass || type.IsAbstract || !type.IsPublic || type.ContainsGenericParameters)
+                if (!type.IsClass || type.IsAbstract || !type.IsPublic)
                 {
                     continue;
                 }
 
-                List<Type> interfaces = new List<Type>();
-                Type conventionInterface = convention.GetConventionInterface(type);
-                if (conventionInterface != null)
+                if (type.IsGenericTypeDefinition)
                 {
-                    interfaces.Add(conventionInterface);
+                    RegisterOpenGenericType(type);
+                    continue;
                 }
-                foreach (ImplementsInjectionInterfaceAttribute implementsAttribute in
-                    type.GetCustomAttributes(typeof(ImplementsInjectionInterfaceAttribute), true))
+
+                List<Type> interfaces;
+                try
                 {
-                    interfaces.Add(implementsAttribute.InterfaceType);
+                    interfaces = GetInterfacesToRegister(type, convention);
+                }
+                catch (TypeLoadException)
+                {
+                    // A class over a base that can't load (a view under a missing UI framework).
+                    LogDebug("Skipping {0}, which can't be loaded", type.FullName);
+                    continue;
                 }
 
                 bool isSingleton = IsSingleton(type);
@@ -183,6 +190,39 @@ namespace WelroLio.Core.Config
                 {
                     LogDebug("Auto-instantiating {0}", interfaceType.FullName);
                     _implementation.GetInstance(interfaceType);
+                }
+            }
+        }
+
+        private static List<Type> GetInterfacesToRegister(Type type, IInjectionConvention convention)
+        {
+            List<Type> interfaces = new List<Type>();
+            Type conventionInterface = convention.GetConventionInterface(type);
+            if (conventionInterface != null)
+            {
+                interfaces.Add(conventionInterface);
+            }
+            foreach (ImplementsInjectionInterfaceAttribute implementsAttribute in
+                type.GetCustomAttributes(typeof(ImplementsInjectionInterfaceAttribute), true))
+            {
+                interfaces.Add(implementsAttribute.InterfaceType);
+            }
+            return interfaces;
+        }
+
+        /// <summary>
+        /// A generic class X&lt;T&gt; is registered for its open interface IX&lt;T&gt;, so that
+        /// each IX&lt;A&gt; resolves to an X&lt;A&gt;.
+        /// </summary>
+        private void RegisterOpenGenericType(Type type)
+        {
+            string interfaceName = "I" + type.Name;
+            foreach (Type interfaceType in type.GetInterfaces())
+            {
+                if (interfaceType.IsGenericType && interfaceType.Name == interfaceName)
+                {
+                    _implementation.RegisterType(interfaceType.GetGenericTypeDefinition(), type, IsSingleton(type));
+                    return;
                 }
             }
         }
