@@ -44,6 +44,9 @@ namespace PrilaRo
 
       // Ensure logging is available as soon as possible
       _logger = new Core.Utility.Log4NetLogImplementation();
+
+      // Closing the main window ends the app, even while hidden windows remain
+      ShutdownMode = ShutdownMode.OnMainWindowClose;
     }
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using WelroLio.Core.Events;
 using WelroLio.Core.Utility;
 
 namespace WelroLio.Core.Config
@@ -16,7 +17,10 @@ namespace WelroLio.Core.Config
     /// </summary>
     public interface IAppQuitRequestTracker
     {
-        /// <summary>Raised when the application should quit now.</summary>
+        /// <summary>
+        /// Raised when a quit is asked for, so that work in progress can stop; the application ends
+        /// once no work suspends the quit.
+        /// </summary>
         event Action AppQuitRequested;
         bool WasQuitRequested { get; }
         /// <summary>Asks to quit; while suspended, the quit waits for the last ResumeQuit.</summary>
@@ -27,37 +31,47 @@ namespace WelroLio.Core.Config
         void ResumeQuit(string source);
     }
 
+    /// <summary>
+    /// Ends the application (the host program's shutdown).
+    /// </summary>
+    public interface IAppShutdownHandler
+    {
+        void Shutdown();
+    }
+
     [InjectedSingleton]
     public class AppQuitRequestTracker : IAppQuitRequestTracker
     {
         private readonly IDelegateHelper _delegateHelper;
         private readonly ILogger _logger;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private readonly IAppShutdownHandler _appShutdownHandler;
         private readonly List<string> _suspendSources = new List<string>();
+        private bool _isShuttingDown;
 
         public event Action AppQuitRequested;
 
-        public AppQuitRequestTracker(IDelegateHelper delegateHelper, ILogger logger)
+        public AppQuitRequestTracker(IDelegateHelper delegateHelper, ILogger logger, IEventAggregatorWrapper eventAggregator,
+            IAppShutdownHandler appShutdownHandler)
         {
             _delegateHelper = delegateHelper;
             _logger = logger;
+            _eventAggregator = eventAggregator;
+            _appShutdownHandler = appShutdownHandler;
         }
 
         public bool WasQuitRequested { get; private set; }
 
         public void RequestQuit()
         {
-            bool isSuspended;
             lock (_suspendSources)
             {
                 WasQuitRequested = true;
-                isSuspended = _suspendSources.Count > 0;
             }
-            if (isSuspended)
-            {
-                _logger.InfoFormat("Quit requested, waiting for {0}", string.Join(", ", _suspendSources));
-                return;
-            }
+            // The work that suspends the quit hears of it here and stops, then resumes the quit.
             _delegateHelper.Invoke(AppQuitRequested);
+            _eventAggregator.Publish(new AppQuitRequestedEventPayload());
+            ShutdownUnlessSuspended();
         }
 
         public void BeginRequestQuit()
@@ -75,16 +89,33 @@ namespace WelroLio.Core.Config
 
         public void ResumeQuit(string source)
         {
-            bool shouldQuit;
             lock (_suspendSources)
             {
                 _suspendSources.Remove(source);
-                shouldQuit = WasQuitRequested && _suspendSources.Count == 0;
             }
-            if (shouldQuit)
+            ShutdownUnlessSuspended();
+        }
+
+        /// <summary>
+        /// Ends the application once, when a quit was requested and no work suspends it.
+        /// </summary>
+        private void ShutdownUnlessSuspended()
+        {
+            lock (_suspendSources)
             {
-                _delegateHelper.Invoke(AppQuitRequested);
+                if (!WasQuitRequested || _isShuttingDown)
+                {
+                    return;
+                }
+                if (_suspendSources.Count > 0)
+                {
+                    _logger.InfoFormat("Quit requested, waiting for {0}", string.Join(", ", _suspendSources));
+                    return;
+                }
+                _isShuttingDown = true;
             }
+            _logger.Info("Quitting the application");
+            _appShutdownHandler.Shutdown();
         }
     }
 }
