@@ -145,6 +145,9 @@ namespace PrilaRo
 
         private void RegisterInjectionMetadata()
         {
+            // The CxF3 converter comes first: singletons of this assembly, created when it is
+            // registered, need it.
+            _injectionContainer.RegisterAssembly(typeof(FileCxfPlugin.Core.ImportExport.ICxf3PaletteConverter).Assembly);
             // Registers types in this assembly by the view convention. The next line adds the
             // SpectroEye library types.
             _injectionContainer.RegisterCallingAssembly(new InjectionViewConvention());

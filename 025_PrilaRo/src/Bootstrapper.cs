@@ -108,6 +108,11 @@ namespace PrilaRo
       // Inject all other services from our containing assembly
       injectionContainer.RegisterContainingAssembly();
 
+      // The application level (title, pictures, permissions, supported devices) comes from the
+      // app-level plug-in; loading it registers its assembly, so IAppLevelModel and
+      // IDeviceAppLevelModel resolve from here on.
+      injectionContainer.GetInstance<IAppPluginLoader>().LoadSinglePluginInstance<IAppLevelModel>();
+
       // Ensure this is the only instance of the app
       EnsureSingleAppInstance(startupLog, injectionContainer);
 

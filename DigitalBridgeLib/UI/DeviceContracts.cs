@@ -102,6 +102,7 @@ namespace WelroLio.Core.Device
     /// Base of the application-level device models of the plug-ins: an action is allowed on the
     /// supported devices.
     /// </summary>
+    [WelroLio.Core.Config.ImplementsInjectionInterface(typeof(IDeviceAppLevelModel))]
     public abstract class DeviceAppLevelModelPluginBase : IDeviceAppLevelModel
     {
         public abstract IList<string> GetSupportedDeviceNames(bool useStandardActivationMode);

@@ -29,6 +29,11 @@ namespace PrilaRo.Core.Config
          {
             return isI1ProDongleLicensed(licenseHGlobal, serialNumberHGlobal, calibrationMatrixHGlobal);
          }
+         catch (DllNotFoundException)
+         {
+            // Without the dongle library the device is not licensed.
+            return false;
+         }
          finally
          {
             Marshal.FreeHGlobal(licenseHGlobal);
@@ -39,7 +44,15 @@ namespace PrilaRo.Core.Config
 
       public bool IsHaspActivated()
       {
-         return isHaspActivated();
+         try
+         {
+            return isHaspActivated();
+         }
+         catch (DllNotFoundException)
+         {
+            // Without the dongle library there is no dongle to activate the application.
+            return false;
+         }
       }
    }
 }
