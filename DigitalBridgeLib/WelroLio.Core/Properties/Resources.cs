@@ -49,5 +49,6 @@ namespace WelroLio.Properties
         public static string DoNotRemindMe { get { return ResourceManager.GetString("DoNotRemindMe", Culture); } }
         public static string DeltaETolerance_DefaultName { get { return ResourceManager.GetString("DeltaETolerance_DefaultName", Culture); } }
         public static string Error_BasicAppErrorMessage { get { return ResourceManager.GetString("Error_BasicAppErrorMessage", Culture); } }
+        public static string HelpDocLauncher_DocumentNotFound { get { return ResourceManager.GetString("HelpDocLauncher_DocumentNotFound", Culture); } }
     }
 }
