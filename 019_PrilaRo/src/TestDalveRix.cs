@@ -73,30 +73,22 @@ namespace PrilaRo
             AssemblyDefinition library = Read("DigitalBridgeLib.dll");
             AssemblyDefinition appLevelPlugin = Read("WelroLio.PCM.Plugin.Core.dll");
 
-            // Bootstrapper.ConfigureContainer: Prism's services, the container, the event aggregator, the logger and
-            // the file extensions, then the library (WelroLio.Core, Colorimetry's resource writer, DigitalBridgeLib).
+            // UnityBootstrapper.ConfigureContainer (Prism): the module catalog, the region manager, the event aggregator.
             _alwaysResolvable.Add("Unity.IUnityContainer");
-            _alwaysResolvable.Add("WelroLio.Core.Config.IInjectionContainer");
-            _alwaysResolvable.Add("WelroLio.Core.Events.IEventAggregatorWrapper");
             _alwaysResolvable.Add("Microsoft.Practices.Composite.Modularity.IModuleCatalog");
             AssemblyDefinition prism = Read("Microsoft.Practices.Composite.dll");
-            Register(prism, "Microsoft.Practices.Composite.Regions.IRegionManager", "Microsoft.Practices.Composite.Regions.RegionManager");
-            Register(prism, "Microsoft.Practices.Composite.Events.IEventAggregator", "Microsoft.Practices.Composite.Events.EventAggregator");
-            Register(Read("WelroLio.Core.dll"), "WelroLio.Core.Utility.ILogImplementation", core, "PrilaRo.Core.Utility.Log4NetLogImplementation");
-            Register(Read("WelroLio.Core.dll"), "WelroLio.Core.ImportExport.IDefaultFileExtensionProvider", core, "PrilaRo.Core.ImportExport.PcmDefaultFileExtensionProvider");
-            RegisterAssembly(Read("WelroLio.Core.dll"), false);
-            Register(Read("Colorimetry.dll"), "Colorimetry.IResourceWriter", "Colorimetry.ResourceWriter");
-            RegisterAssembly(library, false);
-            // The app-level plug-in, loaded by the plug-in loader (which creates it too).
-            RegisterAssembly(appLevelPlugin, false);
-            AddRoot(appLevelPlugin.MainModule.GetType("WelroLio.PCM.Plugin.Core.Config.PcmAppLevelModel"), new TypeReference[0], "app-level plug-in");
-            AddRoots(shell.MainModule.Types.Where(type => type.Name == "Bootstrapper"), "Bootstrapper");
+            RegisterType("Microsoft.Practices.Composite.Regions.IRegionManager", prism.MainModule.GetType("Microsoft.Practices.Composite.Regions.RegionManager"));
+            RegisterType("Microsoft.Practices.Composite.Events.IEventAggregator", prism.MainModule.GetType("Microsoft.Practices.Composite.Events.EventAggregator"));
+            // The InjectionContainer registers itself.
+            _alwaysResolvable.Add("WelroLio.Core.Config.IInjectionContainer");
 
-            // DalveRix.Initialize: the CxF3 converter, the module's own assembly, the SpectroEye library.
-            RegisterAssembly(Read("FileCxfPlugin.Core.ImportExport.dll"), false);
-            RegisterAssembly(core, true);
-            RegisterAssembly(Read("SpectroEyeLib.dll"), false);
-            AddRoot(core.MainModule.GetType("PrilaRo.DalveRix"), new TypeReference[0], "module");
+            // Bootstrapper.ConfigureContainer and DalveRix.RegisterInjectionMetadata, step by step as their code goes.
+            TypeDefinition bootstrapper = shell.MainModule.Types.Single(type => type.Name == "Bootstrapper");
+            FollowRegistrations(bootstrapper.Methods.Single(method => method.Name == "ConfigureContainer"), core, library);
+            AddRoots(new[] { bootstrapper }, "Bootstrapper");
+            TypeDefinition module = core.MainModule.GetType("PrilaRo.DalveRix");
+            FollowRegistrations(module.Methods.Single(method => method.Name == "RegisterInjectionMetadata"), core, library);
+            AddRoot(module, new TypeReference[0], "module");
             AddRoots(new[] { core, library, appLevelPlugin }.SelectMany(assembly => assembly.MainModule.Types), "application");
 
             foreach (Root root in _roots)
@@ -133,17 +125,81 @@ namespace PrilaRo
             Assert.IsInstanceOf<WelroLio.Core.Models.PaletteListModelLoader>(container.GetInstance<WelroLio.Core.Models.IPaletteListModelLoader>());
         }
 
-        private void Register(AssemblyDefinition assembly, string interfaceName, string className)
+        /// <summary>
+        /// The registrations a start method makes, in its order: RegisterType&lt;TFrom, TTo&gt;,
+        /// RegisterSingletonInstance&lt;T&gt;, RegisterContainingAssembly (WelroLio.Core, Colorimetry's resource writer,
+        /// DigitalBridgeLib), the plug-in loader's LoadSinglePluginInstance&lt;T&gt; (the plug-in assemblies with a class
+        /// for T, whose classes it creates), RegisterAssembly(typeof(X).Assembly) and RegisterCallingAssembly, with
+        /// the view convention where the method creates one.
+        /// </summary>
+        private void FollowRegistrations(MethodDefinition method, AssemblyDefinition core, AssemblyDefinition library)
         {
-            Register(assembly, interfaceName, assembly, className);
+            TypeReference lastToken = null;
+            bool useViewConvention = false;
+            foreach (Instruction instruction in method.Body.Instructions)
+            {
+                if (instruction.OpCode.Code == Code.Ldtoken)
+                {
+                    lastToken = instruction.Operand as TypeReference;
+                }
+                MethodReference called = instruction.Operand as MethodReference;
+                if (called == null)
+                {
+                    continue;
+                }
+                GenericInstanceMethod generic = called as GenericInstanceMethod;
+                switch (called.Name)
+                {
+                    case ".ctor":
+                        useViewConvention |= called.DeclaringType.Name == "InjectionViewConvention";
+                        break;
+                    case "RegisterType":
+                        if (generic != null && generic.GenericArguments.Count == 2)
+                        {
+                            RegisterType(generic.GenericArguments[0].FullName, ResolveOrNull(generic.GenericArguments[1]));
+                        }
+                        break;
+                    case "RegisterSingletonInstance":
+                        _alwaysResolvable.Add(generic.GenericArguments[0].FullName);
+                        break;
+                    case "RegisterContainingAssembly":
+                        RegisterAssembly(Read("WelroLio.Core.dll"), false);
+                        RegisterType("Colorimetry.IResourceWriter", Read("Colorimetry.dll").MainModule.GetType("Colorimetry.ResourceWriter"));
+                        RegisterAssembly(library, false);
+                        break;
+                    case "LoadSinglePluginInstance":
+                        LoadPlugins(generic.GenericArguments[0]);
+                        break;
+                    case "RegisterAssembly":
+                        RegisterAssembly(ResolveOrNull(lastToken).Module.Assembly, useViewConvention);
+                        useViewConvention = false;
+                        break;
+                    case "RegisterCallingAssembly":
+                        RegisterAssembly(core, useViewConvention);
+                        useViewConvention = false;
+                        break;
+                }
+            }
         }
 
-        private void Register(AssemblyDefinition interfaceAssembly, string interfaceName, AssemblyDefinition classAssembly, string className)
+        /// <summary>PluginLoader: each *Plugin*.dll with public classes for the contract registers and creates them.</summary>
+        private void LoadPlugins(TypeReference contract)
         {
-            TypeDefinition classType = classAssembly.MainModule.GetType(className);
-            Assert.IsNotNull(classType, className);
-            Assert.IsNotNull(interfaceAssembly.MainModule.GetType(interfaceName), interfaceName);
-            RegisterType(interfaceName, classType);
+            foreach (string path in Directory.GetFiles(_directory, "*Plugin*.dll"))
+            {
+                AssemblyDefinition plugin = Read(Path.GetFileName(path));
+                List<TypeDefinition> pluginTypes = plugin.MainModule.Types
+                    .Where(type => type.IsClass && type.IsPublic && !type.IsAbstract && GetAllInterfaces(type).Any(item => item.FullName == contract.FullName))
+                    .ToList();
+                if (pluginTypes.Count > 0)
+                {
+                    RegisterAssembly(plugin, false);
+                }
+                foreach (TypeDefinition type in pluginTypes)
+                {
+                    AddRoot(type, new TypeReference[0], "plug-in loader");
+                }
+            }
         }
 
         private bool RegisterType(string key, TypeDefinition classType)
