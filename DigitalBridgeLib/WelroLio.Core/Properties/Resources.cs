@@ -53,5 +53,6 @@ namespace WelroLio.Properties
         public static string WorkflowAutoRunLauncher_PromptText { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_PromptText", Culture); } }
         public static string WorkflowAutoRunLauncher_Run { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_Run", Culture); } }
         public static string WorkflowAutoRunLauncher_Skip { get { return ResourceManager.GetString("WorkflowAutoRunLauncher_Skip", Culture); } }
+        public static string HelpDocLauncher_DocumentNotFound { get { return ResourceManager.GetString("HelpDocLauncher_DocumentNotFound", Culture); } }
     }
 }
