@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AlraLio.DeviceServices;
+using NUnit.Framework;
+using WelroLio.Core.ColorObjects;
+using WelroLio.Core.Config;
+
+namespace WelroLio.Core.Device
+{
+    [TestFixture]
+    public class TestDeviceCenter
+    {
+        private const int WaitMilliseconds = 10000;
+
+        /// <summary>
+        /// The simulated instrument of the device services stand-in (libAlraLioDevice.so) through
+        /// 029 and the device centre: it arrives uncalibrated (a button press asks for calibration),
+        /// calibrates, and measures its sample into a colour holding the sample's spectrum and its
+        /// D50 L*a*b* (white: L* 100); after the sample changes, the next measurement differs.
+        /// </summary>
+        [Test]
+        public void DeviceArrivesCalibratesAndMeasuresItsSample()
+        {
+            string controlFile = Path.Combine(Path.GetTempPath(), "AlraLioDeviceCenter.ctl");
+            File.WriteAllText(controlFile, string.Empty);
+            Environment.SetEnvironmentVariable("ALRALIO_DEVICE_CONTROL", controlFile);
+            InjectionContainer container = PluginTestContainer.Create(typeof(DeviceCenter).Assembly, null);
+            IDeviceCenter deviceCenter = container.GetInstance<IDeviceCenter>();
+            IMeasurementSetToColorConverter converter = container.GetInstance<IMeasurementSetToColorConverter>();
+
+            List<XRCalibrationStatus> statuses = new List<XRCalibrationStatus>();
+            List<IList<IColor>> measurements = new List<IList<IColor>>();
+            AutoResetEvent calibrationNeeded = new AutoResetEvent(false);
+            AutoResetEvent measured = new AutoResetEvent(false);
+            deviceCenter.DeviceUpdateReceived += (device, changeType) =>
+            {
+                lock (statuses)
+                {
+                    statuses.Add(device.CalibrationStatus);
+                }
+            };
+            deviceCenter.CalibrationNeeded += device => calibrationNeeded.Set();
+            deviceCenter.MeasuredColorsReceived += (device, measurementSet) =>
+            {
+                measurements.Add(converter.Convert(measurementSet, device.ModelNumber, true, MeasurementUVFilters.NotSet));
+                measurementSet.Dispose();
+                measured.Set();
+            };
+
+            Assert.IsTrue(SpinWait.SpinUntil(() => deviceCenter.Devices.Count == 1, WaitMilliseconds), "arrival");
+            IDevice simulatedDevice = deviceCenter.Devices[0];
+            Assert.AreEqual("i1 Pro", simulatedDevice.Name);
+            Assert.IsTrue(simulatedDevice.IsAvailableToApplication);
+            Assert.IsNull(simulatedDevice.GetAttributeStringValue("ProductType"));
+            Assert.IsTrue(string.IsNullOrEmpty(simulatedDevice.License));
+            Assert.AreEqual(XRCalibrationStatus.NotCalibrated, simulatedDevice.CalibrationStatus);
+
+            File.AppendAllText(controlFile, "button\n");
+            Assert.IsTrue(calibrationNeeded.WaitOne(WaitMilliseconds), "calibration needed");
+
+            simulatedDevice.SendCalibrateCommand();
+            Assert.IsTrue(SpinWait.SpinUntil(() => { lock (statuses) { return statuses.Contains(XRCalibrationStatus.Calibrated); } }, WaitMilliseconds), "calibrated");
+            Assert.Contains(XRCalibrationStatus.Calibrating, statuses);
+            Assert.IsTrue(simulatedDevice.IsAvailableToMeasureReflective);
+
+            File.AppendAllText(controlFile, "button\n");
+            Assert.IsTrue(measured.WaitOne(WaitMilliseconds), "white measured");
+            File.AppendAllText(controlFile, "sample 0.2\nbutton\n");
+            Assert.IsTrue(measured.WaitOne(WaitMilliseconds), "grey measured");
+
+            IColor white = measurements[0].Single();
+            Assert.AreEqual(100.0, white.ColorValues.D50Lab.L, 0.01);
+            Assert.AreEqual(0.0, white.ColorValues.D50Lab.A, 0.01);
+            Assert.AreEqual(MeasurementUVFilters.UVExcluded, white.ColorValues.D50Lab.ColorSpec.MeasurementUVFilter);
+            IColorValueSpectral spectral = white.ColorValues.BestSpectral;
+            Assert.AreEqual(400, spectral.FirstWavelength);
+            Assert.AreEqual(700, spectral.LastWavelength);
+            Assert.That(spectral.Reflectances, Has.All.EqualTo(1.0));
+
+            IColor grey = measurements[1].Single();
+            Assert.AreEqual(116 * Math.Pow(0.2, 1.0 / 3) - 16, grey.ColorValues.D50Lab.L, 0.01);
+            Assert.That(grey.ColorValues.BestSpectral.Reflectances, Has.All.EqualTo(0.2));
+        }
+    }
+}
