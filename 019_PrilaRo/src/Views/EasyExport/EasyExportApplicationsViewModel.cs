@@ -13,7 +13,7 @@ namespace PrilaRo.Views.EasyExport
     /// export folders; every change republishes CustomExportItemsChangedEventPayload so other views
     /// can refresh.
     /// </summary>
-    internal class EasyExportApplicationsViewModel : ViewReferencingModel<IEasyExportApplicationsView>,
+    public class EasyExportApplicationsViewModel : ViewReferencingModel<IEasyExportApplicationsView>,
         IEasyExportApplicationsViewModel
     {
         private readonly IAppDialogShower _appDialogShower;
