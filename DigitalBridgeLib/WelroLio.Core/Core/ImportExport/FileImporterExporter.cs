@@ -79,22 +79,23 @@ namespace WelroLio.Core.ImportExport
 
         public IList<IPalette> ImportPaletteFile(string filePath, PaletteOrigins defaultPaletteOrigin, PaletteTypes defaultPaletteType, ColorLoadMode colorLoadMode)
         {
-            IPaletteFileImportExportPlugin plugin = FindPluginForFile(filePath, true);
-            if (plugin == null)
+            // Several plugins may read one extension (the CxF2 and CxF3 plugins both read .cxf):
+            // each is asked in turn until one finds palettes in the file.
+            foreach (IPaletteFileImportExportPlugin plugin in FindPluginsForFile(filePath, true))
             {
-                _logger.ErrorFormat("No plugin imports [{0}]", filePath);
-                return null;
+                IList<IPalette> palettes = plugin.ImportPaletteFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode);
+                if (palettes == null || palettes.Count == 0)
+                {
+                    continue;
+                }
+                foreach (IPalette palette in palettes.Where(palette => palette.LocalDataFilePath == null))
+                {
+                    palette.LocalDataFilePath = filePath;
+                }
+                return palettes;
             }
-            IList<IPalette> palettes = plugin.ImportPaletteFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode);
-            if (palettes == null || palettes.Count == 0)
-            {
-                return null;
-            }
-            foreach (IPalette palette in palettes.Where(palette => palette.LocalDataFilePath == null))
-            {
-                palette.LocalDataFilePath = filePath;
-            }
-            return palettes;
+            _logger.ErrorFormat("No plugin imports [{0}]", filePath);
+            return null;
         }
 
         public bool ExportPaletteFile(IPalette palette, string filePath, IPaletteExportSettings exportSettings, string optionId)
@@ -147,12 +148,17 @@ namespace WelroLio.Core.ImportExport
 
         private IPaletteFileImportExportPlugin FindPluginForFile(string filePath, bool forImport)
         {
+            return FindPluginsForFile(filePath, forImport).FirstOrDefault();
+        }
+
+        private IEnumerable<IPaletteFileImportExportPlugin> FindPluginsForFile(string filePath, bool forImport)
+        {
             if (string.IsNullOrEmpty(filePath))
             {
-                return null;
+                return Enumerable.Empty<IPaletteFileImportExportPlugin>();
             }
             string extension = Path.GetExtension(filePath);
-            return Plugins.FirstOrDefault(plugin => plugin.SupportedFileOptions.Any(
+            return Plugins.Where(plugin => plugin.SupportedFileOptions.Any(
                 option => string.Equals(option.Extension, extension, StringComparison.OrdinalIgnoreCase) && (!forImport || option.IsImportable)));
         }
     }
