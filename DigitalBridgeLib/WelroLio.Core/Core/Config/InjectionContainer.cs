@@ -11,9 +11,11 @@ namespace WelroLio.Core.Config
     /// Container over an <see cref="IInjectionContainerImplementation"/> that registers whole
     /// assemblies by convention: class X for interface IX, [ImplementsInjectionInterface] for other
     /// interfaces, [InjectByDefaultUsing] on interfaces; [InjectedSingleton] classes are shared.
-    /// It registers itself as <see cref="IInjectionContainer"/>.
+    /// It registers itself as <see cref="IInjectionContainer"/>. It is also an
+    /// <see cref="IInjectionContainerImplementation"/> for callers that reach the one beneath
+    /// through it (the social web service factory).
     /// </summary>
-    public class InjectionContainer : IInjectionContainer
+    public class InjectionContainer : IInjectionContainer, IInjectionContainerImplementation
     {
         private readonly IInjectionContainerImplementation _implementation;
         private ILogger _startupLog;
@@ -85,6 +87,21 @@ namespace WelroLio.Core.Config
         public void RegisterSingletonInstance<TResolveFrom>(TResolveFrom instance)
         {
             _implementation.RegisterSingletonInstance(instance);
+        }
+
+        public bool IsTypeRegistered<T>()
+        {
+            return _implementation.IsTypeRegistered<T>();
+        }
+
+        public bool IsTypeRegistered(Type type)
+        {
+            return _implementation.IsTypeRegistered(type);
+        }
+
+        public bool RegisterType(Type typeToResolveFrom, Type typeToResolveTo, bool registerAsSingleton)
+        {
+            return _implementation.RegisterType(typeToResolveFrom, typeToResolveTo, registerAsSingleton);
         }
 
         public const string UiAssemblyName = "DigitalBridgeLib";
