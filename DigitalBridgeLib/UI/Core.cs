@@ -183,7 +183,8 @@ namespace WelroLio.UI.Core
     public interface IDialogShower
     {
         void ShowErrorDialog(string message);
-        void ShowErrorDialog(string message, Window owner);
+        /// <summary>The owner is a WPF window, or null for the main window (typed object, so callers outside WPF can run).</summary>
+        void ShowErrorDialog(string message, object owner);
         /// <summary>True once the user has confirmed the message.</summary>
         bool? ShowMessageDialog(string title, string text, MessageBoxImage image);
         /// <summary>The owner must be a WPF window (or null for the main window).</summary>
@@ -204,9 +205,9 @@ namespace WelroLio.UI.Core
             ShowErrorDialog(message, null);
         }
 
-        public void ShowErrorDialog(string message, Window owner)
+        public void ShowErrorDialog(string message, object owner)
         {
-            ShowMessageDialog(owner, WelroLio.Properties.Resources.Error, message, MessageBoxImage.Error);
+            ShowMessageDialog(owner as Window, WelroLio.Properties.Resources.Error, message, MessageBoxImage.Error);
         }
 
         public bool? ShowMessageDialog(IWindow owner, string title, string text, MessageBoxImage image)
