@@ -10,7 +10,7 @@ namespace WelroLio.Core.Config
 {
     /// <summary>
     /// A named option with its default value. An app-configurable option may take its default
-    /// from the application settings (appSettings key = name).
+    /// from the application settings (appSettings key = name; a list's items separated by ';').
     /// </summary>
     public class OptionItem<T>
     {
@@ -102,6 +102,11 @@ namespace WelroLio.Core.Config
                 return (T)value;
             }
             string configValue = option.IsAppConfigurable ? ConfigurationManager.AppSettings[option.Name] : null;
+            if (configValue != null && typeof(T) == typeof(List<string>))
+            {
+                // A list (such as the ZenviraLive server list) is configured as items separated by ';'.
+                return (T)(object)new List<string>(configValue.Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries));
+            }
             if (configValue != null)
             {
                 return (T)TypeDescriptor.GetConverter(typeof(T)).ConvertFromInvariantString(configValue);
