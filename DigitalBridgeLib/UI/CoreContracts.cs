@@ -141,18 +141,6 @@ namespace WelroLio.Core.Utility
     }
 }
 
-namespace WelroLio.Core.ColorObjectSupport
-{
-    /// <summary>
-    /// Makes a palette's cover picture.
-    /// </summary>
-    public interface IPaletteCoverGenerator
-    {
-        void GenerateAndSetPdfCover(IPalette palette, IPalette sourcePalette = null);
-        void SetPdfCoverFromFile(IPalette palette, string coverImageFilePath);
-    }
-}
-
 namespace WelroLio.UI.Controls
 {
     /// <summary>
