@@ -3,28 +3,9 @@ using System.Windows.Media;
 
 namespace WelroLio.Core.Pdf
 {
-    public enum PdfFonts
-    {
-        ArialNarrow,
-        ArialNarrowBold
-    }
-
-    public enum PdfTransparencies
-    {
-        None
-    }
-
-    /// <summary>Which parts of a box are drawn.</summary>
-    public enum PdfDrawBoxOptions
-    {
-        None,
-        Stroke,
-        Fill,
-        Both
-    }
-
     /// <summary>
-    /// One thing drawn on a PDF page, at X, Y from the page's bottom left.
+    /// One thing drawn on a PDF page, at X, Y from the page's bottom left: a box or picture hangs
+    /// down from its top edge at Y, text stands on its baseline at Y.
     /// </summary>
     public abstract class PdfDrawDirective
     {
@@ -91,6 +72,24 @@ namespace WelroLio.Core.Pdf
         public double LineHeight { get; private set; }
         public int MaxLines { get; private set; }
         public double MaxWidth { get; private set; }
+    }
+
+    /// <summary>
+    /// A picture (PNG, JPEG or BMP data) drawn into a box.
+    /// </summary>
+    public class PdfDrawImageDirective : PdfDrawDirective
+    {
+        public PdfDrawImageDirective(byte[] imageData, double x, double y, double width, double height)
+            : base(x, y)
+        {
+            ImageData = imageData;
+            Width = width;
+            Height = height;
+        }
+
+        public byte[] ImageData { get; private set; }
+        public double Width { get; private set; }
+        public double Height { get; private set; }
     }
 
     /// <summary>
