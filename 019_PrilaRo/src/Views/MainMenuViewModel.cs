@@ -298,11 +298,11 @@ namespace PrilaRo.Views
                 // case or binding the header will fail.
                 switch (_socialUtility.SignInStatus)
                 {
-                    case OperationStatuses.WaitingForUser:
+                    case OperationStatuses.Failed:
                         return Resources.MainMenuViewModel_SocialMenuSignInText;
-                    case OperationStatuses.InProgress:
+                    case OperationStatuses.Pending:
                         return Resources.MainMenuViewModel_SocialMenuSigningInText;
-                    case OperationStatuses.Finished:
+                    case OperationStatuses.Succeeded:
                         // The signed-out header text is a format string that receives the current
                         // user.
                         return String.Format(Resources.MainMenuViewModel_SocialMenuSignOutText, _socialUtility.CurrentUser);
@@ -325,7 +325,7 @@ namespace PrilaRo.Views
         {
             // Sign-in or out is blocked until automatic sign-in has been processed and while a
             // sign-in is still in progress.
-            return _socialUtility.WasAutoSignInProcessed && (_socialUtility.SignInStatus != OperationStatuses.InProgress);
+            return _socialUtility.WasAutoSignInProcessed && (_socialUtility.SignInStatus != OperationStatuses.Pending);
         }
 
         private void SignInOrOut(object arg)

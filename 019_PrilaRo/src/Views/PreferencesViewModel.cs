@@ -355,11 +355,11 @@ namespace PrilaRo.Views
 
             switch (_pliveSignInModel.ZenviraLiveSignInStatus)
             {
-                // Not signed in: sign-in needs a server. Running means signed in, so sign-out is
-                // always allowed; Starting and other states block the button.
-                case OperationStatuses.NotRunning: 
+                // Not signed in: sign-in needs a server. Succeeded means signed in, so sign-out is
+                // always allowed; Pending and other states block the button.
+                case OperationStatuses.UnsetOrMissing: 
                     return HasServers;
-                case OperationStatuses.Running:
+                case OperationStatuses.Succeeded:
                     return true;
                 default:
                     return false;
@@ -392,11 +392,11 @@ namespace PrilaRo.Views
             {
                 switch (_pliveSignInModel.ZenviraLiveSignInStatus)
                 {
-                    case OperationStatuses.NotRunning:
+                    case OperationStatuses.UnsetOrMissing:
                         return (Resources.PreferencesViewModel_SignIn);
-                    case OperationStatuses.Starting:
+                    case OperationStatuses.Pending:
                         return (Resources.PreferencesViewModel_SigningIn);
-                    case OperationStatuses.Running:
+                    case OperationStatuses.Succeeded:
                         return (Resources.PreferencesViewModel_SignOut);
                     default:
                         // Statuses other than the three handled ones show no button text.
