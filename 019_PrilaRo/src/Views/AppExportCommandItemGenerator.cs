@@ -40,8 +40,8 @@ namespace PrilaRo.Views
             var shieldImageSource = _userAccessUtility.IsUserAdmin ? null : _userAccessUtility.ShieldIcon;
             var appExportCommandItems = new List<IAppExportCommandItem>(); 
             var unvisitableDeviceItems = new List<IAppPluginExportCommandItem>();
-            // Builds the menu in order: plugin items, separator, style guide, plugins with no
-            // color spaces, then optional workflow and preferences groups.
+            // Builds the menu in order: plugin items, separator, style guide, sending to other
+            // users, plugins with no color spaces, then optional workflow and preferences groups.
             foreach (var appExportPlugin in _appExportPluginProvider.VisibleAppExportPlugins)
             {
                 // A plugin may name its own item type; otherwise the default item interface is
@@ -76,6 +76,7 @@ namespace PrilaRo.Views
 
             appExportCommandItems.Add(_injectionContainer.GetInstance<ISeparatorAppExportCommandItem>());
             appExportCommandItems.Add(_injectionContainer.GetInstance<IExportStyleGuideCommandItem>());
+            appExportCommandItems.Add(_injectionContainer.GetInstance<ISocialExportCommandItem>());
 
             appExportCommandItems.AddRange(unvisitableDeviceItems);
 

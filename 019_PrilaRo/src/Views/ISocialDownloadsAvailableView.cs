@@ -1,12 +1,11 @@
-using WelroLio.UI.Core;
-using WelroLio.UI.Models;
+using WelroLio.UI.Views;
 
 namespace PrilaRo.Views
 {
     /// <summary>
     /// Window listing the files available to download from the social bridge.
     /// </summary>
-    public interface ISocialDownloadsAvailableView : IModelReferencingView, IWindow
+    public interface ISocialDownloadsAvailableView : IModelReferencingWindow
     {
     }
 }

@@ -9,7 +9,7 @@ namespace PrilaRo.Core.Social
     /// Holds saved credentials and starts the one-time check for shared palettes waiting on the
     /// server.
     /// </summary>
-    [InjectedSingleton]
+    [InjectedSingleton(AutoInstantiate = true)]
     public class SocialAutoSignInModel : ISocialAutoSignInModel
     {
         private readonly IPcmOptionsModel _appOptionsModel;

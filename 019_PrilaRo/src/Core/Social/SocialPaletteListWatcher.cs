@@ -3,6 +3,7 @@ using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Models;
 using WelroLio.Core.Utility;
 using WelroLio.Core.Events;
+using WelroLio.Core.Config;
 
 namespace PrilaRo.Core.Social
 {
@@ -10,6 +11,7 @@ namespace PrilaRo.Core.Social
     /// Starts auto sign-in once all palettes are loaded and tags received palettes with the id
     /// taken from their file name.
     /// </summary>
+    [InjectedSingleton(AutoInstantiate = true)]
     public class SocialPaletteListWatcher : DisposableBase, ISocialPaletteListWatcher
     {
         private readonly IFileUtility _fileUtility;

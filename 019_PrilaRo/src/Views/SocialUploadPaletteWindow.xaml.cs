@@ -1,0 +1,12 @@
+using WelroLio.UI.Views;
+
+namespace PrilaRo.Views
+{
+    public partial class SocialUploadPaletteWindow : ModelReferencingWindowBase, ISocialUploadPaletteView
+    {
+        public SocialUploadPaletteWindow()
+        {
+            InitializeComponent();
+        }
+    }
+}
