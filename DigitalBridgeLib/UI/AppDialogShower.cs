@@ -20,19 +20,31 @@ namespace WelroLio.UI.Core
         private readonly IInjectionContainer _injectionContainer;
         private readonly IEventAggregatorWrapper _eventAggregator;
         private readonly IAppLevelModel _appLevelModel;
+        private readonly IDispatcherWrapper _dispatcherWrapper;
 
-        public AppDialogShower(IInjectionContainer injectionContainer, IEventAggregatorWrapper eventAggregator, IAppLevelModel appLevelModel)
+        public AppDialogShower(IInjectionContainer injectionContainer, IEventAggregatorWrapper eventAggregator, IAppLevelModel appLevelModel,
+            IDispatcherWrapper dispatcherWrapper)
         {
             _injectionContainer = injectionContainer;
             _eventAggregator = eventAggregator;
             _appLevelModel = appLevelModel;
+            _dispatcherWrapper = dispatcherWrapper;
         }
 
+        /// <summary>
+        /// The window is made and shown on the main thread, also when a worker thread asks (the
+        /// ZenviraLive sign-in prompts from the update check's worker).
+        /// </summary>
         public bool? CreateAndShowDialogFor<TViewModel>(Action<TViewModel> configure = null)
         {
-            IWindow window = CreateWindowFor(configure);
-            _eventAggregator.Publish<ShowingModalDialogEventPayload>();
-            return window.ShowDialog();
+            bool? result = null;
+            _dispatcherWrapper.SafeDispatch(() =>
+            {
+                IWindow window = CreateWindowFor(configure);
+                _eventAggregator.Publish<ShowingModalDialogEventPayload>();
+                result = window.ShowDialog();
+            });
+            return result;
         }
 
         public void CreateAndShowViewFor<TViewModel>()

@@ -197,9 +197,20 @@ namespace WelroLio.UI.Core
         FileSaveDialogResult ShowFileSaveDialog(string title, string filter, string fileName, int filterIndex);
     }
 
+    /// <summary>
+    /// The message boxes are shown on the main thread, whatever thread asks for them (sign-in and
+    /// download errors come from worker threads).
+    /// </summary>
     [InjectedSingleton]
     public class DialogShower : IDialogShower
     {
+        private readonly IDispatcherWrapper _dispatcherWrapper;
+
+        public DialogShower(IDispatcherWrapper dispatcherWrapper)
+        {
+            _dispatcherWrapper = dispatcherWrapper;
+        }
+
         public void ShowErrorDialog(string message)
         {
             ShowErrorDialog(message, null);
@@ -222,18 +233,26 @@ namespace WelroLio.UI.Core
 
         private bool? ShowMessageDialog(Window owner, string title, string text, MessageBoxImage image)
         {
-            owner = owner ?? Application.Current.MainWindow;
-            MessageBoxResult result = owner != null && owner.IsVisible
-                ? MessageBox.Show(owner, text, title, MessageBoxButton.OK, image)
-                : MessageBox.Show(text, title, MessageBoxButton.OK, image);
+            MessageBoxResult result = MessageBoxResult.None;
+            _dispatcherWrapper.SafeDispatch(() =>
+            {
+                Window shownOwner = owner ?? Application.Current.MainWindow;
+                result = shownOwner != null && shownOwner.IsVisible
+                    ? MessageBox.Show(shownOwner, text, title, MessageBoxButton.OK, image)
+                    : MessageBox.Show(text, title, MessageBoxButton.OK, image);
+            });
             return result == MessageBoxResult.OK;
         }
 
         public bool? ShowYesNoDialog(IWindow owner, string title, string text, MessageBoxImage image)
         {
-            MessageBoxResult result = owner != null
-                ? MessageBox.Show((Window)owner, text, title, MessageBoxButton.YesNo, image)
-                : MessageBox.Show(text, title, MessageBoxButton.YesNo, image);
+            MessageBoxResult result = MessageBoxResult.None;
+            _dispatcherWrapper.SafeDispatch(() =>
+            {
+                result = owner != null
+                    ? MessageBox.Show((Window)owner, text, title, MessageBoxButton.YesNo, image)
+                    : MessageBox.Show(text, title, MessageBoxButton.YesNo, image);
+            });
             return result == MessageBoxResult.Yes;
         }
 
