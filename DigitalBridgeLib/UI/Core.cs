@@ -183,7 +183,8 @@ namespace WelroLio.UI.Core
     public interface IDialogShower
     {
         void ShowErrorDialog(string message);
-        void ShowErrorDialog(string message, Window owner);
+        /// <summary>The owner is a WPF window, or null for the main window (typed object, so callers outside WPF can run).</summary>
+        void ShowErrorDialog(string message, object owner);
         /// <summary>True once the user has confirmed the message.</summary>
         bool? ShowMessageDialog(string title, string text, MessageBoxImage image);
         /// <summary>The owner must be a WPF window (or null for the main window).</summary>
@@ -196,17 +197,28 @@ namespace WelroLio.UI.Core
         FileSaveDialogResult ShowFileSaveDialog(string title, string filter, string fileName, int filterIndex);
     }
 
+    /// <summary>
+    /// The message boxes are shown on the main thread, whatever thread asks for them (sign-in and
+    /// download errors come from worker threads).
+    /// </summary>
     [InjectedSingleton]
     public class DialogShower : IDialogShower
     {
+        private readonly IDispatcherWrapper _dispatcherWrapper;
+
+        public DialogShower(IDispatcherWrapper dispatcherWrapper)
+        {
+            _dispatcherWrapper = dispatcherWrapper;
+        }
+
         public void ShowErrorDialog(string message)
         {
             ShowErrorDialog(message, null);
         }
 
-        public void ShowErrorDialog(string message, Window owner)
+        public void ShowErrorDialog(string message, object owner)
         {
-            ShowMessageDialog(owner, WelroLio.Properties.Resources.Error, message, MessageBoxImage.Error);
+            ShowMessageDialog(owner as Window, WelroLio.Properties.Resources.Error, message, MessageBoxImage.Error);
         }
 
         public bool? ShowMessageDialog(IWindow owner, string title, string text, MessageBoxImage image)
@@ -221,18 +233,26 @@ namespace WelroLio.UI.Core
 
         private bool? ShowMessageDialog(Window owner, string title, string text, MessageBoxImage image)
         {
-            owner = owner ?? Application.Current.MainWindow;
-            MessageBoxResult result = owner != null && owner.IsVisible
-                ? MessageBox.Show(owner, text, title, MessageBoxButton.OK, image)
-                : MessageBox.Show(text, title, MessageBoxButton.OK, image);
+            MessageBoxResult result = MessageBoxResult.None;
+            _dispatcherWrapper.SafeDispatch(() =>
+            {
+                Window shownOwner = owner ?? Application.Current.MainWindow;
+                result = shownOwner != null && shownOwner.IsVisible
+                    ? MessageBox.Show(shownOwner, text, title, MessageBoxButton.OK, image)
+                    : MessageBox.Show(text, title, MessageBoxButton.OK, image);
+            });
             return result == MessageBoxResult.OK;
         }
 
         public bool? ShowYesNoDialog(IWindow owner, string title, string text, MessageBoxImage image)
         {
-            MessageBoxResult result = owner != null
-                ? MessageBox.Show((Window)owner, text, title, MessageBoxButton.YesNo, image)
-                : MessageBox.Show(text, title, MessageBoxButton.YesNo, image);
+            MessageBoxResult result = MessageBoxResult.None;
+            _dispatcherWrapper.SafeDispatch(() =>
+            {
+                result = owner != null
+                    ? MessageBox.Show((Window)owner, text, title, MessageBoxButton.YesNo, image)
+                    : MessageBox.Show(text, title, MessageBoxButton.YesNo, image);
+            });
             return result == MessageBoxResult.Yes;
         }
 
