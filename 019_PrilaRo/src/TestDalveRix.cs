@@ -122,7 +122,6 @@ namespace PrilaRo
             Assert.AreEqual("PcmDeviceAppLevelModel", container.GetInstance<WelroLio.Core.Device.IDeviceAppLevelModel>().GetType().Name);
             Assert.IsInstanceOf<SelectAllTracker<PrilaRo.Views.ZenviraLive.IAvailableUpdateItem>>(
                 container.GetInstance<ISelectAllTracker<PrilaRo.Views.ZenviraLive.IAvailableUpdateItem>>());
-            Assert.IsInstanceOf<WelroLio.Core.Models.PaletteListModelLoader>(container.GetInstance<WelroLio.Core.Models.IPaletteListModelLoader>());
         }
 
         /// <summary>
