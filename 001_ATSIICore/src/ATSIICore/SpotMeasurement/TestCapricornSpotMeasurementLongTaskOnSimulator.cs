@@ -1,13 +1,9 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using AlraLio.ColorEnumerations;
 using static AlraLio.ColorEnumerations.ColorStructs;
-using AlraLio.Utility;
 using ATSIICore.CapricornPaperInfo;
 using ATSIICore.Measurement;
 using ATSIICore.Measurement.Capricorn;
-using ATSIICore.Util;
 using NUnit.Framework;
 
 namespace ATSIICore.SpotMeasurement
@@ -19,22 +15,6 @@ namespace ATSIICore.SpotMeasurement
 	[TestFixture]
 	public class TestCapricornSpotMeasurementLongTaskOnSimulator
 	{
-		private class SimulatorOptions : InstrumentOptions
-		{
-			public override bool GetIsCapricornMode() { return true; }
-			public override string GetAtsiiInst() { return "ATSIIInst"; }
-		}
-
-		private class NoKeepAlive : IKeepAliveTimer
-		{
-			public event GenericEventWithBoolHandler InstrumentDisconnectEvent;
-			public void SetInstrument(ThreadSafeInstrument instrument) { }
-			public void Start() { }
-			public bool Stop() { return true; }
-			public void StopTimer() { }
-			public bool EnableKeepAliveEvent { set { } }
-		}
-
 		private class Settings : IDensityStatusContainer, ICapricornPaperInfoContainer, IInstrumentOpticsType
 		{
 			public EDensityStatus GetCurrentDensityStatus() { return EDensityStatus.STATUS_T; }
@@ -46,40 +26,18 @@ namespace ATSIICore.SpotMeasurement
 			public EOpticsType InstrumentOpticsType { get { return EOpticsType.NON_POLARIZED; } }
 		}
 
-		private Process m_simulator;
+		private CapricornSimulatorProcess m_simulator;
 
 		[OneTimeSetUp]
 		public void StartSimulator()
 		{
-			string strExe = Path.Combine(TestContext.CurrentContext.TestDirectory, "CapricornSimulator.exe");
-			ProcessStartInfo info = new ProcessStartInfo(Process.GetCurrentProcess().MainModule.FileName, "\"" + strExe + "\" 0");
-			info.UseShellExecute = false;
-			info.RedirectStandardInput = true;
-			info.RedirectStandardOutput = true;
-			m_simulator = Process.Start(info);
+			m_simulator = new CapricornSimulatorProcess();
 		}
 
 		[OneTimeTearDown]
 		public void StopSimulator()
 		{
-			m_simulator.StandardInput.WriteLine("quit");
-			if (!m_simulator.WaitForExit(5000))
-			{
-				m_simulator.Kill();
-			}
-		}
-
-		private string WaitForLine(string strStart)
-		{
-			string strLine;
-			while ((strLine = m_simulator.StandardOutput.ReadLine()) != null)
-			{
-				if (strLine.StartsWith(strStart))
-				{
-					return strLine;
-				}
-			}
-			throw new ApplicationException("The simulator did not print " + strStart);
+			m_simulator.Dispose();
 		}
 
 		/// <summary>
@@ -89,14 +47,8 @@ namespace ATSIICore.SpotMeasurement
 		[Test]
 		public void test_SpotMeasurementGivesTheSimulatedSpectrumAsLab()
 		{
-			string strListening = WaitForLine("listening on 127.0.0.1:");
-			uint uiPort = uint.Parse(strListening.Substring(strListening.LastIndexOf(':') + 1));
-			m_simulator.StandardInput.WriteLine("set spotreflectance 20");
-			WaitForLine("ok: set spotreflectance");
-			CapricornInstrumentConnectionWrapper connection = new CapricornInstrumentConnectionWrapper(
-				new ThreadSafeInstrument(new SimulatorOptions()), new SimulatorOptions(), new NoKeepAlive());
-			Assert.IsTrue(connection.CreateConnection("127.0.0.1", uiPort).Result);
-			Assert.IsTrue(connection.Connect());
+			m_simulator.Set("spotreflectance", "20");
+			CapricornInstrumentConnectionWrapper connection = m_simulator.Connect();
 			Settings settings = new Settings();
 			CapricornSpotMeasurementLongTask task = new CapricornSpotMeasurementLongTask(connection, new CapricornCommandFactory(),
 				new SimpleResultErrorChecker(), settings, settings, settings);
