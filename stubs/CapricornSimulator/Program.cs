@@ -1,7 +1,8 @@
-// Stand-in for the Capricorn instrument: a TCP server on 127.0.0.1 that speaks the managed
-// framing of AlraLio.XdsIII.InstrumentConnection (uint32 length, type byte, body; 'Q' request
-// with a sequence number answered by 'R' with the same number and a status, 'A' command without
-// answer, 'U' user event, 'M' unsolicited message). Lines on standard input control it.
+// Stand-in for the Capricorn instrument: a TCP server on 127.0.0.1 that speaks the framing of the
+// xdsiii stand-in (stubs/native/xdsiii.c) under AlraLio.XdsIII.InstrumentConnection (uint32 length,
+// type byte, body; 'Q' request with a sequence number answered by 'R' with the same number and a
+// status, 'A' command without answer, 'U' user event, 'M' unsolicited message). Lines on standard
+// input control it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
