@@ -609,14 +609,10 @@ int32_t CreateXdsUSBConnectionEx(uint32_t deviceId, const xchar* serialNumber, i
 
 int32_t ReconnectEthernet(int64_t hConnection, const xchar* address, uint32_t port, int32_t protocol)
 {
-    CONNECTION* c = acquire(hConnection);
+    CONNECTION* c;
     int32_t ok;
-    if (c == NULL || address == NULL)
+    if (address == NULL || (c = acquire(hConnection)) == NULL)
     {
-        if (c != NULL)
-        {
-            release(c);
-        }
         return 0;
     }
     close_connection(c);
@@ -628,14 +624,10 @@ int32_t ReconnectEthernet(int64_t hConnection, const xchar* address, uint32_t po
 
 int32_t ReconnectSerial(int64_t hConnection, const xchar* port, int32_t baud, int32_t parity, uint32_t bits, int32_t stopBits, int32_t useCts, int32_t protocol)
 {
-    CONNECTION* c = acquire(hConnection);
+    CONNECTION* c;
     int32_t ok;
-    if (c == NULL || port == NULL)
+    if (port == NULL || (c = acquire(hConnection)) == NULL)
     {
-        if (c != NULL)
-        {
-            release(c);
-        }
         return 0;
     }
     close_connection(c);
