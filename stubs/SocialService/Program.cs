@@ -5,11 +5,7 @@
 // the options' SocialServiceUrl, set to http://127.0.0.1:<port>/webservices/webtools.asmx.
 // Start: mono SocialService.exe [port [data folder]]   (port 0 or none picks a free port; the data
 // folder defaults to SocialData beside the program); "quit" on standard input stops it.
-using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using LoopbackHttp;
 
 namespace SocialService
 {
@@ -17,39 +13,8 @@ namespace SocialService
     {
         public static int Main(string[] args)
         {
-            int port = 0;
-            if (args.Length > 0 && !int.TryParse(args[0], out port))
-            {
-                Console.Error.WriteLine("usage: SocialService.exe [port [data folder]]");
-                return 2;
-            }
-            string dataFolder = args.Length > 1
-                ? args[1]
-                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SocialData");
-            if (port == 0)
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-
-            SocialServer server = new SocialServer(dataFolder);
-            server.Start(port);
-            Console.WriteLine("Social service listening on http://127.0.0.1:{0}/webservices/webtools.asmx", port);
-
-            string line;
-            while ((line = Console.ReadLine()) != null)
-            {
-                if (line.Trim() == "quit")
-                {
-                    server.Stop();
-                    return 0;
-                }
-            }
-            // Standard input closed (started in the background): serve until killed.
-            Thread.Sleep(Timeout.Infinite);
-            return 0;
+            return LoopbackHttpServer.Run(args, "SocialService.exe [port [data folder]]", "SocialData",
+                "Social service listening on http://127.0.0.1:{0}/webservices/webtools.asmx", dataFolder => new SocialServer(dataFolder));
         }
     }
 }

@@ -18,12 +18,12 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
+using LoopbackHttp;
 
 namespace SocialService
 {
-    public class SocialServer
+    public class SocialServer : LoopbackHttpServer
     {
         private static readonly XNamespace Soap = "http://schemas.xmlsoap.org/soap/envelope/";
 
@@ -40,8 +40,6 @@ namespace SocialService
 
         private readonly List<XElement> _customers;
         private readonly List<SharedFile> _files = new List<SharedFile>();
-        private readonly HttpListener _listener = new HttpListener();
-        private string _baseUrl;
 
         public SocialServer(string dataFolder)
         {
@@ -62,42 +60,7 @@ namespace SocialService
             }
         }
 
-        public void Start(int port)
-        {
-            _baseUrl = string.Format("http://127.0.0.1:{0}", port);
-            _listener.Prefixes.Add(_baseUrl + "/");
-            _listener.Start();
-            Thread acceptor = new Thread(Accept) { IsBackground = true };
-            acceptor.Start();
-        }
-
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Accept()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (HttpListenerException)
-                {
-                    return;
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
-                ThreadPool.QueueUserWorkItem(state => Serve(context));
-            }
-        }
-
-        private void Serve(HttpListenerContext context)
+        protected override void Serve(HttpListenerContext context)
         {
             HttpListenerRequest request = context.Request;
             if (request.HttpMethod == "GET")
@@ -185,7 +148,7 @@ namespace SocialService
                     tokens.Add(file.FileId.ToString(CultureInfo.InvariantCulture));
                     tokens.Add(file.Name);
                     tokens.Add(file.Sent);
-                    tokens.Add(string.Format("{0}/SharedFiles/{1}", _baseUrl, file.FileId));
+                    tokens.Add(string.Format("{0}/SharedFiles/{1}", BaseUrl, file.FileId));
                     tokens.Add(file.FromCustomerId.ToString(CultureInfo.InvariantCulture));
                     tokens.Add(sender == null ? string.Empty : (string)sender.Element("Name"));
                     tokens.Add(sender == null ? string.Empty : (string)sender.Element("Email"));
@@ -261,15 +224,6 @@ namespace SocialService
             XDocument envelope = new XDocument(new XElement(Soap + "Envelope",
                 new XAttribute(XNamespace.Xmlns + "soap", Soap.NamespaceName), new XElement(Soap + "Body", body)));
             Send(context, statusCode, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(envelope.ToString(SaveOptions.DisableFormatting)));
-        }
-
-        private static void Send(HttpListenerContext context, int statusCode, string contentType, byte[] data)
-        {
-            context.Response.StatusCode = statusCode;
-            context.Response.ContentType = contentType;
-            context.Response.ContentLength64 = data.Length;
-            context.Response.OutputStream.Write(data, 0, data.Length);
-            context.Response.Close();
         }
     }
 }

@@ -6,11 +6,7 @@
 // (IPcmOptionsModel.ZenviraLiveServers), set to http://127.0.0.1:<port>.
 // Start: mono ZenviraLiveService.exe [port [data folder]]   (port 0 or none picks a free port; the
 // data folder defaults to ZenviraLiveData beside the program); "quit" on standard input stops it.
-using System;
-using System.IO;
-using System.Net;
-using System.Net.Sockets;
-using System.Threading;
+using LoopbackHttp;
 
 namespace ZenviraLiveService
 {
@@ -18,39 +14,8 @@ namespace ZenviraLiveService
     {
         public static int Main(string[] args)
         {
-            int port = 0;
-            if (args.Length > 0 && !int.TryParse(args[0], out port))
-            {
-                Console.Error.WriteLine("usage: ZenviraLiveService.exe [port [data folder]]");
-                return 2;
-            }
-            string dataFolder = args.Length > 1
-                ? args[1]
-                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ZenviraLiveData");
-            if (port == 0)
-            {
-                TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-                probe.Start();
-                port = ((IPEndPoint)probe.LocalEndpoint).Port;
-                probe.Stop();
-            }
-
-            ZenviraLiveServer server = new ZenviraLiveServer(dataFolder);
-            server.Start(port);
-            Console.WriteLine("ZenviraLive service listening on http://127.0.0.1:{0}/", port);
-
-            string line;
-            while ((line = Console.ReadLine()) != null)
-            {
-                if (line.Trim() == "quit")
-                {
-                    server.Stop();
-                    return 0;
-                }
-            }
-            // Standard input closed (started in the background): serve until killed.
-            Thread.Sleep(Timeout.Infinite);
-            return 0;
+            return LoopbackHttpServer.Run(args, "ZenviraLiveService.exe [port [data folder]]", "ZenviraLiveData",
+                "ZenviraLive service listening on http://127.0.0.1:{0}/", dataFolder => new ZenviraLiveServer(dataFolder));
         }
     }
 }

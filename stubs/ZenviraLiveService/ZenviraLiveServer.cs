@@ -19,12 +19,12 @@ using System.IO.Compression;
 using System.Linq;
 using System.Net;
 using System.Text;
-using System.Threading;
 using System.Xml.Linq;
+using LoopbackHttp;
 
 namespace ZenviraLiveService
 {
-    public class ZenviraLiveServer
+    public class ZenviraLiveServer : LoopbackHttpServer
     {
         private const int InvalidUserIdPassword = 7;
         private const int InvalidActivationKey = 15;
@@ -35,7 +35,6 @@ namespace ZenviraLiveService
         private readonly string _dataFolder;
         private readonly XElement _catalog;
         private readonly Dictionary<string, byte[]> _generatedFiles = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
-        private readonly HttpListener _listener = new HttpListener();
 
         public ZenviraLiveServer(string dataFolder)
         {
@@ -43,41 +42,7 @@ namespace ZenviraLiveService
             _catalog = XDocument.Load(Path.Combine(dataFolder, "ZenviraLive.xml")).Root;
         }
 
-        public void Start(int port)
-        {
-            _listener.Prefixes.Add(string.Format("http://127.0.0.1:{0}/", port));
-            _listener.Start();
-            Thread acceptor = new Thread(Accept) { IsBackground = true };
-            acceptor.Start();
-        }
-
-        public void Stop()
-        {
-            _listener.Stop();
-        }
-
-        private void Accept()
-        {
-            while (_listener.IsListening)
-            {
-                HttpListenerContext context;
-                try
-                {
-                    context = _listener.GetContext();
-                }
-                catch (HttpListenerException)
-                {
-                    return;
-                }
-                catch (ObjectDisposedException)
-                {
-                    return;
-                }
-                ThreadPool.QueueUserWorkItem(state => Serve(context));
-            }
-        }
-
-        private void Serve(HttpListenerContext context)
+        protected override void Serve(HttpListenerContext context)
         {
             HttpListenerRequest request = context.Request;
             string[] segments = request.Url.AbsolutePath.Trim('/').Split('/').Select(Uri.UnescapeDataString).ToArray();
@@ -90,18 +55,18 @@ namespace ZenviraLiveService
                 }
 
                 Dictionary<string, string> form = ReadForm(request);
-                XElement answer = Answer(segments, form, request.Url.GetLeftPart(UriPartial.Authority));
+                XElement answer = Answer(segments, form);
                 Console.WriteLine("{0} {1} -> {2}", request.HttpMethod, request.Url.AbsolutePath, answer.Name);
-                SendBytes(context, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(new XDocument(answer).ToString()));
+                Send(context, 200, "text/xml; charset=utf-8", Encoding.UTF8.GetBytes(new XDocument(answer).ToString()));
             }
             catch (Exception exc)
             {
                 Console.WriteLine("{0} {1} failed: {2}", request.HttpMethod, request.Url.AbsolutePath, exc.Message);
-                SendBytes(context, 500, "text/plain", Encoding.UTF8.GetBytes(exc.Message));
+                Send(context, 500, "text/plain", Encoding.UTF8.GetBytes(exc.Message));
             }
         }
 
-        private XElement Answer(string[] segments, Dictionary<string, string> form, string baseUrl)
+        private XElement Answer(string[] segments, Dictionary<string, string> form)
         {
             if (segments.Length < 3 || segments[0] != "4")
             {
@@ -156,7 +121,7 @@ namespace ZenviraLiveService
             }
             if (objectType == "Palette" && operation == "ListCXFGZ" && segments.Length > 3)
             {
-                return PrepareDownload(segments[3], baseUrl);
+                return PrepareDownload(segments[3]);
             }
             return Error(IncorrectEntitySpecified, string.Format("Unknown request {0}/{1}", objectType, operation));
         }
@@ -165,7 +130,7 @@ namespace ZenviraLiveService
         /// Compresses the palette's CxF file and keeps it under a new request id, which names the
         /// download address.
         /// </summary>
-        private XElement PrepareDownload(string paletteId, string baseUrl)
+        private XElement PrepareDownload(string paletteId)
         {
             XElement palette = _catalog.Elements("Palette").FirstOrDefault(p => string.Equals((string)p.Element("ID"), paletteId, StringComparison.OrdinalIgnoreCase));
             if (palette == null || palette.Element("File") == null)
@@ -187,7 +152,7 @@ namespace ZenviraLiveService
 
             DateTime now = DateTime.UtcNow;
             return new XElement("Palette",
-                new XElement("FileURL", string.Format("{0}/Files/{1}.cxf.gz", baseUrl, requestId)),
+                new XElement("FileURL", string.Format("{0}/Files/{1}.cxf.gz", BaseUrl, requestId)),
                 new XElement("EstCompletion", now.ToString("s", CultureInfo.InvariantCulture)),
                 new XElement("ExpiryDate", now.AddDays(1).ToString("s", CultureInfo.InvariantCulture)));
         }
@@ -202,10 +167,10 @@ namespace ZenviraLiveService
             Console.WriteLine("GET /Files/{0} -> {1}", fileName, data == null ? "not found" : data.Length + " bytes");
             if (data == null)
             {
-                SendBytes(context, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
+                Send(context, 404, "text/plain", Encoding.UTF8.GetBytes("not found"));
                 return;
             }
-            SendBytes(context, 200, "application/x-gzip", data);
+            Send(context, 200, "application/x-gzip", data);
         }
 
         /// <summary>
@@ -242,15 +207,6 @@ namespace ZenviraLiveService
         private static string Unescape(string text)
         {
             return Uri.UnescapeDataString(text.Replace('+', ' '));
-        }
-
-        private static void SendBytes(HttpListenerContext context, int statusCode, string contentType, byte[] data)
-        {
-            context.Response.StatusCode = statusCode;
-            context.Response.ContentType = contentType;
-            context.Response.ContentLength64 = data.Length;
-            context.Response.OutputStream.Write(data, 0, data.Length);
-            context.Response.Close();
         }
     }
 }
