@@ -12,13 +12,6 @@ namespace Exporti1ProfilerPlugin.Core.ImportExport
 	[TestFixture]
 	public class TestI1ProfilerExportPlugin
 	{
-		/// <summary>The application's title, written as the CxF file's creator.</summary>
-		private class AppLevelModel : AppLevelModelPluginBase
-		{
-			public override string Title { get { return "PrilaRo"; } }
-			public override string SuiteTitle { get { return "PrilaRo"; } }
-		}
-
 		/// <summary>The machine's shared program data folder, moved under a test folder.</summary>
 		private class ProgramDataFileUtility : FileUtility, IFileUtility
 		{
@@ -44,7 +37,7 @@ namespace Exporti1ProfilerPlugin.Core.ImportExport
 			string programDataPath = Path.Combine(Path.GetTempPath(), "TestI1ProfilerExportPlugin");
 			string spotColorsPath = Path.Combine(programDataPath, "AlraLio", "i1Profiler", "SpotColors");
 			Directory.CreateDirectory(spotColorsPath);
-			InjectionContainer container = PluginTestContainer.Create(typeof(I1ProfilerExportPlugin).Assembly, new AppLevelModel());
+			InjectionContainer container = PluginTestContainer.Create(typeof(I1ProfilerExportPlugin).Assembly, new PluginTestAppLevelModel());
 			I1ProfilerExportPlugin plugin = container.GetInstance<I1ProfilerExportPlugin, IFileUtility>(new ProgramDataFileUtility(programDataPath));
 
 			ColorFactory colorFactory = new ColorFactory(new ColorValueFactory());

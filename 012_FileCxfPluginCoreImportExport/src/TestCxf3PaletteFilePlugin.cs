@@ -14,13 +14,6 @@ namespace FileCxfPlugin.Core.ImportExport
     [TestFixture]
     public class TestCxf3PaletteFilePlugin
     {
-        /// <summary>The application's title, written as the CxF file's creator.</summary>
-        private class AppLevelModel : AppLevelModelPluginBase
-        {
-            public override string Title { get { return "PrilaRo"; } }
-            public override string SuiteTitle { get { return "PrilaRo"; } }
-        }
-
         /// <summary>
         /// A palette written as a CxF3 file through the plug-in (on the CxF engine stand-in) reads
         /// back with its colour names and Lab values.
@@ -28,7 +21,7 @@ namespace FileCxfPlugin.Core.ImportExport
         [Test]
         public void ExportedPaletteImportsBack()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(Cxf3PaletteFilePlugin).Assembly, new AppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(Cxf3PaletteFilePlugin).Assembly, new PluginTestAppLevelModel());
             Cxf3PaletteFilePlugin plugin = container.GetInstance<Cxf3PaletteFilePlugin>();
 
             ColorFactory colorFactory = new ColorFactory(new ColorValueFactory());

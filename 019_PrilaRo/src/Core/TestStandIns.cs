@@ -19,12 +19,6 @@ namespace PrilaRo.Core
     /// </summary>
     public class StandInProcess : IDisposable
     {
-        private class AppLevelModel : AppLevelModelPluginBase
-        {
-            public override string Title { get { return "PrilaRo"; } }
-            public override string SuiteTitle { get { return "PrilaRo"; } }
-        }
-
         private readonly Process _process;
 
         public StandInProcess(string exeName)
@@ -61,7 +55,7 @@ namespace PrilaRo.Core
             InjectionContainer container = new InjectionContainer(new InjectionContainerImplementationUnity(new UnityContainer()));
             container.UseTypeAutoInstantiation = false;
             container.RegisterSingletonInstance<IEventAggregatorImplementation>(new EventAggregatorIgnoreImplementation());
-            container.RegisterSingletonInstance<IAppLevelModel>(new AppLevelModel());
+            container.RegisterSingletonInstance<IAppLevelModel>(new PluginTestAppLevelModel());
             container.RegisterContainingAssembly();
             container.RegisterAssembly(typeof(IPcmOptionsModel).Assembly);
             return container;

@@ -12,12 +12,6 @@ namespace WelroLio.Core.Device
     [TestFixture]
     public class TestMatchExtractedColorsWorkerManager
     {
-        private class AppLevelModel : AppLevelModelPluginBase
-        {
-            public override string Title { get { return "PrilaRo"; } }
-            public override string SuiteTitle { get { return "PrilaRo"; } }
-        }
-
         /// <summary>
         /// Measured colours against the fan deck of the selected user palette: a colour within the
         /// tolerance's bridge threshold (ΔE2000 2.0425, the CIE reference pair) comes back as a copy
@@ -27,7 +21,7 @@ namespace WelroLio.Core.Device
         [Test]
         public void MeasuredColorsMatchTheFanDeckWithinTheTolerance()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(MatchExtractedColorsWorkerManager).Assembly, new AppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(MatchExtractedColorsWorkerManager).Assembly, new PluginTestAppLevelModel());
             container.RegisterSingletonInstance<IEventAggregatorImplementation>(new EventAggregatorIgnoreImplementation());
             IColorFactory colorFactory = container.GetInstance<IColorFactory>();
             IPaletteFactory paletteFactory = container.GetInstance<IPaletteFactory>();

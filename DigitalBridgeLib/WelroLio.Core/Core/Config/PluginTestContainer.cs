@@ -61,4 +61,13 @@ namespace WelroLio.Core.Config
             return container;
         }
     }
+
+    /// <summary>
+    /// For the tests: a plain application level with the application's title (which a CxF file names as its creator).
+    /// </summary>
+    public class PluginTestAppLevelModel : AppLevelModelPluginBase
+    {
+        public override string Title { get { return "PrilaRo"; } }
+        public override string SuiteTitle { get { return "PrilaRo"; } }
+    }
 }

@@ -15,19 +15,13 @@ namespace WelroLio.Core.ImportExport
     [TestFixture]
     public class TestFileImporterExporter
     {
-        private class AppLevelModel : AppLevelModelPluginBase
-        {
-            public override string Title { get { return "PrilaRo"; } }
-            public override string SuiteTitle { get { return "PrilaRo"; } }
-        }
-
         private IFileImporterExporter _fileImporterExporter;
         private string _dirPath;
 
         [SetUp]
         public void SetUp()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(FileImporterExporter).Assembly, new AppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(FileImporterExporter).Assembly, new PluginTestAppLevelModel());
             _fileImporterExporter = container.GetInstance<IFileImporterExporter>();
             _dirPath = Path.Combine(Path.GetTempPath(), "TestFileImporterExporter");
             Directory.CreateDirectory(_dirPath);
