@@ -23,34 +23,6 @@ namespace WelroLio.Core.Bridging
     {
         private const string CmykProfilePath = "/usr/share/color/icc/ghostscript/default_cmyk.icc";
 
-        private class DispatchingEvents : IEventAggregatorImplementation
-        {
-            private readonly Dictionary<Type, List<Delegate>> _listeners = new Dictionary<Type, List<Delegate>>();
-            public readonly List<object> Published = new List<object>();
-
-            public void Subscribe<T>(Action<T> listener)
-            {
-                if (!_listeners.ContainsKey(typeof(T))) { _listeners[typeof(T)] = new List<Delegate>(); }
-                _listeners[typeof(T)].Add(listener);
-            }
-
-            public void Unsubscribe<T>(Action<T> listener) { _listeners[typeof(T)].Remove(listener); }
-
-            public void Publish<T>(T payload)
-            {
-                Published.Add(payload);
-                List<Delegate> listeners;
-                if (_listeners.TryGetValue(typeof(T), out listeners))
-                {
-                    foreach (Action<T> listener in listeners.ToArray()) { listener(payload); }
-                }
-            }
-
-            public void Publish<T>() { Publish(default(T)); }
-
-            public List<T> Of<T>() { return Published.OfType<T>().ToList(); }
-        }
-
         private class ToleranceList : IDeltaEToleranceListModel
         {
             private readonly IList<IDeltaETolerance> _tolerances = new List<IDeltaETolerance> { new DeltaETolerance(DeltaECalculations.DE2000, "Default", 3) };
@@ -95,7 +67,7 @@ namespace WelroLio.Core.Bridging
             public string DefaultSaveExtension { get { return ".deck"; } }
         }
 
-        private DispatchingEvents _events;
+        private TestEventBus _events;
         private RecordingExporter _exporter;
         private FolderPerType _folders;
         private PaletteListModel _paletteList;
@@ -105,7 +77,7 @@ namespace WelroLio.Core.Bridging
         [SetUp]
         public void SetUp()
         {
-            _events = new DispatchingEvents();
+            _events = new TestEventBus();
             EventAggregatorWrapper eventAggregator = new EventAggregatorWrapper(_events);
             _exporter = new RecordingExporter();
             _folders = new FolderPerType { RootPath = Path.Combine(Path.GetTempPath(), "TestPaletteBridgeModel" + Guid.NewGuid().ToString("N")) };
@@ -175,7 +147,7 @@ namespace WelroLio.Core.Bridging
 
             Assert.AreSame(cmykProfile, _palette.BridgeToItem);
             Assert.IsTrue(_palette.IsBridgeInfoComplete);
-            Assert.AreEqual(2, _events.Of<PaletteBridgeStatusChangedEventPayload>().Count);
+            Assert.AreEqual(2, _events.PublishedOf<PaletteBridgeStatusChangedEventPayload>().Count);
             IColorValueCmyk greyCmyk = grey.BridgeColor.ColorValues.Cmyk;
             Assert.Greater(greyCmyk.K + greyCmyk.C, 20);
             AssertLab(50, 0, 0, grey.BridgeColor.ColorValues.D50Lab, 3);
@@ -220,7 +192,7 @@ namespace WelroLio.Core.Bridging
                 saved.Colors.Select(color => color.BridgeColor.ColorValues.Cmyk.LogValue).ToArray());
             Assert.AreNotSame(_palette.Colors[0], saved.Colors[0]);
             Assert.Contains(saved, _paletteList.Palettes.ToList());
-            List<PaletteSaveStatusChangedEventPayload> statuses = _events.Of<PaletteSaveStatusChangedEventPayload>();
+            IList<PaletteSaveStatusChangedEventPayload> statuses = _events.PublishedOf<PaletteSaveStatusChangedEventPayload>();
             Assert.AreEqual(2, statuses.Count);
             Assert.IsTrue(statuses[0].IsSaving);
             Assert.IsFalse(statuses[1].IsSaving);

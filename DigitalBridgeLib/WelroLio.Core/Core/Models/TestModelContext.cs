@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using NUnit.Framework;
 using WelroLio.Core.ColorObjects;
@@ -9,35 +8,6 @@ namespace WelroLio.Core.Models
     [TestFixture]
     public class TestModelContext
     {
-        /// <summary>Hands each payload to the listeners of its type and keeps it.</summary>
-        private class DispatchingEvents : IEventAggregatorImplementation
-        {
-            private readonly Dictionary<Type, List<Delegate>> _listeners = new Dictionary<Type, List<Delegate>>();
-            public readonly List<object> Published = new List<object>();
-
-            public void Subscribe<T>(Action<T> listener)
-            {
-                if (!_listeners.ContainsKey(typeof(T))) { _listeners[typeof(T)] = new List<Delegate>(); }
-                _listeners[typeof(T)].Add(listener);
-            }
-
-            public void Unsubscribe<T>(Action<T> listener) { _listeners[typeof(T)].Remove(listener); }
-
-            public void Publish<T>(T payload)
-            {
-                Published.Add(payload);
-                List<Delegate> listeners;
-                if (_listeners.TryGetValue(typeof(T), out listeners))
-                {
-                    foreach (Action<T> listener in listeners.ToArray()) { listener(payload); }
-                }
-            }
-
-            public void Publish<T>() { Publish(default(T)); }
-
-            public int Count<T>() { return Published.FindAll(payload => payload is T).Count; }
-        }
-
         internal class ToleranceList : IDeltaEToleranceListModel
         {
             private readonly IList<IDeltaETolerance> _tolerances = new List<IDeltaETolerance>
@@ -52,7 +22,7 @@ namespace WelroLio.Core.Models
         [Test]
         public void EachSelectionPublishesOneEventPerChangeInItsContext()
         {
-            DispatchingEvents events = new DispatchingEvents();
+            TestEventBus events = new TestEventBus();
             ToleranceList tolerances = new ToleranceList();
             ModelContextListModel contexts = new ModelContextListModel(new EventAggregatorWrapper(events), tolerances);
             IModelContext context = contexts.PrimaryContext;
@@ -72,26 +42,27 @@ namespace WelroLio.Core.Models
             context.BridgeToItemSelectionModel.DisplaySelectedBridgeToItem = bridgeItem;
 
             Assert.AreEqual(2, paletteSelectedCount);
-            Assert.AreEqual(1, events.Count<PaletteSelectionChangedInContextEventPayload>());
-            Assert.AreEqual(1, events.Count<LightingSelectionChangedInContextEventPayload>());
-            Assert.AreEqual(1, events.Count<DeltaEToleranceSelectionChangedInContextEventPayload>());
-            Assert.AreEqual(1, events.Count<BridgeItemSelectionChangedInContextEventPayload>());
-            Assert.AreEqual(4, events.Published.Count);
-            foreach (InContextEventPayloadBase payload in events.Published)
+            Assert.AreEqual(1, events.PublishedOf<PaletteSelectionChangedInContextEventPayload>().Count);
+            Assert.AreEqual(1, events.PublishedOf<LightingSelectionChangedInContextEventPayload>().Count);
+            Assert.AreEqual(1, events.PublishedOf<DeltaEToleranceSelectionChangedInContextEventPayload>().Count);
+            Assert.AreEqual(1, events.PublishedOf<BridgeItemSelectionChangedInContextEventPayload>().Count);
+            IList<object> published = events.PublishedOf<object>();
+            Assert.AreEqual(4, published.Count);
+            foreach (InContextEventPayloadBase payload in published)
             {
                 Assert.AreSame(context, payload.ModelContext);
             }
-            Assert.AreSame(ColorSpecListModel.DefaultD65ColorSpec, ((LightingSelectionChangedInContextEventPayload)events.Published[1]).SelectedLightingSpec);
-            Assert.AreSame(tolerances.Tolerances[1], ((DeltaEToleranceSelectionChangedInContextEventPayload)events.Published[2]).SelectedDeltaETolerance);
+            Assert.AreSame(ColorSpecListModel.DefaultD65ColorSpec, ((LightingSelectionChangedInContextEventPayload)published[1]).SelectedLightingSpec);
+            Assert.AreSame(tolerances.Tolerances[1], ((DeltaEToleranceSelectionChangedInContextEventPayload)published[2]).SelectedDeltaETolerance);
 
             context.PaletteSelectionModel.SelectedPalette = null;
-            Assert.AreEqual(2, events.Count<PaletteSelectionChangedInContextEventPayload>());
+            Assert.AreEqual(2, events.PublishedOf<PaletteSelectionChangedInContextEventPayload>().Count);
         }
 
         [Test]
         public void SearchFiltersColoursByNameUntilTheContextsResetIsRequested()
         {
-            DispatchingEvents events = new DispatchingEvents();
+            TestEventBus events = new TestEventBus();
             EventAggregatorWrapper eventAggregator = new EventAggregatorWrapper(events);
             ModelContextListModel contexts = new ModelContextListModel(eventAggregator, new ToleranceList());
             IPaletteFilterModel filter = contexts.PrimaryContext.PaletteFilterModel;
@@ -105,7 +76,7 @@ namespace WelroLio.Core.Models
             Assert.IsTrue(filter.IsColorShown(new Color { Name = "Deep Blue 072 C" }));
             Assert.IsFalse(filter.IsColorShown(new Color { Name = "Warm Red C" }));
             Assert.IsFalse(filter.IsColorShown(new Color()));
-            Assert.AreEqual(2, events.Count<FilterAppliedInContextEventPayload>());
+            Assert.AreEqual(2, events.PublishedOf<FilterAppliedInContextEventPayload>().Count);
 
             eventAggregator.Publish(new ResetFilterInContextEventPayload(contexts.PrimaryContext));
             eventAggregator.Publish(new ResetFilterInContextEventPayload(contexts.PrimaryContext));
@@ -113,11 +84,12 @@ namespace WelroLio.Core.Models
             Assert.IsFalse(filter.IsFilterInEffect);
             Assert.IsTrue(filter.IsColorShown(new Color { Name = "Warm Red C" }));
             Assert.IsTrue(otherFilter.IsFilterInEffect);
-            Assert.AreEqual(1, events.Count<FilterResetInContextEventPayload>());
-            Assert.AreSame(contexts.PrimaryContext, ((FilterResetInContextEventPayload)events.Published[events.Published.Count - 2]).ModelContext);
+            Assert.AreEqual(1, events.PublishedOf<FilterResetInContextEventPayload>().Count);
+            IList<object> published = events.PublishedOf<object>();
+            Assert.AreSame(contexts.PrimaryContext, ((FilterResetInContextEventPayload)published[published.Count - 2]).ModelContext);
 
             filter.ApplyFilter("   ");
-            Assert.AreEqual(1, events.Count<FilterResetInContextEventPayload>());
+            Assert.AreEqual(1, events.PublishedOf<FilterResetInContextEventPayload>().Count);
         }
     }
 }
