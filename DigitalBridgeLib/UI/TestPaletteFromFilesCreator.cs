@@ -12,11 +12,6 @@ namespace WelroLio.Core.Models
     [TestFixture]
     public class TestPaletteFromFilesCreator
     {
-        private class DeckExtension : IDefaultFileExtensionProvider
-        {
-            public string DefaultSaveExtension { get { return ".deck"; } }
-        }
-
         /// <summary>A fan deck file dropped on the main window becomes one of the user's palettes, selected there.</summary>
         [Test]
         public void DroppedPaletteFileBecomesSelectedUserPaletteInItsGroupFolder()
@@ -27,10 +22,7 @@ namespace WelroLio.Core.Models
             try
             {
                 TestEventBus events = new TestEventBus();
-                InjectionContainer container = PluginTestContainer.Create(typeof(PaletteFromFilesCreator).Assembly, null);
-                container.RegisterSingletonInstance<IEventAggregatorWrapper>(new EventAggregatorWrapper(events));
-                container.RegisterSingletonInstance<IAppFileUtility>(new TestFolderAppFileUtility(root));
-                container.RegisterSingletonInstance<IDefaultFileExtensionProvider>(new DeckExtension());
+                InjectionContainer container = PluginTestContainer.CreateOverFolder(typeof(PaletteFromFilesCreator).Assembly, events, root);
                 IColorFactory colorFactory = container.GetInstance<IColorFactory>();
                 IPalette received = container.GetInstance<IPaletteFactory>().Create("Leaves", PaletteOrigins.Unknown, PaletteTypes.Fandeck);
                 foreach (string name in new[] { "Leaf", "Lime" })

@@ -35,9 +35,7 @@ namespace WelroLio.Core.ImportExport.AppExport
             try
             {
                 TestEventBus events = new TestEventBus();
-                InjectionContainer container = PluginTestContainer.Create(typeof(WorkflowRunner).Assembly, null);
-                container.RegisterSingletonInstance<IEventAggregatorWrapper>(new EventAggregatorWrapper(events));
-                container.RegisterSingletonInstance<IAppFileUtility>(new TestFolderAppFileUtility(root));
+                InjectionContainer container = PluginTestContainer.CreateOverFolder(typeof(WorkflowRunner).Assembly, events, root);
                 container.RegisterSingletonInstance<IWorkflowColorSpecResolver>(new NamedColorSpecResolver());
                 container.RegisterSingletonInstance<IImageCache>(null);
                 IAppExportPlugin[] plugins = container.GetInstance<IAppExportPluginProvider>().VisibleAppExportPlugins

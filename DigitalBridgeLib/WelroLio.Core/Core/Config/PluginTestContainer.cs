@@ -4,6 +4,7 @@ using Unity;
 using Unity.Lifetime;
 using Unity.Resolution;
 using WelroLio.Core.Events;
+using WelroLio.Core.ImportExport;
 
 namespace WelroLio.Core.Config
 {
@@ -46,6 +47,11 @@ namespace WelroLio.Core.Config
             public override T TryGetInstance<T>() { return IsTypeRegistered<T>() ? GetInstance<T>() : default(T); }
         }
 
+        private class FanDeckExtension : IDefaultFileExtensionProvider
+        {
+            public string DefaultSaveExtension { get { return ".deck"; } }
+        }
+
         /// <summary>
         /// A container with this library and the plug-in's assembly registered, and the app-level
         /// model the application shell gives (none when null); the event aggregator is left out, so nothing is
@@ -58,6 +64,19 @@ namespace WelroLio.Core.Config
             container.RegisterAssembly(pluginAssembly);
             container.RegisterSingletonInstance<IAppLevelModel>(appLevelModel);
             container.RegisterSingletonInstance<IEventAggregatorImplementation>(null);
+            return container;
+        }
+
+        /// <summary>
+        /// A container as Create makes it, with the events going through the bus, the application's folders under the
+        /// root (TestFolderAppFileUtility) and palettes saved in the application's fan-deck format (.deck).
+        /// </summary>
+        public static InjectionContainer CreateOverFolder(Assembly pluginAssembly, TestEventBus events, string root)
+        {
+            InjectionContainer container = Create(pluginAssembly, null);
+            container.RegisterSingletonInstance<IEventAggregatorWrapper>(new EventAggregatorWrapper(events));
+            container.RegisterSingletonInstance<IAppFileUtility>(new TestFolderAppFileUtility(root));
+            container.RegisterSingletonInstance<IDefaultFileExtensionProvider>(new FanDeckExtension());
             return container;
         }
     }

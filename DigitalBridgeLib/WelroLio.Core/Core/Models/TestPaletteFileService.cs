@@ -20,11 +20,6 @@ namespace WelroLio.Core.Models
     [TestFixture]
     public class TestPaletteFileService
     {
-        private class DeckExtension : IDefaultFileExtensionProvider
-        {
-            public string DefaultSaveExtension { get { return ".deck"; } }
-        }
-
         private string _root;
 
         [SetUp]
@@ -43,10 +38,7 @@ namespace WelroLio.Core.Models
         /// <summary>The application's container with its palette list loaded from the temporary folders.</summary>
         private InjectionContainer StartApplication(TestEventBus events)
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(PaletteFileService).Assembly, null);
-            container.RegisterSingletonInstance<IEventAggregatorWrapper>(new EventAggregatorWrapper(events));
-            container.RegisterSingletonInstance<IAppFileUtility>(new TestFolderAppFileUtility(_root));
-            container.RegisterSingletonInstance<IDefaultFileExtensionProvider>(new DeckExtension());
+            InjectionContainer container = PluginTestContainer.CreateOverFolder(typeof(PaletteFileService).Assembly, events, _root);
             IPaletteListModel paletteList = container.GetInstance<IPaletteListModel>();
             container.GetInstance<IPaletteListModelLoader>().BeginLoadPalettes();
             for (int wait = 0; wait < 200 && !paletteList.AllInitialPalettesLoaded; wait++)
