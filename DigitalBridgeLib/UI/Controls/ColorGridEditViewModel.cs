@@ -32,13 +32,7 @@ namespace WelroLio.UI.Controls
         {
             Color = color;
             _owner = owner;
-            DisplayColorValues displayColorValues = color.DisplayColorValues;
-            if (displayColorValues != null)
-            {
-                SolidColorBrush brush = new SolidColorBrush(System.Windows.Media.Color.FromRgb(displayColorValues.DisplayRgb.R, displayColorValues.DisplayRgb.G, displayColorValues.DisplayRgb.B));
-                brush.Freeze();
-                Brush = brush;
-            }
+            Brush = ColorGridItem.ToBrush(color.DisplayColorValues);
         }
 
         public IColor Color { get; private set; }
@@ -103,7 +97,7 @@ namespace WelroLio.UI.Controls
             get
             {
                 IPalette palette = _paletteSelectionModel == null ? null : _paletteSelectionModel.SelectedPalette;
-                return palette != null && palette.IsUserCreatedUserPalette && !palette.IsUserCreatedGeneratedBridge ? palette : null;
+                return palette != null && ColorGridViewModel.IsEditedUserPalette(palette) ? palette : null;
             }
         }
 

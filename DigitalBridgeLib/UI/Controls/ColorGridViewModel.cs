@@ -76,7 +76,8 @@ namespace WelroLio.UI.Controls
         /// <summary>The colour's name and values (the colour popup); null when the grid shows no popups.</summary>
         public string ToolTip { get; private set; }
 
-        private static Brush ToBrush(DisplayColorValues displayColorValues)
+        /// <summary>The display colour as a frozen brush; null without one.</summary>
+        internal static Brush ToBrush(DisplayColorValues displayColorValues)
         {
             if (displayColorValues == null)
             {
@@ -184,7 +185,7 @@ namespace WelroLio.UI.Controls
         }
 
         /// <summary>A palette the user made (not a saved bridge) shows in the edit grid.</summary>
-        private static bool IsEditedUserPalette(IPalette palette)
+        internal static bool IsEditedUserPalette(IPalette palette)
         {
             return palette.IsUserCreatedUserPalette && !palette.IsUserCreatedGeneratedBridge;
         }
