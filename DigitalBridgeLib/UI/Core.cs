@@ -391,36 +391,31 @@ namespace WelroLio.UI.Core
             {
                 return;
             }
-            _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e =>
-            {
-                if (e.ModelContext == ModelContextOf(viewModel))
-                {
-                    viewModel.IsUIEnabled = false;
-                }
-            });
-            _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e =>
-            {
-                if (e.ModelContext == ModelContextOf(viewModel))
-                {
-                    viewModel.IsUIEnabled = true;
-                }
-            });
+            OnFilterInContext(viewModel, isFilterApplied => viewModel.IsUIEnabled = !isFilterApplied);
         }
 
         public void HideOnFilterApplied(IUIStateControllingViewModel viewModel)
+        {
+            OnFilterInContext(viewModel, isFilterApplied => viewModel.IsUIVisible = !isFilterApplied);
+        }
+
+        /// <summary>
+        /// Tells when a filter is applied (true) or reset (false) in the view model's own context.
+        /// </summary>
+        private void OnFilterInContext(IUIStateControllingViewModel viewModel, Action<bool> filterChanged)
         {
             _eventAggregator.Subscribe<FilterAppliedInContextEventPayload>(e =>
             {
                 if (e.ModelContext == ModelContextOf(viewModel))
                 {
-                    viewModel.IsUIVisible = false;
+                    filterChanged(true);
                 }
             });
             _eventAggregator.Subscribe<FilterResetInContextEventPayload>(e =>
             {
                 if (e.ModelContext == ModelContextOf(viewModel))
                 {
-                    viewModel.IsUIVisible = true;
+                    filterChanged(false);
                 }
             });
         }
