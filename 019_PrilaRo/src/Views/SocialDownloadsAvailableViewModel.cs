@@ -30,13 +30,13 @@ namespace PrilaRo.Views
 
         public SocialDownloadsAvailableViewModel(ISocialDownloadsAvailableView view, IDelegateHelper delegateHelper, IAppDialogShower appDialogShower,
             IDispatcherWrapper dispatcherWrapper, IEventAggregatorWrapper eventAggregator, ICommandHandler commandHandler,
-            IInjectionContainer injectionContainer, IActivityModel activityModel)
+            IInjectionContainer injectionContainer, IActivityModel activityModel, ISelectAllTracker<ISocialDownloadItem> selectAllTracker)
             : base(view, delegateHelper, appDialogShower, dispatcherWrapper, eventAggregator)
         {
             _commandHandler = commandHandler;
             _injectionContainer = injectionContainer;
             _activityModel = activityModel;
-            _selectAllTracker = new SelectAllTracker<ISocialDownloadItem>();
+            _selectAllTracker = selectAllTracker;
             Items = new ObservableCollection<ISocialDownloadItem>();
         }
 
