@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using Colorimetry;
 using WelroLio.Core.ColorObjects;
+using WelroLio.Core.ColorObjectSupport;
 
 namespace WelroLio.Core.Interop
 {
@@ -46,14 +47,9 @@ namespace WelroLio.Core.Interop
     {
         public const string DefaultCmykProfilePath = "/usr/share/color/icc/ghostscript/default_cmyk.icc";
 
-        private const int FirstWavelength = 380;
-        private const int WavelengthIncrement = 10;
-        private const int WavelengthCount = 36;
-
         private static readonly object SyncRoot = new object();
         private static readonly Dictionary<string, LcmsTransform[]> CmykTransforms = new Dictionary<string, LcmsTransform[]>();
         private static LcmsTransform[] _srgbTransforms;
-        private static bool _isColorimetryInitialized;
 
         /// <summary>
         /// The Lab (D50 white) of a colour under the lighting: from its spectral data where it has some, else from its
@@ -180,37 +176,10 @@ namespace WelroLio.Core.Interop
         /// </summary>
         private static double[] GetLab(IColorValueSpectral spectral, IColorSpec lightingSpec)
         {
-            lock (SyncRoot)
-            {
-                if (!_isColorimetryInitialized)
-                {
-                    CMetryFilter.Initialize();
-                    _isColorimetryInitialized = true;
-                }
-            }
-            double[] bands = new double[WavelengthCount];
-            double[] reflectances = spectral.Reflectances;
-            for (int band = 0; band < WavelengthCount; band++)
-            {
-                double position = (FirstWavelength + band * WavelengthIncrement - spectral.FirstWavelength) / (double)spectral.WavelengthIncrement;
-                int index = (int)Math.Floor(position);
-                if (index < 0 || spectral.WavelengthIncrement <= 0)
-                {
-                    bands[band] = reflectances[0];
-                }
-                else if (index >= reflectances.Length - 1)
-                {
-                    bands[band] = reflectances[reflectances.Length - 1];
-                }
-                else
-                {
-                    double fraction = position - index;
-                    bands[band] = reflectances[index] * (1 - fraction) + reflectances[index + 1] * fraction;
-                }
-            }
+            ColorValueProvider.InitializeColorimetry();
             ColorimetricCondition condition = new ColorimetricCondition(
                 Illuminant.Get(GetIlluminantName(lightingSpec)), Observer.Get(lightingSpec != null && lightingSpec.Observer == ObserverTypes.Observer10 ? "10" : "2"));
-            Lab lab = Converter.ToLab(new ReflectanceSpectrum(bands), condition);
+            Lab lab = Converter.ToLab(new ReflectanceSpectrum(ColorValueProvider.ResampleReflectances(spectral)), condition);
             return new[] { lab.L, lab.a, lab.b };
         }
 

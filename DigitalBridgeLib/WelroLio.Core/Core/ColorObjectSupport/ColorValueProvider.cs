@@ -95,6 +95,15 @@ namespace WelroLio.Core.ColorObjectSupport
 
         private static ColorimetricCondition GetD50Condition()
         {
+            InitializeColorimetry();
+            return new ColorimetricCondition(Illuminant.Get("D50"), Observer.Get("2"));
+        }
+
+        /// <summary>
+        /// Reads Colorimetry's weighting tables, once (the colour engine's spectral colours use them too).
+        /// </summary>
+        internal static void InitializeColorimetry()
+        {
             lock (FilterLock)
             {
                 if (!_isFilterInitialized)
@@ -103,7 +112,6 @@ namespace WelroLio.Core.ColorObjectSupport
                     _isFilterInitialized = true;
                 }
             }
-            return new ColorimetricCondition(Illuminant.Get("D50"), Observer.Get("2"));
         }
 
         /// <summary>
@@ -130,10 +138,10 @@ namespace WelroLio.Core.ColorObjectSupport
         }
 
         /// <summary>
-        /// The reflectances at 380, 390 .. 730 nm, interpolated linearly; outside the measured range
-        /// the nearest measured value.
+        /// The reflectances at 380, 390 .. 730 nm (the bands Colorimetry weighs), interpolated linearly; outside the
+        /// measured range the nearest measured value; the first one throughout without a wavelength increment.
         /// </summary>
-        private static double[] ResampleReflectances(IColorValueSpectral spectral)
+        internal static double[] ResampleReflectances(IColorValueSpectral spectral)
         {
             double[] reflectances = spectral.Reflectances;
             double[] values = new double[BandCount];
@@ -141,7 +149,7 @@ namespace WelroLio.Core.ColorObjectSupport
             {
                 double position = (FirstWavelength + band * WavelengthIncrement - spectral.FirstWavelength) / (double)spectral.WavelengthIncrement;
                 int index = (int)Math.Floor(position);
-                if (index < 0)
+                if (index < 0 || spectral.WavelengthIncrement <= 0)
                 {
                     values[band] = reflectances[0];
                 }
