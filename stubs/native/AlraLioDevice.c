@@ -17,8 +17,9 @@
  * once), starts uncalibrated, calibrates in about 0.3 s, and measures the sample spectrum it holds
  * (31 reflectances 0..1, 400-700 nm at 10 nm; white at first): each measurement holds one
  * spectral colour and one CIE L*a*b* colour (D50, 2 degree observer) computed from that
- * spectrum with the CIE tables of Debian's colord-data (/usr/share/colord; without them only the
- * spectral colour is reported). A measurement of an uncalibrated device answers
+ * spectrum by the colour-library stand-in libColorLibIII.so (linked, found beside this library) with
+ * the CIE tables of Debian's colord-data (/usr/share/colord; without them only the spectral colour
+ * is reported). A measurement of an uncalibrated device answers
  * DeviceNotCalibrated (11). It reports no licence and no product type, and it never unlocks a
  * device protection (it has none).
  *
@@ -295,116 +296,24 @@ void* XRArrayGetValueAtIndex(void* a, int index)
 
 /* ---------------------------------------------------------------- CIE L*a*b* (D50, 2 degree) */
 
-#define GRID_N 81 /* 380..780 nm at 5 nm */
-
-/* Samples set `set` of a colord CGATS spectrum file on the 380..780 nm 5 nm grid. */
-static int read_spectrum(const char* name, int set, double out[GRID_N])
-{
-    char path[512], line[256];
-    double start = 0, end = 0, *v;
-    int bands = 0, i, inData = 0, index = 0;
-    FILE* f;
-
-    snprintf(path, sizeof(path), "/usr/share/colord/%s", name);
-    f = fopen(path, "r");
-    if (!f)
-        return 0;
-    while (!inData && fgets(line, sizeof(line), f))
-    {
-        sscanf(line, "SPECTRAL_START_NM %lf", &start);
-        sscanf(line, "SPECTRAL_END_NM %lf", &end);
-        sscanf(line, "SPECTRAL_BANDS %d", &bands);
-        if (strncmp(line, "BEGIN_DATA", 10) == 0 && (line[10] == '\n' || line[10] == '\r' || line[10] == 0))
-            inData = 1;
-    }
-    if (!inData || bands < 2)
-    {
-        fclose(f);
-        return 0;
-    }
-    v = (double*)malloc(sizeof(double) * bands * (set + 1));
-    while (index < bands * (set + 1) && fscanf(f, "%lf", &v[index]) == 1)
-        index++;
-    fclose(f);
-    if (index < bands * (set + 1))
-    {
-        free(v);
-        return 0;
-    }
-    for (i = 0; i < GRID_N; i++)
-    {
-        double pos = (380 + 5.0 * i - start) * (bands - 1) / (end - start);
-        int k = (int)floor(pos + 1e-9);
-        double t = pos - k;
-        if (pos < 0 || k >= bands)
-            out[i] = 0.0;
-        else if (k == bands - 1)
-            out[i] = v[set * bands + k];
-        else
-            out[i] = v[set * bands + k] * (1 - t) + v[set * bands + k + 1] * t;
-    }
-    free(v);
-    return 1;
-}
-
-/* Tristimulus weights of the 31 bands (triangular kernel, light outside 400-700 nm to the end
- * bands), scaled so that the y weights sum to 100. */
-static int lab_weights(double w[3][NB])
-{
-    static double weights[3][NB];
-    static int state; /* 0 not read, 1 ok, -1 no tables */
-    double s[GRID_N], cmf[3][GRID_N], sumY = 0;
-    int i, b, k;
-
-    if (state == 0)
-    {
-        state = -1;
-        if (read_spectrum("illuminant/CIE-D50.sp", 0, s) && read_spectrum("cmf/CIE1931-2deg-XYZ.cmf", 0, cmf[0])
-            && read_spectrum("cmf/CIE1931-2deg-XYZ.cmf", 1, cmf[1]) && read_spectrum("cmf/CIE1931-2deg-XYZ.cmf", 2, cmf[2]))
-        {
-            for (i = 0; i < GRID_N; i++)
-            {
-                double wl = 380 + 5.0 * i;
-                for (b = 0; b < NB; b++)
-                {
-                    double t = ((b == 0 && wl <= 400) || (b == NB - 1 && wl >= 700)) ? 1.0 : 1.0 - fabs(wl - (400 + 10.0 * b)) / 10.0;
-                    if (t > 0)
-                        for (k = 0; k < 3; k++)
-                            weights[k][b] += s[i] * cmf[k][i] * t;
-                }
-            }
-            for (b = 0; b < NB; b++)
-                sumY += weights[1][b];
-            for (k = 0; k < 3; k++)
-                for (b = 0; b < NB; b++)
-                    weights[k][b] *= 100.0 / sumY;
-            state = 1;
-        }
-    }
-    memcpy(w, weights, sizeof(weights));
-    return state == 1;
-}
-
-static double lab_f(double t)
-{
-    return t > 216.0 / 24389.0 ? cbrt(t) : (24389.0 / 27.0 * t + 16.0) / 116.0;
-}
+/* The colour-library stand-in beside this library (libColorLibIII.so) gives the L*a*b* of 31 reflectances in
+ * percent, 400-700 nm, from the CIE tables of colord-data; FALSE without them. */
+typedef struct { double L, a, b; } CIELABCOORD;
+int ReflToCIELAB(const double* r, int io, CIELABCOORD* lab);
+#define D50_2 4
 
 static int spectrum_to_lab(const double* refl, double lab[3])
 {
-    double w[3][NB], xyz[3] = { 0, 0, 0 }, white[3] = { 0, 0, 0 };
-    int k, b;
-    if (!lab_weights(w))
+    double percent[NB];
+    CIELABCOORD result;
+    int b;
+    for (b = 0; b < NB; b++)
+        percent[b] = refl[b] * 100.0;
+    if (!ReflToCIELAB(percent, D50_2, &result))
         return 0;
-    for (k = 0; k < 3; k++)
-        for (b = 0; b < NB; b++)
-        {
-            xyz[k] += refl[b] * w[k][b];
-            white[k] += w[k][b];
-        }
-    lab[0] = 116.0 * lab_f(xyz[1] / white[1]) - 16.0;
-    lab[1] = 500.0 * (lab_f(xyz[0] / white[0]) - lab_f(xyz[1] / white[1]));
-    lab[2] = 200.0 * (lab_f(xyz[1] / white[1]) - lab_f(xyz[2] / white[2]));
+    lab[0] = result.L;
+    lab[1] = result.a;
+    lab[2] = result.b;
     return 1;
 }
 
