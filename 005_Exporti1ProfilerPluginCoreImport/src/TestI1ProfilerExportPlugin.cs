@@ -37,7 +37,7 @@ namespace Exporti1ProfilerPlugin.Core.ImportExport
 			string programDataPath = Path.Combine(Path.GetTempPath(), "TestI1ProfilerExportPlugin");
 			string spotColorsPath = Path.Combine(programDataPath, "AlraLio", "i1Profiler", "SpotColors");
 			Directory.CreateDirectory(spotColorsPath);
-			InjectionContainer container = PluginTestContainer.Create(typeof(I1ProfilerExportPlugin).Assembly, new PluginTestAppLevelModel());
+			InjectionContainer container = PluginTestContainer.Create(typeof(I1ProfilerExportPlugin).Assembly, new PluginTestContainer.AppLevel());
 			I1ProfilerExportPlugin plugin = container.GetInstance<I1ProfilerExportPlugin, IFileUtility>(new ProgramDataFileUtility(programDataPath));
 
 			ColorFactory colorFactory = new ColorFactory(new ColorValueFactory());

@@ -21,7 +21,7 @@ namespace FileCxfPlugin.Core.ImportExport
         [Test]
         public void ExportedPaletteImportsBack()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(Cxf3PaletteFilePlugin).Assembly, new PluginTestAppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(Cxf3PaletteFilePlugin).Assembly, new PluginTestContainer.AppLevel());
             Cxf3PaletteFilePlugin plugin = container.GetInstance<Cxf3PaletteFilePlugin>();
 
             ColorFactory colorFactory = new ColorFactory(new ColorValueFactory());

@@ -55,7 +55,7 @@ namespace PrilaRo.Core
             InjectionContainer container = new InjectionContainer(new InjectionContainerImplementationUnity(new UnityContainer()));
             container.UseTypeAutoInstantiation = false;
             container.RegisterSingletonInstance<IEventAggregatorImplementation>(new EventAggregatorIgnoreImplementation());
-            container.RegisterSingletonInstance<IAppLevelModel>(new PluginTestAppLevelModel());
+            container.RegisterSingletonInstance<IAppLevelModel>(new PluginTestContainer.AppLevel());
             container.RegisterContainingAssembly();
             container.RegisterAssembly(typeof(IPcmOptionsModel).Assembly);
             return container;

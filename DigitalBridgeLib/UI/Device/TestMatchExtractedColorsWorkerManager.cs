@@ -21,7 +21,7 @@ namespace WelroLio.Core.Device
         [Test]
         public void MeasuredColorsMatchTheFanDeckWithinTheTolerance()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(MatchExtractedColorsWorkerManager).Assembly, new PluginTestAppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(MatchExtractedColorsWorkerManager).Assembly, new PluginTestContainer.AppLevel());
             container.RegisterSingletonInstance<IEventAggregatorImplementation>(new EventAggregatorIgnoreImplementation());
             IColorFactory colorFactory = container.GetInstance<IColorFactory>();
             IPaletteFactory paletteFactory = container.GetInstance<IPaletteFactory>();

@@ -47,6 +47,16 @@ namespace WelroLio.Core.Config
             public override T TryGetInstance<T>() { return IsTypeRegistered<T>() ? GetInstance<T>() : default(T); }
         }
 
+        /// <summary>
+        /// A plain application level with the application's title (which a CxF file names as its creator). Nested, so
+        /// that registering this library does not take it for the application's own.
+        /// </summary>
+        public class AppLevel : AppLevelModelPluginBase
+        {
+            public override string Title { get { return "PrilaRo"; } }
+            public override string SuiteTitle { get { return "PrilaRo"; } }
+        }
+
         private class FanDeckExtension : IDefaultFileExtensionProvider
         {
             public string DefaultSaveExtension { get { return ".deck"; } }
@@ -79,14 +89,5 @@ namespace WelroLio.Core.Config
             container.RegisterSingletonInstance<IDefaultFileExtensionProvider>(new FanDeckExtension());
             return container;
         }
-    }
-
-    /// <summary>
-    /// For the tests: a plain application level with the application's title (which a CxF file names as its creator).
-    /// </summary>
-    public class PluginTestAppLevelModel : AppLevelModelPluginBase
-    {
-        public override string Title { get { return "PrilaRo"; } }
-        public override string SuiteTitle { get { return "PrilaRo"; } }
     }
 }

@@ -21,7 +21,7 @@ namespace WelroLio.Core.ImportExport
         [SetUp]
         public void SetUp()
         {
-            InjectionContainer container = PluginTestContainer.Create(typeof(FileImporterExporter).Assembly, new PluginTestAppLevelModel());
+            InjectionContainer container = PluginTestContainer.Create(typeof(FileImporterExporter).Assembly, new PluginTestContainer.AppLevel());
             _fileImporterExporter = container.GetInstance<IFileImporterExporter>();
             _dirPath = Path.Combine(Path.GetTempPath(), "TestFileImporterExporter");
             Directory.CreateDirectory(_dirPath);
