@@ -13,7 +13,7 @@ using WelroLio.UI.Models;
 namespace WelroLio.Core.ImportExport.AppExport
 {
     /// <summary>
-    /// A workflow run through the application export plug-ins of the repository (003), into an
+    /// A workflow run through the application export plug-ins of 003 (the export base plug-in), into an
     /// application folder the user added.
     /// </summary>
     [TestFixture]

@@ -9,7 +9,7 @@ namespace PrilaRo.Core.ZenviraLive
     {
         /// <summary>
         /// The update processor checks for and downloads ZenviraLIVE updates only while the clock
-        /// counts as valid; the time-trapper key is never readable in this build, so it never does.
+        /// counts as valid; the clock-state (time-trapper) key can't be read here, so it never does.
         /// </summary>
         [Test]
         public void TheClockNeverCountsAsValid()
