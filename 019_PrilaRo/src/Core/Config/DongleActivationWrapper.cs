@@ -29,11 +29,6 @@ namespace PrilaRo.Core.Config
          {
             return isI1ProDongleLicensed(licenseHGlobal, serialNumberHGlobal, calibrationMatrixHGlobal);
          }
-         catch (DllNotFoundException)
-         {
-            // Without the dongle library the device is not licensed.
-            return false;
-         }
          finally
          {
             Marshal.FreeHGlobal(licenseHGlobal);
@@ -44,15 +39,7 @@ namespace PrilaRo.Core.Config
 
       public bool IsHaspActivated()
       {
-         try
-         {
-            return isHaspActivated();
-         }
-         catch (DllNotFoundException)
-         {
-            // Without the dongle library there is no dongle to activate the application.
-            return false;
-         }
+         return isHaspActivated();
       }
    }
 }
