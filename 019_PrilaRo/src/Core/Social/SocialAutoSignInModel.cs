@@ -9,7 +9,7 @@ namespace PrilaRo.Core.Social
     /// Holds saved credentials and starts the one-time check for shared palettes waiting on the
     /// server.
     /// </summary>
-    [InjectedSingleton(AutoInstantiate = true)]
+    [InjectedSingleton]
     public class SocialAutoSignInModel : ISocialAutoSignInModel
     {
         private readonly IPcmOptionsModel _appOptionsModel;
