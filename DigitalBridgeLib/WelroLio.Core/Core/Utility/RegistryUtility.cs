@@ -12,7 +12,7 @@ namespace WelroLio.Core.Utility
     }
 
     [InjectedSingleton]
-    public class RegistryUtility : IRegistryUtility
+    public partial class RegistryUtility : IRegistryUtility
     {
         public string GetLocalMachineStringValue(string keyPath, string valueName)
         {
@@ -20,15 +20,6 @@ namespace WelroLio.Core.Utility
             {
                 return key == null ? null : key.GetValue(valueName) as string;
             }
-        }
-
-        /// <summary>
-        /// The licence protection that keeps the time-trapper key is not part of this build, so the
-        /// key is never there to read: false (the clock counts as unverified).
-        /// </summary>
-        public bool CanUserReadTimeTrapperRegistryKey()
-        {
-            return false;
         }
     }
 }
