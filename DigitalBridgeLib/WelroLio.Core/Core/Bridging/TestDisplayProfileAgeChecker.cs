@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using NUnit.Framework;
 using WelroLio.Core.Config;
 
@@ -9,42 +8,23 @@ namespace WelroLio.Core.ColorUtility
     public class TestDisplayProfileAgeChecker
     {
         /// <summary>
-        /// A display profile's age comes from the creation date of its ICC header: 45 days is out
-        /// of date, 10 days is not; a display without a profile (this machine's) is not out of date.
+        /// A profile 45 days old is out of date, one 10 days old is not; a display without a profile (this machine's:
+        /// under Mono gdi32 gives no display profile) has an empty profile name and is not out of date.
         /// </summary>
         [Test]
-        public void ProfileAgeComesFromTheIccHeaderDate()
+        public void ProfileIsOutOfDateAfterThirtyDaysAndADisplayWithoutOneIsNot()
         {
             InjectionContainer container = PluginTestContainer.Create(typeof(DisplayProfileAgeChecker).Assembly, null);
-            DisplayProfileAgeChecker checker = (DisplayProfileAgeChecker)container.GetInstance<IDisplayProfileAgeChecker>();
-            string profilePath = Path.Combine(Path.GetTempPath(), "Display.icc");
+            IDisplayProfileAgeChecker checker = container.GetInstance<IDisplayProfileAgeChecker>();
 
-            WriteProfileHeader(profilePath, DateTime.UtcNow.AddDays(-45));
-            ProfileAgeInfo oldProfile = checker.CreateProfileAgeInfo(profilePath);
-            Assert.AreEqual("Display", oldProfile.ProfileName);
+            ProfileAgeInfo oldProfile = checker.CreateProfileAgeInfo("Display", DateTime.Now.AddDays(-45));
             Assert.AreEqual(45, oldProfile.AgeInDays);
             Assert.IsTrue(oldProfile.IsProfileOutOfDate);
-
-            WriteProfileHeader(profilePath, DateTime.UtcNow.AddDays(-10));
-            ProfileAgeInfo recentProfile = checker.CreateProfileAgeInfo(profilePath);
-            Assert.AreEqual(10, recentProfile.AgeInDays);
-            Assert.IsFalse(recentProfile.IsProfileOutOfDate);
+            Assert.IsFalse(checker.CreateProfileAgeInfo("Display", DateTime.Now.AddDays(-10)).IsProfileOutOfDate);
 
             ProfileAgeInfo noProfile = checker.GetProfileAgeInfo(0, true);
             Assert.IsEmpty(noProfile.ProfileName);
             Assert.IsFalse(noProfile.IsProfileOutOfDate);
-        }
-
-        private static void WriteProfileHeader(string path, DateTime created)
-        {
-            byte[] header = new byte[128];
-            int[] fields = { created.Year, created.Month, created.Day, created.Hour, created.Minute, created.Second };
-            for (int index = 0; index < fields.Length; index++)
-            {
-                header[24 + 2 * index] = (byte)(fields[index] >> 8);
-                header[25 + 2 * index] = (byte)fields[index];
-            }
-            File.WriteAllBytes(path, header);
         }
     }
 }

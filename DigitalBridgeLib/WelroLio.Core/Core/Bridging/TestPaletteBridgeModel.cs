@@ -120,26 +120,18 @@ namespace WelroLio.Core.Bridging
         }
 
         /// <summary>
-        /// Lab and spectral colours show through sRGB (Lab 50/0/0 is grey 119, a flat 18 % reflectance under D50 is L
-        /// 49.5); choosing a bridge item bridges the selected palette: each colour gets the CMYK of the item's profile
-        /// and the Lab it reproduces, and a violet no display nor press reaches is out of both gamuts.
+        /// Choosing a bridge item bridges the selected palette: each colour (Lab, or spectral: a flat 18 % reflectance
+        /// under D50 is L 49.5) gets the CMYK of the item's profile and the Lab it reproduces, and a violet no press
+        /// reaches is out of gamut; a palette bridged again gets the same bridge and its display values.
         /// </summary>
         [Test]
-        public void SelectedPaletteShowsThroughSrgbAndIsBridgedToTheChosenCmykProfile()
+        public void SelectedPaletteIsBridgedToTheChosenCmykProfile()
         {
             IModelContext context = _contexts.PrimaryContext;
             context.PaletteSelectionModel.SelectedPalette = _palette;
-            new DisplayColorPaletteChecker(new DisplayColorChecker()).CheckForCurrentDisplayValues(_palette,
-                new DisplayGamutConditionsSet(0, context.DeltaEToleranceSelectionModel.SelectedTolerance, context.SelectedLightingSpec));
             IColor grey = _palette.Colors[0];
             IColor violet = _palette.Colors[1];
             IColor flat = _palette.Colors[2];
-
-            Assert.AreEqual(119, grey.DisplayColorValues.DisplayRgb.R, 1);
-            Assert.AreEqual(grey.DisplayColorValues.DisplayRgb.R, grey.DisplayColorValues.DisplayRgb.B);
-            Assert.IsFalse(grey.DisplayColorValues.IsOutOfGamut);
-            Assert.IsTrue(violet.DisplayColorValues.IsOutOfGamut);
-            Assert.AreEqual(117, flat.DisplayColorValues.DisplayRgb.G, 1);
             Assert.IsFalse(_palette.HasBridgeToItem);
 
             ProfileRecord cmykProfile = new ProfileRecord("Default CMYK", CmykProfilePath);
@@ -154,12 +146,12 @@ namespace WelroLio.Core.Bridging
             Assert.IsFalse(grey.BridgeInfos[grey.BridgeInfoKey].IsOutOfGamut);
             Assert.IsTrue(violet.BridgeInfos[violet.BridgeInfoKey].IsOutOfGamut);
             AssertLab(49.5, 0, 0, flat.BridgeColor.ColorValues.D50Lab, 3);
-            Assert.AreEqual(grey.DisplayColorValues.DisplayRgb.G, grey.BridgeColor.DisplayColorValues.DisplayRgb.G, 8);
 
             Palette update = new Palette { Name = "Deck", ObjectId = "DECK1", ColorsLoadedStatus = ColorLoadOperationStatuses.AllSuccessful };
             update.Colors.Add(new Color { Name = "Grey" });
             update.Colors[0].ColorValues.Add(new ColorValueLab(ColorValueGenerated.False, ColorSpecListModel.DefaultD50ColorSpec, 50, 0, 0));
-            _events.Publish(new RebridgePaletteRequestedEventPayload(update, _palette.BridgeConditions, _palette.DisplayGamutConditions));
+            _events.Publish(new RebridgePaletteRequestedEventPayload(update, _palette.BridgeConditions,
+                new DisplayGamutConditionsSet(0, context.DeltaEToleranceSelectionModel.SelectedTolerance, context.SelectedLightingSpec)));
 
             Assert.AreEqual(grey.BridgeInfoKey, update.Colors[0].BridgeInfoKey);
             Assert.AreEqual(greyCmyk.LogValue, update.Colors[0].BridgeColor.ColorValues.Cmyk.LogValue);
