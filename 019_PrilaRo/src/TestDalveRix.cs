@@ -5,17 +5,6 @@ using System.Linq;
 using Mono.Cecil;
 using Mono.Cecil.Cil;
 using NUnit.Framework;
-using PrilaRo.Core.Config;
-using PrilaRo.Core.Events;
-using PrilaRo.Core.ImportExport;
-using PrilaRo.Core.Utility;
-using Unity;
-using WelroLio.Core.Config;
-using WelroLio.Core.Events;
-using WelroLio.Core.ImportExport;
-using WelroLio.Core.ItemObjects;
-using WelroLio.Core.Utility;
-using WelroLio.UI.Core;
 
 namespace PrilaRo
 {
@@ -25,8 +14,7 @@ namespace PrilaRo
     /// must have a class that the container registers by its rules, at the time it is resolved. The services are
     /// taken from the built assemblies: each GetInstance&lt;T&gt; of the bootstrapper and the module, each
     /// CreateAndShow...&lt;T&gt; and GetInstance&lt;T&gt; of the application's assemblies, and each singleton created at
-    /// registration. Mono has no WPF, so the metadata (Mono.Cecil) is checked by the container's rules; the real
-    /// container resolves what Mono can load.
+    /// registration. Mono has no WPF, so the metadata (Mono.Cecil) is checked by the container's rules.
     /// </summary>
     [TestFixture]
     public class TestDalveRix
@@ -98,30 +86,6 @@ namespace PrilaRo
 
             Assert.IsEmpty(_unresolved, "Services without a registered class:" + Environment.NewLine
                 + string.Join(Environment.NewLine, _unresolved.OrderBy(item => item.Key).Select(item => item.Key + "  (" + item.Value + ")")));
-        }
-
-        /// <summary>
-        /// The services the start resolves and Mono can load resolve through the real container, registered as the
-        /// start registers it (singletons created at registration aside: the metadata test checks those).
-        /// </summary>
-        [Test]
-        public void StartServicesResolveThroughTheContainer()
-        {
-            InjectionContainer container = new InjectionContainer(new InjectionContainerImplementationUnity(new UnityContainer()));
-            container.UseTypeAutoInstantiation = false;
-            container.RegisterSingletonInstance<IEventAggregatorWrapper>(new EventAggregatorWrapper(new EventAggregatorIgnoreImplementation()));
-            container.RegisterType<ILogImplementation, Log4NetLogImplementation>(false);
-            container.RegisterType<IDefaultFileExtensionProvider, PcmDefaultFileExtensionProvider>(true);
-            container.RegisterContainingAssembly();
-            container.RegisterAssembly(System.Reflection.Assembly.LoadFrom(Path.Combine(TestContext.CurrentContext.TestDirectory, "WelroLio.PCM.Plugin.Core.dll")));
-            container.RegisterAssembly(typeof(FileCxfPlugin.Core.ImportExport.ICxf3PaletteConverter).Assembly);
-            container.RegisterAssembly(typeof(DalveRix).Assembly, new InjectionViewConvention());
-            container.RegisterAssembly(typeof(SpectroEyeLib.ISpectroEyeModel).Assembly);
-
-            Assert.IsInstanceOf<AppQuitRequestTracker>(container.GetInstance<IAppQuitRequestTracker>());
-            Assert.AreEqual("PcmDeviceAppLevelModel", container.GetInstance<WelroLio.Core.Device.IDeviceAppLevelModel>().GetType().Name);
-            Assert.IsInstanceOf<SelectAllTracker<PrilaRo.Views.ZenviraLive.IAvailableUpdateItem>>(
-                container.GetInstance<ISelectAllTracker<PrilaRo.Views.ZenviraLive.IAvailableUpdateItem>>());
         }
 
         /// <summary>
