@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -6,6 +7,7 @@ using NUnit.Framework;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Config;
 using WelroLio.Core.ImportExport;
+using WelroLio.Core.Utility;
 using WelroLio.UI.Core;
 
 namespace PrilaRo.Core.Social
@@ -93,6 +95,45 @@ namespace PrilaRo.Core.Social
             finally
             {
                 File.Delete(file.LocalDataFilePath);
+            }
+        }
+
+        [Test]
+        public void ADownloadActivityWritesTheFileIntoTheDownloadsFolderOfANewUserDataFolder()
+        {
+            // Mono's application data folder follows XDG_CONFIG_HOME: a fresh one has no downloads folder yet.
+            string configHome = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
+            try
+            {
+                InjectionContainer container = CreateContainer();
+                // The activity item's pictures are WPF's; the download shows none.
+                container.RegisterSingletonInstance<IImageCache>(null);
+                ISocialFileReference file = SignInAndListFiles(container.GetInstance<ISocialUtility>(), "demo", "demo-password").Single();
+                ISocialFileDownloadActivityItem activityItem = container.GetInstance<ISocialFileDownloadActivityItem, ISocialFileReference>(file);
+                ManualResetEvent completed = new ManualResetEvent(false);
+                activityItem.PropertyChanged += (sender, e) =>
+                {
+                    if (e.PropertyName == "Message")
+                    {
+                        completed.Set();
+                    }
+                };
+                activityItem.BeginDownload();
+
+                Assert.IsTrue(completed.WaitOne(WaitMilliseconds), "the download did not end");
+                Assert.AreEqual(Path.Combine(configHome, "WelroLio", "DownloadedPalettes", "501.deck"), file.LocalDataFilePath);
+                Assert.IsTrue(File.Exists(file.LocalDataFilePath));
+                Assert.AreEqual("Completed", activityItem.Message);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
+                if (Directory.Exists(configHome))
+                {
+                    Directory.Delete(configHome, true);
+                }
             }
         }
 

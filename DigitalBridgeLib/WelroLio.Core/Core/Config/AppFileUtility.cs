@@ -25,6 +25,7 @@ namespace WelroLio.Core.Config
         /// <summary>The folder (in the user data folder) of downloaded, not yet applied updates.</summary>
         string CachedUpdatesFilePath { get; }
         string ConflictPalettesPath { get; }
+        /// <summary>The folder (in the user data folder) of the received palettes; created when missing.</summary>
         string DownloadedPalettesFolderPath { get; }
         /// <summary>The folder of the palettes shipped with the application (relative to the application folder).</summary>
         string SystemPalettesFolderPath { get; set; }
@@ -93,7 +94,7 @@ namespace WelroLio.Core.Config
 
         public string DownloadedPalettesFolderPath
         {
-            get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "DownloadedPalettes", false); }
+            get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "DownloadedPalettes", true); }
         }
 
         public string SystemPalettesFolderPath { get; set; }

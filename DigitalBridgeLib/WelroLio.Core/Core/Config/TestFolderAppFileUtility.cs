@@ -34,7 +34,7 @@ namespace WelroLio.Core.Config
         public string AppliedUpdatesFilePath { get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "AppliedUpdates", false); } }
         public string CachedUpdatesFilePath { get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "CachedUpdates", false); } }
         public string ConflictPalettesPath { get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "ConflictPalettes", false); } }
-        public string DownloadedPalettesFolderPath { get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "DownloadedPalettes", false); } }
+        public string DownloadedPalettesFolderPath { get { return GetSpecialAppFolder(SpecialAppFolder.UserDataLocation, "DownloadedPalettes", true); } }
         public string SystemPalettesFolderPath { get; set; }
     }
 }
