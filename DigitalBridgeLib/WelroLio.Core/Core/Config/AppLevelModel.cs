@@ -76,7 +76,8 @@ namespace WelroLio.Core.Config
 
     /// <summary>
     /// Base of the app-level model an application plugin supplies; the permissions are allowed
-    /// unless the application sets them otherwise.
+    /// unless the application sets them otherwise, and the web addresses it sets no value for lie
+    /// under the company site.
     /// </summary>
     [ImplementsInjectionInterface(typeof(IAppLevelModel))]
     public abstract class AppLevelModelPluginBase : IAppLevelModel, ISpectralValuesPermissionProvider
@@ -104,10 +105,10 @@ namespace WelroLio.Core.Config
         }
 
         public string CompanyUrl { get { return GetCustomValue<string>(AppLevelItems.CompanyUrl); } }
-        public string MyZenviraUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraUrl); } }
-        public string MyZenviraITunesUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraITunesUrl); } }
-        public string MyZenviraPlayUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraPlayUrl); } }
-        public string ZenviraLiveUrl { get { return GetCustomValue<string>(AppLevelItems.ZenviraLiveUrl); } }
+        public string MyZenviraUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraUrl) ?? CompanyUrl + "/myzenvira"; } }
+        public string MyZenviraITunesUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraITunesUrl) ?? CompanyUrl + "/myzenvira/iphone"; } }
+        public string MyZenviraPlayUrl { get { return GetCustomValue<string>(AppLevelItems.MyZenviraPlayUrl) ?? CompanyUrl + "/myzenvira/android"; } }
+        public string ZenviraLiveUrl { get { return GetCustomValue<string>(AppLevelItems.ZenviraLiveUrl) ?? CompanyUrl + "/zenviralive"; } }
         public bool AreAllZenviraLiveStandardsAllowed { get { return IsAllowed(AppLevelItems.AreAllZenviraLiveStandardsAllowed); } }
         public bool AreCustomZenviraLiveServersAllowed { get { return IsAllowed(AppLevelItems.AreCustomZenviraLiveServersAllowed); } }
         public bool ArePreferencesAllowed { get { return IsAllowed(AppLevelItems.ArePreferencesAllowed); } }
