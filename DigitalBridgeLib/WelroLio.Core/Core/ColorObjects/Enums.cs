@@ -158,10 +158,11 @@ namespace WelroLio.Core.ColorObjects
         FortyFiveZero,
         MultiAngle,
         Diff0Degree,
-        Diff0P,
-        Diff45S,
         Diff8Degree,
-        Other
+        Other,
+        // The CxF names of 0/45 and 45/0 (Cxf3ColorSpecConverter), one geometry each with the fan-deck names.
+        Diff0P = ZeroFortyFive,
+        Diff45S = FortyFiveZero
     }
 
     public enum SpecMeasurementTypes

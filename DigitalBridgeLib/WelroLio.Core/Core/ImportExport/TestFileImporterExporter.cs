@@ -75,6 +75,36 @@ namespace WelroLio.Core.ImportExport
         }
 
         /// <summary>
+        /// A CxF3 palette measured at 45/0 is saved as a fan deck (the user palette's format) and
+        /// written as CxF3 again, keeping its geometry.
+        /// </summary>
+        [Test]
+        public void Cxf3PaletteAt45To0IsSavedAsFanDeckAndExportedAgain()
+        {
+            string cxfPath = Path.Combine(_dirPath, "Measured.cxf");
+            File.WriteAllText(cxfPath, "<cc:CxF xmlns:cc=\"http://colorexchangeformat.com/CxF3-core\"><cc:Resources>"
+                + "<cc:ColorSpecificationCollection><cc:ColorSpecification Id=\"CS1\"><cc:TristimulusSpec><cc:Illuminant>D50</cc:Illuminant>"
+                + "<cc:Observer>2_Degree</cc:Observer><cc:Method>E308</cc:Method></cc:TristimulusSpec><cc:MeasurementSpec><cc:MeasurementType>Spectrum_Reflectance"
+                + "</cc:MeasurementType><cc:GeometryChoice><cc:SingleAngle><cc:IlluminationAngle>45</cc:IlluminationAngle><cc:MeasurementAngle>0</cc:MeasurementAngle>"
+                + "</cc:SingleAngle></cc:GeometryChoice></cc:MeasurementSpec></cc:ColorSpecification></cc:ColorSpecificationCollection><cc:ObjectCollection>"
+                + "<cc:Object ObjectType=\"Standard\" Name=\"Spot 1\" Id=\"c1\"><cc:CreationDate>2024-03-01T10:00:00Z</cc:CreationDate><cc:ColorValues>"
+                + "<cc:ColorCIELab ColorSpecification=\"CS1\"><cc:L>50</cc:L><cc:A>60</cc:A><cc:B>10</cc:B></cc:ColorCIELab></cc:ColorValues></cc:Object>"
+                + "</cc:ObjectCollection></cc:Resources></cc:CxF>");
+            PaletteExportSettingsFactory settingsFactory = new PaletteExportSettingsFactory();
+
+            IPalette measured = _fileImporterExporter.ImportPaletteFile(cxfPath, PaletteOrigins.Unknown, PaletteTypes.Undefined).Single();
+            string deckPath = Path.Combine(_dirPath, "Measured.deck");
+            Assert.IsTrue(_fileImporterExporter.ExportPaletteFile(measured, deckPath, settingsFactory.CreateRetainAllOriginalColors(measured), null));
+            IPalette saved = _fileImporterExporter.ImportPaletteFile(deckPath, PaletteOrigins.UserCustom, PaletteTypes.Spot).Single();
+            Assert.AreEqual(MeasurementGeometries.FortyFiveZero, saved.Colors.Single().ColorValues.D50Lab.ColorSpec.MeasurementGeometry);
+            string exportPath = Path.Combine(_dirPath, "Exported.cxf");
+            Assert.IsTrue(_fileImporterExporter.ExportPaletteFile(saved, exportPath, settingsFactory.CreateRetainAllOriginalColors(saved), null));
+            IPalette exported = _fileImporterExporter.ImportPaletteFile(exportPath, PaletteOrigins.Unknown, PaletteTypes.Undefined).Single();
+
+            Assert.AreEqual(MeasurementGeometries.Diff45S, exported.Colors.Single().ColorValues.D50Lab.ColorSpec.MeasurementGeometry);
+        }
+
+        /// <summary>
         /// A downloaded CxF3 library's ZenviraLive resource is read by its converter plug-in
         /// (WelroLio.Core.Serialization): the palette takes the library's name and the tint moves
         /// under its solid.
