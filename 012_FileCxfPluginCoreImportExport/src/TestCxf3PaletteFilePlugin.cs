@@ -50,5 +50,21 @@ namespace FileCxfPlugin.Core.ImportExport
             IColorValue f1Lab = palettes[0].Colors[0].ColorValues.Values.Single(v => v.ColorSpec.IlluminantType == IlluminantTypes.Illuminant2F1);
             Assert.AreEqual(SpecMeasurementTypes.Average, f1Lab.ColorSpec.MeasurementType);
         }
+
+        /// <summary>
+        /// A CxF2 document is not read as an empty CxF3 palette: its load is an error, which the
+        /// application reports as a file it can't read.
+        /// </summary>
+        [Test]
+        public void Cxf2DocumentIsNotReadAsCxf3()
+        {
+            InjectionContainer container = PluginTestContainer.Create(typeof(Cxf3PaletteFilePlugin).Assembly, new PluginTestContainer.AppLevel());
+            Cxf3PaletteFilePlugin plugin = container.GetInstance<Cxf3PaletteFilePlugin>();
+            string path = Path.Combine(Path.GetTempPath(), "TestCxf3PaletteFilePlugin" + Guid.NewGuid().ToString("N") + ".cxf");
+            File.WriteAllText(path, "<cc:CxF xmlns:cc=\"http://colorexchangeformat.com/CxF2\"><cc:Preamble/></cc:CxF>");
+
+            Assert.Throws<ApplicationException>(() => plugin.ImportPaletteFile(path, PaletteOrigins.Unknown, PaletteTypes.Undefined));
+            File.Delete(path);
+        }
     }
 }

@@ -26,7 +26,7 @@ using System.Xml;
 using System.Xml.Linq;
 
 public class LmxEngine {
-  const int ELMX_OK = 0, ELMX_NO_FILE = 1, ELMX_NOT_WELL_FORMED = 23, ELMX_UNDEFINED_ERROR = 42;
+  const int ELMX_OK = 0, ELMX_NO_FILE = 1, ELMX_ELEMENT_NOT_FOUND = 16, ELMX_NOT_WELL_FORMED = 23, ELMX_UNDEFINED_ERROR = 42;
   static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
   static readonly XNamespace Xsi = "http://www.w3.org/2001/XMLSchema-instance";
   // CxF3 members held as attributes (all others are elements, except lower-case names of the custom resources).
@@ -600,7 +600,11 @@ public class LmxEngine {
     }
     if (xml == null) return ELMX_NO_FILE;
     try {
-      LoadInto(e, Parse(xml));
+      XElement parsed = Parse(xml);
+      // The element has its binding's namespace (NsFor): a document in another, such as a CxF2 file given to the CxF3
+      // binding, holds no element this binding reads.
+      if (parsed.Name.Namespace != e.Name.Namespace) return ELMX_ELEMENT_NOT_FOUND;
+      LoadInto(e, parsed);
     } catch (XmlException) {
       return ELMX_NOT_WELL_FORMED;
     }
