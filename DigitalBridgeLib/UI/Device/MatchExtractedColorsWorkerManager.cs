@@ -16,7 +16,8 @@ namespace WelroLio.Core.Device
     /// ΔE2000 (the context's tolerance's lightness, chroma and hue factors, D50 L*a*b*) when that
     /// difference is within the tolerance's bridge threshold; the result palette then holds a copy
     /// of the palette colour carrying the measured colour's source data, otherwise the measured
-    /// colour itself. The callback gets the result palette and whether any colour matched.
+    /// colour itself; with no palette selected, every colour comes back as it is. The callback gets
+    /// the result palette and whether any colour matched.
     /// </summary>
     [InjectedSingleton]
     public class MatchExtractedColorsWorkerManager : IMatchExtractedColorsWorkerManager
@@ -50,7 +51,7 @@ namespace WelroLio.Core.Device
 
         private void Match(IList<IColor> colors, IPalette targetPalette, IModelContext modelContext, IDeltaETolerance tolerance, Action<IPalette, bool> workComplete)
         {
-            IPalette contextPalette = string.IsNullOrEmpty(targetPalette.ContextPaletteObjectId) ? null : _paletteListModel.GetSystemPaletteWithId(targetPalette.ContextPaletteObjectId);
+            IPalette contextPalette = targetPalette == null || string.IsNullOrEmpty(targetPalette.ContextPaletteObjectId) ? null : _paletteListModel.GetSystemPaletteWithId(targetPalette.ContextPaletteObjectId);
             if (contextPalette != null)
             {
                 _paletteColorDataLoader.CheckColorsAreLoaded(contextPalette, modelContext, null, false, false);
@@ -73,7 +74,8 @@ namespace WelroLio.Core.Device
                 _logger.DebugFormat("Measured color matched [{0}] of [{1}]", match.Name, contextPalette.Name);
             }
 
-            IPalette resultPalette = _paletteFactory.Create(targetPalette.Name, targetPalette.PaletteOrigin, targetPalette.PaletteType, resultColors);
+            IPalette resultPalette = targetPalette == null ? _paletteFactory.Create(null, PaletteOrigins.Unknown, PaletteTypes.Unknown, resultColors)
+                : _paletteFactory.Create(targetPalette.Name, targetPalette.PaletteOrigin, targetPalette.PaletteType, resultColors);
             workComplete(resultPalette, anyColorsMatched);
         }
 
