@@ -131,7 +131,8 @@ namespace WelroLio.Core.Models
 
         /// <summary>
         /// The picture's most frequent colours (pixels grouped by the top four bits of each channel;
-        /// each colour is its group's mean), as sRGB colours.
+        /// each colour is its group's mean), as sRGB colours named by their rank (every colour of a saved
+        /// palette needs a name: the fan deck keeps it as the swatch number).
         /// </summary>
         private IList<IColor> ExtractColors(string filePath)
         {
@@ -158,9 +159,14 @@ namespace WelroLio.Core.Models
                     }
                 }
             }
-            return groups.Values.OrderByDescending(sums => sums[3]).Take(ExtractedColorCount)
+            List<IColor> colors = groups.Values.OrderByDescending(sums => sums[3]).Take(ExtractedColorCount)
                 .Select(sums => _colorFactory.CreateFromSrgb(ColorValueGenerated.False, (double)sums[0] / sums[3], (double)sums[1] / sums[3], (double)sums[2] / sums[3]))
                 .ToList();
+            for (int rank = 0; rank < colors.Count; rank++)
+            {
+                colors[rank].Name = (rank + 1).ToString();
+            }
+            return colors;
         }
     }
 }

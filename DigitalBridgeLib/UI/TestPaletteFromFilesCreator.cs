@@ -1,5 +1,9 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
+using System.Linq;
+using System.Threading;
 using NUnit.Framework;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.ColorObjectSupport;
@@ -48,6 +52,46 @@ namespace WelroLio.Core.Models
                 Assert.IsTrue(File.Exists(palette.LocalDataFilePath));
                 Assert.IsTrue(File.Exists(droppedFile), "the dropped file stays");
                 CollectionAssert.Contains(container.GetInstance<IPaletteListModel>().Palettes, palette);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+
+        /// <summary>
+        /// A picture dropped with no palette selected becomes a user palette of its main colours (nothing to match them
+        /// against), saved and selected; its file reads back with the colours, most frequent first, named by their rank.
+        /// </summary>
+        [Test]
+        public void DroppedPictureWithNoPaletteSelectedBecomesSavedUserPalette()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "TestPaletteFromFilesCreator" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(root);
+            string picture = Path.Combine(root, "Sunset.png");
+            try
+            {
+                using (Bitmap bitmap = new Bitmap(3, 1))
+                {
+                    bitmap.SetPixel(0, 0, System.Drawing.Color.FromArgb(230, 120, 40));
+                    bitmap.SetPixel(1, 0, System.Drawing.Color.FromArgb(230, 120, 40));
+                    bitmap.SetPixel(2, 0, System.Drawing.Color.FromArgb(40, 60, 200));
+                    bitmap.Save(picture, ImageFormat.Png);
+                }
+                TestEventBus events = new TestEventBus();
+                InjectionContainer container = PluginTestContainer.CreateOverFolder(typeof(PaletteFromFilesCreator).Assembly, events, root);
+                container.RegisterSingletonInstance<IAppLevelModel>(new PluginTestContainer.AppLevel());
+                container.GetInstance<IPaletteFromFilesCreator>();
+                IModelContext context = container.GetInstance<IModelContextListModel>().PrimaryContext;
+
+                events.Publish(new CreatePaletteFromDroppedFilesRequestedEventPayload(context, new[] { picture }));
+
+                Assert.IsTrue(SpinWait.SpinUntil(() => context.SelectedPalette != null, 10000), "saved and selected");
+                Assert.AreEqual(Path.Combine(root, "UserDataLocation", "Palettes", "UserCustom", "Spot", "Sunset.deck"), context.SelectedPalette.LocalDataFilePath);
+                IPalette saved = container.GetInstance<IFileImporterExporter>().ImportPaletteFile(context.SelectedPalette.LocalDataFilePath, PaletteOrigins.UserCustom, PaletteTypes.Spot)[0];
+                CollectionAssert.AreEqual(new[] { "1", "2" }, saved.Colors.Select(color => color.Name));
+                Assert.AreEqual(230, saved.Colors[0].ColorValues.Srgb.R, 0.5);
+                Assert.AreEqual(200, saved.Colors[1].ColorValues.Srgb.B, 0.5);
             }
             finally
             {

@@ -14,7 +14,8 @@ namespace WelroLio.Core.Device
     /// model, 45/0 reflectance or emissive, the UV filter of the illumination it was measured in:
     /// M0 UV included, M1 UV calibrated, M2 UV excluded) with the value's illuminant and observer
     /// (spectral values: its wavelength range). When a measurement holds colours of the requested
-    /// condition (UV included or excluded), only those are taken.
+    /// condition (UV included or excluded), only those are taken. A colour is named by its measurement's
+    /// number in the set (every colour of a saved palette needs a name: the fan deck keeps it as the swatch number).
     /// </summary>
     [InjectedSingleton]
     public class MeasurementSetToColorConverter : IMeasurementSetToColorConverter
@@ -38,7 +39,7 @@ namespace WelroLio.Core.Device
                     List<IXRMeasurementColorWrapper> measuredColors = Enumerable.Range(0, measurement.NumberOfColors).Select(measurement.GetColor).ToList();
                     List<IXRMeasurementColorWrapper> conditionColors = measuredColors.Where(measuredColor => IsOfCondition(measuredColor, measurementCondition)).ToList();
 
-                    Color color = new Color { ObjectId = Guid.NewGuid().ToString().ToUpperInvariant() };
+                    Color color = new Color { ObjectId = Guid.NewGuid().ToString().ToUpperInvariant(), Name = (measurementIndex + 1).ToString() };
                     foreach (IXRMeasurementColorWrapper measuredColor in conditionColors.Count > 0 ? conditionColors : measuredColors)
                     {
                         IColorValue colorValue = CreateColorValue(measuredColor, modelNumber, isReflective);
