@@ -6,7 +6,11 @@ using System.Threading;
 using AlraLio.DeviceServices;
 using NUnit.Framework;
 using WelroLio.Core.ColorObjects;
+using WelroLio.Core.ColorObjectSupport;
 using WelroLio.Core.Config;
+using WelroLio.Core.Events;
+using WelroLio.Core.ImportExport;
+using WelroLio.Core.Models;
 
 namespace WelroLio.Core.Device
 {
@@ -19,7 +23,8 @@ namespace WelroLio.Core.Device
         /// The simulated instrument of the device services stand-in (libAlraLioDevice.so) through
         /// 029 and the device centre: it arrives uncalibrated (a button press asks for calibration),
         /// calibrates, and measures its sample into a colour holding the sample's spectrum and its
-        /// D50 L*a*b* (white: L* 100); after the sample changes, the next measurement differs.
+        /// D50 L*a*b* (white: L* 100); after the sample changes, the next measurement differs. That one,
+        /// matching nothing of the selected user palette's fan deck, is added to the palette and saved with it.
         /// </summary>
         [Test]
         public void DeviceArrivesCalibratesAndMeasuresItsSample()
@@ -27,7 +32,10 @@ namespace WelroLio.Core.Device
             string controlFile = Path.Combine(Path.GetTempPath(), "AlraLioDeviceCenter.ctl");
             File.WriteAllText(controlFile, string.Empty);
             Environment.SetEnvironmentVariable("ALRALIO_DEVICE_CONTROL", controlFile);
-            InjectionContainer container = PluginTestContainer.Create(typeof(DeviceCenter).Assembly, null);
+            string root = Path.Combine(Path.GetTempPath(), "TestDeviceCenter" + Guid.NewGuid().ToString("N"));
+            TestEventBus events = new TestEventBus();
+            InjectionContainer container = PluginTestContainer.CreateOverFolder(typeof(DeviceCenter).Assembly, events, root);
+            container.RegisterSingletonInstance<IAppLevelModel>(new PluginTestContainer.AppLevel());
             IDeviceCenter deviceCenter = container.GetInstance<IDeviceCenter>();
             IMeasurementSetToColorConverter converter = container.GetInstance<IMeasurementSetToColorConverter>();
 
@@ -83,6 +91,37 @@ namespace WelroLio.Core.Device
             IColor grey = measurements[1].Single();
             Assert.AreEqual(116 * Math.Pow(0.2, 1.0 / 3) - 16, grey.ColorValues.D50Lab.L, 0.01);
             Assert.That(grey.ColorValues.BestSpectral.Reflectances, Has.All.EqualTo(0.2));
+
+            // The measurement watcher matches the grey (with its source data) against the user palette's fan deck and,
+            // with no match, asks for it to be added still; the edit grid adds it and saves the palette (both WPF).
+            IPaletteFactory paletteFactory = container.GetInstance<IPaletteFactory>();
+            IColor red = container.GetInstance<IColorFactory>().CreateFromLab(ColorValueGenerated.False, ColorSpecListModel.DefaultD50ColorSpec, 50, 60, 40);
+            red.Name = "Red";
+            IPalette fanDeck = paletteFactory.Create("Fan Deck", PaletteOrigins.System, PaletteTypes.Fandeck, new[] { red });
+            fanDeck.ColorsLoadedStatus = ColorLoadOperationStatuses.AllSuccessful;
+            IPalette userPalette = paletteFactory.Create("My Colors", PaletteOrigins.UserCustom, PaletteTypes.Spot);
+            userPalette.ContextPaletteObjectId = fanDeck.ObjectId;
+            container.GetInstance<IPaletteListModel>().AddPalettes(new[] { fanDeck, userPalette });
+            IModelContext context = container.GetInstance<IModelContextListModel>().PrimaryContext;
+            context.PaletteSelectionModel.SelectedPalette = userPalette;
+            grey.SourceData = new SourceDataContainer(simulatedDevice.DisplayName, SourceDataOriginTypes.Measurement,
+                container.GetInstance<IColorValueProvider>().GetOrGenerateBestSpectral(grey.ColorValues));
+            IPalette result = null;
+            ManualResetEvent matched = new ManualResetEvent(false);
+            container.GetInstance<IMatchExtractedColorsWorkerManager>().BeginMatching(measurements[1], context, (palette, anyColorsMatched) =>
+            {
+                result = palette;
+                matched.Set();
+            });
+            Assert.IsTrue(matched.WaitOne(WaitMilliseconds), "matched");
+            userPalette.Colors.Add(result.Colors.Single());
+            container.GetInstance<IPaletteFileService>();
+            events.Publish(new PaletteSaveRequestedEventPayload(userPalette));
+            Assert.IsTrue(File.Exists(userPalette.LocalDataFilePath), "saved");
+            IPalette saved = container.GetInstance<IFileImporterExporter>().ImportPaletteFile(userPalette.LocalDataFilePath, PaletteOrigins.UserCustom, PaletteTypes.Spot)[0];
+            Assert.AreEqual("1", saved.Colors.Single().Name);
+            Assert.AreEqual(grey.ColorValues.D50Lab.L, saved.Colors.Single().ColorValues.D50Lab.L, 0.01);
+            Directory.Delete(root, true);
         }
     }
 }

@@ -246,7 +246,8 @@ namespace WelroLio.Core.ColorObjects
     {
         Image,
         MeasurementDevice,
-        Measurement
+        /// <summary>The measurement watcher's name for MeasurementDevice: one value, the one a fan deck saves.</summary>
+        Measurement = MeasurementDevice
     }
 
     public enum DeltaECalculations
