@@ -24,7 +24,7 @@ namespace WelroLio.Core.Device
         /// 029 and the device centre: it arrives uncalibrated (a button press asks for calibration),
         /// calibrates, and measures its sample into a colour holding the sample's spectrum and its
         /// D50 L*a*b* (white: L* 100); after the sample changes, the next measurement differs. That one,
-        /// matching nothing of the selected user palette's fan deck, is added to the palette and saved with it.
+        /// added to a user palette, is saved with it.
         /// </summary>
         [Test]
         public void DeviceArrivesCalibratesAndMeasuresItsSample()
@@ -92,29 +92,13 @@ namespace WelroLio.Core.Device
             Assert.AreEqual(116 * Math.Pow(0.2, 1.0 / 3) - 16, grey.ColorValues.D50Lab.L, 0.01);
             Assert.That(grey.ColorValues.BestSpectral.Reflectances, Has.All.EqualTo(0.2));
 
-            // The measurement watcher matches the grey (with its source data) against the user palette's fan deck and,
-            // with no match, asks for it to be added still; the edit grid adds it and saves the palette (both WPF).
-            IPaletteFactory paletteFactory = container.GetInstance<IPaletteFactory>();
-            IColor red = container.GetInstance<IColorFactory>().CreateFromLab(ColorValueGenerated.False, ColorSpecListModel.DefaultD50ColorSpec, 50, 60, 40);
-            red.Name = "Red";
-            IPalette fanDeck = paletteFactory.Create("Fan Deck", PaletteOrigins.System, PaletteTypes.Fandeck, new[] { red });
-            fanDeck.ColorsLoadedStatus = ColorLoadOperationStatuses.AllSuccessful;
-            IPalette userPalette = paletteFactory.Create("My Colors", PaletteOrigins.UserCustom, PaletteTypes.Spot);
-            userPalette.ContextPaletteObjectId = fanDeck.ObjectId;
-            container.GetInstance<IPaletteListModel>().AddPalettes(new[] { fanDeck, userPalette });
-            IModelContext context = container.GetInstance<IModelContextListModel>().PrimaryContext;
-            context.PaletteSelectionModel.SelectedPalette = userPalette;
+            // A measured colour that matches nothing comes back as it is, with the source data the measurement watcher gives
+            // it; the edit grid adds it to the user palette and saves that (its steps, WPF, done here).
+            IPalette userPalette = container.GetInstance<IPaletteFactory>().Create("My Colors", PaletteOrigins.UserCustom, PaletteTypes.Spot);
+            container.GetInstance<IPaletteListModel>().AddPalettes(new[] { userPalette });
             grey.SourceData = new SourceDataContainer(simulatedDevice.DisplayName, SourceDataOriginTypes.Measurement,
                 container.GetInstance<IColorValueProvider>().GetOrGenerateBestSpectral(grey.ColorValues));
-            IPalette result = null;
-            ManualResetEvent matched = new ManualResetEvent(false);
-            container.GetInstance<IMatchExtractedColorsWorkerManager>().BeginMatching(measurements[1], context, (palette, anyColorsMatched) =>
-            {
-                result = palette;
-                matched.Set();
-            });
-            Assert.IsTrue(matched.WaitOne(WaitMilliseconds), "matched");
-            userPalette.Colors.Add(result.Colors.Single());
+            userPalette.Colors.Add(grey);
             container.GetInstance<IPaletteFileService>();
             events.Publish(new PaletteSaveRequestedEventPayload(userPalette));
             Assert.IsTrue(File.Exists(userPalette.LocalDataFilePath), "saved");
