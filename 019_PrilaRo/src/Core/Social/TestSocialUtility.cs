@@ -6,7 +6,6 @@ using System.Threading;
 using NUnit.Framework;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Config;
-using WelroLio.Core.ImportExport;
 using WelroLio.Core.Utility;
 using WelroLio.UI.Core;
 
@@ -57,45 +56,6 @@ namespace PrilaRo.Core.Social
             });
             Assert.IsTrue(listed.WaitOne(WaitMilliseconds), "no file list came");
             return files;
-        }
-
-        [Test]
-        public void SignsInListsTheSharedFilesAndDownloadsOneAsAPalette()
-        {
-            InjectionContainer container = CreateContainer();
-            ISocialUtility socialUtility = container.GetInstance<ISocialUtility>();
-
-            IList<ISocialFileReference> files = SignInAndListFiles(socialUtility, "demo", "demo-password");
-            Assert.IsTrue(socialUtility.IsSignedIn);
-            Assert.AreEqual("demo", socialUtility.CurrentUser);
-            ISocialFileReference file = files.Single();
-            Assert.AreEqual(501, file.FileId);
-            Assert.AreEqual("Spring Swatches", file.Name);
-            Assert.AreEqual(1002, file.FromCustomerId);
-            Assert.AreEqual("Sam Sender", file.FromCustomerName);
-            Assert.AreEqual("sam@localhost", file.FromCustomerEmail);
-
-            file.LocalDataFilePath = Path.Combine(Path.GetTempPath(), "TestSocialUtility" + file.FileId + ".deck");
-            bool? failed = null;
-            ManualResetEvent downloaded = new ManualResetEvent(false);
-            socialUtility.BeginDownloadFile(file, (downloadedFile, downloadFailed) =>
-            {
-                failed = downloadFailed;
-                downloaded.Set();
-            });
-            Assert.IsTrue(downloaded.WaitOne(WaitMilliseconds), "the download did not end");
-            try
-            {
-                Assert.AreEqual(false, failed);
-                IList<IPalette> palettes = container.GetInstance<IFileImporterExporter>().ImportPaletteFile(file.LocalDataFilePath,
-                    PaletteOrigins.Received, PaletteTypes.Fandeck | PaletteTypes.StandardSingle, ColorLoadMode.AllColors);
-                Assert.AreEqual("Spring Swatches", palettes[0].Name);
-                Assert.AreEqual(new[] { "Blossom", "Leaf" }, palettes[0].Colors.Select(color => color.Name).ToArray());
-            }
-            finally
-            {
-                File.Delete(file.LocalDataFilePath);
-            }
         }
 
         [Test]

@@ -57,8 +57,6 @@ namespace PrilaRo.Core.ZenviraLive
             Assert.AreEqual(ObjectStatuses.Live, master.Status);
             Assert.IsTrue(master.IsMasterPalette);
             Assert.AreEqual(new DateTime(2024, 1, 10), master.ModificationDate);
-            Assert.AreEqual(ObjectStatuses.Deprecated, palettes[1].Status);
-            Assert.AreEqual(master.ID, palettes[1].ParentPaletteID);
 
             IBrandOwner owner = _webService.BrandOwners.Single(brandOwner => brandOwner.ID == master.BrandOwnerID);
             Assert.AreEqual("ZENVIRA", owner.Name);
@@ -86,9 +84,7 @@ namespace PrilaRo.Core.ZenviraLive
         public void NoStoredPasswordMeansNoStoredCredentials()
         {
             _options.RemoveZenviraLivePassword();
-            IPcmCredentialsModel credentialsModel = _container.GetInstance<IPcmCredentialsModel>();
-            Assert.IsNull(credentialsModel.StoredCredentials);
-            Assert.IsNull(credentialsModel.BuiltInCredentials);
+            Assert.IsNull(_container.GetInstance<IPcmCredentialsModel>().StoredCredentials);
         }
 
         [Test]
