@@ -42,60 +42,33 @@ namespace WelroLio.Core.Utility
             public override string SuiteTitle { get { return "Test"; } }
         }
 
-        private string _folderName;
-        private RecordingProcessUtility _processUtility;
-        private HelpDocLauncher _launcher;
-
-        [SetUp]
-        public void SetUp()
+        [Test]
+        public void OpensTheHelpDocumentOfTheUsersLanguageElseTheEnglishOneElseNothing()
         {
             // The formats are relative to the application folder.
-            _folderName = "HelpTest" + Guid.NewGuid().ToString("N");
-            Directory.CreateDirectory(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _folderName));
-            _processUtility = new RecordingProcessUtility();
-            _launcher = new HelpDocLauncher(new AppLevel(_folderName + @"\Help_{0}.pdf"), new GermanCulture(), _processUtility, null, new LogWrapper(null));
-        }
+            string folderName = "HelpTest" + Guid.NewGuid().ToString("N");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, folderName);
+            Directory.CreateDirectory(folder);
+            RecordingProcessUtility processUtility = new RecordingProcessUtility();
+            HelpDocLauncher launcher = new HelpDocLauncher(new AppLevel(folderName + @"\Help_{0}.pdf"), new GermanCulture(), processUtility, null, new LogWrapper(null));
+            try
+            {
+                launcher.LaunchDocument(false);
+                Assert.IsEmpty(processUtility.LaunchedPaths);
 
-        [TearDown]
-        public void TearDown()
-        {
-            Directory.Delete(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _folderName), true);
-        }
+                string english = Path.Combine(folder, "Help_en.pdf");
+                File.WriteAllText(english, "%PDF-1.4");
+                launcher.LaunchDocument(false);
+                string german = Path.Combine(folder, "Help_de.pdf");
+                File.WriteAllText(german, "%PDF-1.4");
+                launcher.LaunchDocument(false);
 
-        private string CreateDocument(string fileName)
-        {
-            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, _folderName, fileName);
-            File.WriteAllText(path, "%PDF-1.4");
-            return path;
-        }
-
-        [Test]
-        public void OpensTheHelpDocumentOfTheUsersLanguage()
-        {
-            CreateDocument("Help_en.pdf");
-            string german = CreateDocument("Help_de.pdf");
-
-            _launcher.LaunchDocument(false);
-
-            CollectionAssert.AreEqual(new[] { german }, _processUtility.LaunchedPaths);
-        }
-
-        [Test]
-        public void OpensTheEnglishDocumentWhenTheLanguageHasNone()
-        {
-            string english = CreateDocument("Manual_en.pdf");
-
-            _launcher.LaunchDocument(_folderName + @"\Manual_{0}.pdf", false);
-
-            CollectionAssert.AreEqual(new[] { english }, _processUtility.LaunchedPaths);
-        }
-
-        [Test]
-        public void OpensNothingWhenTheDocumentIsMissing()
-        {
-            _launcher.LaunchDocument(false);
-
-            Assert.IsEmpty(_processUtility.LaunchedPaths);
+                CollectionAssert.AreEqual(new[] { english, german }, processUtility.LaunchedPaths);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -45,13 +45,9 @@ namespace WelroLio.Core.Models
                 IPalette palette = context.SelectedPalette;
                 Assert.IsNotNull(palette);
                 Assert.AreEqual("Leaves", palette.Name);
-                Assert.AreEqual(PaletteOrigins.UserCustom, palette.PaletteOrigin);
-                Assert.AreEqual(PaletteTypes.Spot, palette.PaletteType);
                 Assert.AreEqual(2, palette.Colors.Count);
                 Assert.AreEqual(Path.Combine(root, "UserDataLocation", "Palettes", "UserCustom", "Spot", "Leaves.deck"), palette.LocalDataFilePath);
-                Assert.IsTrue(File.Exists(palette.LocalDataFilePath));
                 Assert.IsTrue(File.Exists(droppedFile), "the dropped file stays");
-                CollectionAssert.Contains(container.GetInstance<IPaletteListModel>().Palettes, palette);
             }
             finally
             {

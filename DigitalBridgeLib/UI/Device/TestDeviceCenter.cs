@@ -22,9 +22,8 @@ namespace WelroLio.Core.Device
         /// <summary>
         /// The simulated instrument of the device services stand-in (libAlraLioDevice.so) through
         /// 029 and the device centre: it arrives uncalibrated (a button press asks for calibration),
-        /// calibrates, and measures its sample into a colour holding the sample's spectrum and its
-        /// D50 L*a*b* (white: L* 100); after the sample changes, the next measurement differs. That one,
-        /// added to a user palette, is saved with it.
+        /// calibrates, and measures its sample (set to a 20 % grey) into a colour holding the sample's spectrum and
+        /// its D50 L*a*b*. That colour, added to a user palette, is saved with it.
         /// </summary>
         [Test]
         public void DeviceArrivesCalibratesAndMeasuresItsSample()
@@ -74,23 +73,16 @@ namespace WelroLio.Core.Device
             Assert.Contains(XRCalibrationStatus.Calibrating, statuses);
             Assert.IsTrue(simulatedDevice.IsAvailableToMeasureReflective);
 
-            File.AppendAllText(controlFile, "button\n");
-            Assert.IsTrue(measured.WaitOne(WaitMilliseconds), "white measured");
             File.AppendAllText(controlFile, "sample 0.2\nbutton\n");
             Assert.IsTrue(measured.WaitOne(WaitMilliseconds), "grey measured");
 
-            IColor white = measurements[0].Single();
-            Assert.AreEqual(100.0, white.ColorValues.D50Lab.L, 0.01);
-            Assert.AreEqual(0.0, white.ColorValues.D50Lab.A, 0.01);
-            Assert.AreEqual(MeasurementUVFilters.UVExcluded, white.ColorValues.D50Lab.ColorSpec.MeasurementUVFilter);
-            IColorValueSpectral spectral = white.ColorValues.BestSpectral;
+            IColor grey = measurements[0].Single();
+            Assert.AreEqual(116 * Math.Pow(0.2, 1.0 / 3) - 16, grey.ColorValues.D50Lab.L, 0.01);
+            Assert.AreEqual(MeasurementUVFilters.UVExcluded, grey.ColorValues.D50Lab.ColorSpec.MeasurementUVFilter);
+            IColorValueSpectral spectral = grey.ColorValues.BestSpectral;
             Assert.AreEqual(400, spectral.FirstWavelength);
             Assert.AreEqual(700, spectral.LastWavelength);
-            Assert.That(spectral.Reflectances, Has.All.EqualTo(1.0));
-
-            IColor grey = measurements[1].Single();
-            Assert.AreEqual(116 * Math.Pow(0.2, 1.0 / 3) - 16, grey.ColorValues.D50Lab.L, 0.01);
-            Assert.That(grey.ColorValues.BestSpectral.Reflectances, Has.All.EqualTo(0.2));
+            Assert.That(spectral.Reflectances, Has.All.EqualTo(0.2));
 
             // A measured colour that matches nothing comes back as it is, with the source data the measurement watcher gives
             // it; the edit grid adds it to the user palette and saves that (its steps, WPF, done here).

@@ -122,10 +122,12 @@ namespace WelroLio.Core.Bridging
         /// <summary>
         /// Choosing a bridge item bridges the selected palette: each colour (Lab, or spectral: a flat 18 % reflectance
         /// under D50 is L 49.5) gets the CMYK of the item's profile and the Lab it reproduces, and a violet no press
-        /// reaches is out of gamut; a palette bridged again gets the same bridge and its display values.
+        /// reaches is out of gamut; a palette bridged again gets the same bridge and its display values. Saving the
+        /// bridge writes a user bridge palette (the colours with their CMYK bridge colours and the item's profile) into
+        /// the user bridge folder, lists it, reports the save and selects it.
         /// </summary>
         [Test]
-        public void SelectedPaletteIsBridgedToTheChosenCmykProfile()
+        public void SelectedPaletteIsBridgedToTheChosenCmykProfileAndSavedAsAListedUserBridgePalette()
         {
             IModelContext context = _contexts.PrimaryContext;
             context.PaletteSelectionModel.SelectedPalette = _palette;
@@ -156,18 +158,6 @@ namespace WelroLio.Core.Bridging
             Assert.AreEqual(grey.BridgeInfoKey, update.Colors[0].BridgeInfoKey);
             Assert.AreEqual(greyCmyk.LogValue, update.Colors[0].BridgeColor.ColorValues.Cmyk.LogValue);
             Assert.IsNotNull(update.Colors[0].BridgeColor.DisplayColorValues);
-        }
-
-        /// <summary>
-        /// Saving the bridge writes a user bridge palette (the colours with their CMYK bridge colours and the item's
-        /// profile) into the user bridge folder, lists it, reports the save and selects it.
-        /// </summary>
-        [Test]
-        public void SavedBridgeIsAListedUserBridgePaletteWithTheBridgeColoursAndProfile()
-        {
-            IModelContext context = _contexts.PrimaryContext;
-            context.PaletteSelectionModel.SelectedPalette = _palette;
-            context.BridgeToItemSelectionModel.DisplaySelectedBridgeToItem = new ProfileRecord("Default CMYK", CmykProfilePath);
 
             _events.Publish(new PaletteSaveBridgeRequestedInContextEventPayload(_palette, context, true));
 

@@ -22,10 +22,12 @@ namespace WelroLio.Core.ColorObjectSupport
 
         /// <summary>
         /// As a downloaded palette gets it: one swatch per colour across the strip, from its sRGB
-        /// value or, for a Lab-only colour, from the Lab value (L 50 is sRGB grey 119).
+        /// value or, for a Lab-only colour, from the Lab value (L 50 is sRGB grey 119). A downloaded
+        /// JPEG cover is used as it is; the service's PDF cover pages are no picture, so such a
+        /// palette keeps no cover (and gets a swatch strip when it is saved).
         /// </summary>
         [Test]
-        public void GeneratedCoverIsAStripOfTheColoursSwatches()
+        public void GeneratedCoverIsAStripOfTheColoursSwatchesAndAJpegFileIsTheCoverButAPdfFileIsNot()
         {
             IPalette palette = CreatePalette();
 
@@ -42,29 +44,19 @@ namespace WelroLio.Core.ColorObjectSupport
                 Assert.AreEqual(119, grey.R, 4);
                 Assert.AreEqual(119, grey.B, 4);
             }
-        }
 
-        /// <summary>
-        /// A downloaded JPEG cover is used as it is; the service's PDF cover pages are no picture,
-        /// so such a palette keeps no cover (and gets a swatch strip when it is saved).
-        /// </summary>
-        [Test]
-        public void AJpegFileIsTheCoverAndAPdfFileIsNot()
-        {
             string path = Path.Combine(Path.GetTempPath(), "TestPaletteCoverGenerator.cover");
             try
             {
+                File.WriteAllBytes(path, palette.HorizontalCoverData);
+                IPalette fromFile = CreatePalette();
+                _generator.SetPdfCoverFromFile(fromFile, path);
+                Assert.AreEqual(palette.HorizontalCoverData, fromFile.HorizontalCoverData);
+
                 IPalette withPdf = CreatePalette();
                 File.WriteAllText(path, "%PDF-1.4\n%%EOF\n");
                 _generator.SetPdfCoverFromFile(withPdf, path);
                 Assert.IsFalse(withPdf.HasHorizontalCoverData);
-
-                IPalette withJpeg = CreatePalette();
-                _generator.GenerateAndSetPdfCover(withJpeg);
-                File.WriteAllBytes(path, withJpeg.HorizontalCoverData);
-                IPalette fromFile = CreatePalette();
-                _generator.SetPdfCoverFromFile(fromFile, path);
-                Assert.AreEqual(withJpeg.HorizontalCoverData, fromFile.HorizontalCoverData);
             }
             finally
             {

@@ -1,4 +1,3 @@
-using System;
 using NUnit.Framework;
 using WelroLio.Core.Events;
 using WelroLio.Core.Utility;
@@ -18,72 +17,32 @@ namespace WelroLio.Core.Config
             }
         }
 
-        private class CountingEventAggregator : IEventAggregatorWrapper
-        {
-            public int QuitPayloadCount;
-
-            public void Subscribe<TPayloadType>(Action<TPayloadType> listener) { }
-            public void Unsubscribe<TPayloadType>(Action<TPayloadType> listener) { }
-            public void Publish<TPayloadType>() { }
-
-            public void Publish<TPayloadType>(TPayloadType payload)
-            {
-                if (payload is AppQuitRequestedEventPayload)
-                {
-                    QuitPayloadCount++;
-                }
-            }
-        }
-
-        private CountingShutdownHandler _shutdownHandler;
-        private CountingEventAggregator _eventAggregator;
-        private AppQuitRequestTracker _tracker;
-
-        [SetUp]
-        public void SetUp()
-        {
-            _shutdownHandler = new CountingShutdownHandler();
-            _eventAggregator = new CountingEventAggregator();
-            _tracker = new AppQuitRequestTracker(new DelegateHelper(), new LogWrapper(null), _eventAggregator, _shutdownHandler);
-        }
-
         [Test]
-        public void QuitRequestShutsTheApplicationDownOnce()
+        public void QuitWaitsForTheWorkThatSuspendsItAndShutsTheApplicationDownOnce()
         {
-            _tracker.RequestQuit();
-            _tracker.RequestQuit();
-
-            Assert.AreEqual(1, _shutdownHandler.ShutdownCount);
-        }
-
-        [Test]
-        public void QuitWaitsForTheWorkThatSuspendsIt()
-        {
+            CountingShutdownHandler shutdownHandler = new CountingShutdownHandler();
+            TestEventBus events = new TestEventBus();
+            AppQuitRequestTracker tracker = new AppQuitRequestTracker(new DelegateHelper(), new LogWrapper(null), new EventAggregatorWrapper(events), shutdownHandler);
             int requestedCount = 0;
-            _tracker.AppQuitRequested += () => requestedCount++;
-            _tracker.SuspendQuit("download");
-            _tracker.SuspendQuit("apply");
+            tracker.AppQuitRequested += () => requestedCount++;
+            tracker.SuspendQuit("download");
+            tracker.ResumeQuit("download");
+            Assert.AreEqual(0, shutdownHandler.ShutdownCount, "resumed without a quit request");
+            tracker.SuspendQuit("download");
+            tracker.SuspendQuit("apply");
 
-            _tracker.RequestQuit();
-            _tracker.ResumeQuit("download");
+            tracker.RequestQuit();
+            tracker.ResumeQuit("download");
 
             // The suspending work hears of the request at once, so it can stop.
             Assert.AreEqual(1, requestedCount);
-            Assert.AreEqual(1, _eventAggregator.QuitPayloadCount);
-            Assert.AreEqual(0, _shutdownHandler.ShutdownCount);
+            Assert.AreEqual(1, events.PublishedOf<AppQuitRequestedEventPayload>().Count);
+            Assert.AreEqual(0, shutdownHandler.ShutdownCount);
 
-            _tracker.ResumeQuit("apply");
+            tracker.ResumeQuit("apply");
+            tracker.RequestQuit();
 
-            Assert.AreEqual(1, _shutdownHandler.ShutdownCount);
-        }
-
-        [Test]
-        public void ResumingWithoutAQuitRequestDoesNotShutDown()
-        {
-            _tracker.SuspendQuit("download");
-            _tracker.ResumeQuit("download");
-
-            Assert.AreEqual(0, _shutdownHandler.ShutdownCount);
+            Assert.AreEqual(1, shutdownHandler.ShutdownCount);
         }
     }
 }

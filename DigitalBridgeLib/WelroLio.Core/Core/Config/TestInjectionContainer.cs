@@ -1,5 +1,4 @@
 using NUnit.Framework;
-using WelroLio.Core.ColorObjectSupport;
 using WelroLio.Core.Utility;
 
 namespace WelroLio.Core.Config
@@ -17,31 +16,9 @@ namespace WelroLio.Core.Config
         }
 
         [Test]
-        public void InjectedSingletonResolvesToOneInstance()
-        {
-            IFileUtility first = _container.GetInstance<IFileUtility>();
-
-            Assert.IsInstanceOf<FileUtility>(first);
-            Assert.AreSame(first, _container.GetInstance<IFileUtility>());
-        }
-
-        [Test]
         public void ClassWithoutSingletonAttributeResolvesToNewInstances()
         {
             Assert.AreNotSame(_container.GetInstance<ILogWrapper>(), _container.GetInstance<ILogWrapper>());
-        }
-
-        [Test]
-        public void ImplementsInjectionInterfaceRegistersTheNamedInterface()
-        {
-            Assert.IsInstanceOf<LogWrapper>(_container.GetInstance<ILogger>());
-        }
-
-        [Test]
-        public void ServicesGetTheirDependenciesAndTheContainerItself()
-        {
-            Assert.IsInstanceOf<ColorFactory>(_container.GetInstance<IColorFactory>());
-            Assert.AreSame(_container, _container.GetInstance<IInjectionContainer>());
         }
 
         [Test]

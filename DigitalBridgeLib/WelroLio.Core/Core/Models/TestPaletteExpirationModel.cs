@@ -11,19 +11,10 @@ namespace WelroLio.Core.Models
     [TestFixture]
     public class TestPaletteExpirationModel
     {
-        private class RecordingEvents : IEventAggregatorImplementation
-        {
-            public readonly List<object> Published = new List<object>();
-            public void Subscribe<T>(Action<T> listener) { }
-            public void Unsubscribe<T>(Action<T> listener) { }
-            public void Publish<T>(T payload) { Published.Add(payload); }
-            public void Publish<T>() { Published.Add(default(T)); }
-        }
-
         [Test]
         public void PassedExpirationExpiresPaletteAndThoseMadeFromItOnce()
         {
-            RecordingEvents events = new RecordingEvents();
+            TestEventBus events = new TestEventBus();
             EventAggregatorWrapper eventAggregator = new EventAggregatorWrapper(events);
             PaletteListModel paletteList = new PaletteListModel(eventAggregator);
             Palette master = new Palette { ObjectId = "A1", Status = PaletteStatus.Available };
@@ -42,7 +33,7 @@ namespace WelroLio.Core.Models
             Assert.AreEqual(PaletteStatus.Expired, master.Status);
             Assert.AreEqual(PaletteStatus.Expired, derived.Status);
             Assert.AreEqual(PaletteStatus.Available, other.Status);
-            Assert.AreEqual(1, events.Published.FindAll(payload => payload is PaletteSaveRequestedEventPayload).Count);
+            Assert.AreEqual(1, events.PublishedOf<PaletteSaveRequestedEventPayload>().Count);
             Assert.IsFalse(model.IsExpired(null));
         }
     }

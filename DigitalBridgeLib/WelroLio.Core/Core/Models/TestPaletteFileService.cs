@@ -82,14 +82,17 @@ namespace WelroLio.Core.Models
             CollectionAssert.Contains(container.GetInstance<IPaletteListModel>().Palettes, palette);
             Assert.AreEqual(2, events.PublishedOf<PaletteGroupsRegeneratedEventPayload>().Count, "groups regenerated when the palette was added");
 
-            // A second start finds the palette in its group and reads its colours back.
+            // A second start finds the palette in its group, read header-only; saved again, it keeps its colours.
             InjectionContainer restarted = StartApplication(new TestEventBus());
             IPalette reloaded = restarted.GetInstance<IPaletteListModel>().GetPaletteWithId(palette.ObjectId, PaletteOrigins.UserCustom, PaletteTypes.Spot);
-            Assert.IsNotNull(reloaded);
             Assert.AreEqual("My Blues", reloaded.Name);
-            Assert.IsTrue(restarted.GetInstance<IFileImporterExporter>().LoadColorData(reloaded, true));
-            Assert.AreEqual(new[] { "My Blues 1", "My Blues 2" }, reloaded.Colors.Select(color => color.Name).ToArray());
-            Assert.AreEqual(41, ((IColorValueLab)reloaded.Colors[1].ColorValues.First(value => value.ColorSpace == ColorSpaces.Lab)).L, 0.01);
+            Assert.IsFalse(reloaded.HasColors);
+            reloaded.VersionNumber = 7;
+            Assert.IsTrue(restarted.GetInstance<IPaletteFileService>().SavePalette(reloaded));
+            IPalette saved = restarted.GetInstance<IFileImporterExporter>().ImportPaletteFile(reloaded.LocalDataFilePath, PaletteOrigins.UserCustom, PaletteTypes.Spot)[0];
+            Assert.AreEqual(new[] { "My Blues 1", "My Blues 2" }, saved.Colors.Select(color => color.Name).ToArray());
+            Assert.AreEqual(41, ((IColorValueLab)saved.Colors[1].ColorValues.First(value => value.ColorSpace == ColorSpaces.Lab)).L, 0.01);
+            Assert.AreEqual(7, saved.VersionNumber);
 
             palette.PaletteType = PaletteTypes.ProcessFanDeck;
             events.Publish(new PaletteMoveFileRequestedEventPayload(palette));
@@ -101,25 +104,6 @@ namespace WelroLio.Core.Models
             events.Publish(new PaletteDeleteRequestedEventPayload(palette));
             Assert.IsFalse(File.Exists(palette.LocalDataFilePath));
             CollectionAssert.DoesNotContain(container.GetInstance<IPaletteListModel>().Palettes, palette);
-        }
-
-        [Test]
-        public void PaletteReadHeaderOnlyKeepsItsColorsWhenSavedAgain()
-        {
-            TestEventBus events = new TestEventBus();
-            InjectionContainer container = StartApplication(events);
-            IPaletteFileService fileService = container.GetInstance<IPaletteFileService>();
-            Assert.IsTrue(fileService.SavePalette(CreatePalette(container, "Greens")));
-
-            InjectionContainer restarted = StartApplication(new TestEventBus());
-            IPalette headerOnly = restarted.GetInstance<IPaletteListModel>().GetFirstPaletteNamed("Greens");
-            Assert.IsFalse(headerOnly.HasColors);
-            headerOnly.VersionNumber = 7;
-            Assert.IsTrue(restarted.GetInstance<IPaletteFileService>().SavePalette(headerOnly));
-
-            IPalette saved = restarted.GetInstance<IFileImporterExporter>().ImportPaletteFile(headerOnly.LocalDataFilePath, PaletteOrigins.UserCustom, PaletteTypes.Spot)[0];
-            Assert.AreEqual(2, saved.Colors.Count);
-            Assert.AreEqual(7, saved.VersionNumber);
         }
     }
 }

@@ -34,14 +34,6 @@ namespace WelroLio.Core.Models
             public void CleanUpWorkingFilesForPlugins() { }
         }
 
-        private class NoEvents : IEventAggregatorImplementation
-        {
-            public void Subscribe<T>(Action<T> listener) { }
-            public void Unsubscribe<T>(Action<T> listener) { }
-            public void Publish<T>(T payload) { }
-            public void Publish<T>() { }
-        }
-
         [Test]
         public void SystemPaletteFilesAreLoadedAndUnreadableOnesSkipped()
         {
@@ -53,7 +45,7 @@ namespace WelroLio.Core.Models
                 File.WriteAllText(Path.Combine(folder, "Deck A.pal"), "");
                 File.WriteAllText(Path.Combine(folder, "notes.txt"), "");
                 AppFileUtility appFileUtility = new AppFileUtility { SystemPalettesFolderPath = folder };
-                EventAggregatorWrapper events = new EventAggregatorWrapper(new NoEvents());
+                EventAggregatorWrapper events = new EventAggregatorWrapper(new EventAggregatorIgnoreImplementation());
                 PaletteListModel paletteList = new PaletteListModel(events);
                 PaletteListModelLoader loader = new PaletteListModelLoader(paletteList, new PaletteGroupModel(appFileUtility, paletteList, events),
                     new FileNameImporter(), new DelegateHelper(), new LogWrapper(null), null, null);

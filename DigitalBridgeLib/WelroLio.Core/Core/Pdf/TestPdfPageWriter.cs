@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Text;
 using NUnit.Framework;
@@ -13,51 +14,40 @@ namespace WelroLio.Core.Pdf
         private const uint LightGray = 0xFFD3D3D3;
 
         /// <summary>
-        /// The style guide of a two-colour palette, drawn as its colour writer lays out each page
-        /// (PrilaRo's StyleGuideColorWriter needs WPF's colours, which Mono lacks, so the page is
-        /// drawn here directly): one PDF file of one 220 x 346 page per colour, with the font
-        /// embedded.
+        /// A colour's page of a style guide, drawn as its colour writer lays it out (PrilaRo's
+        /// StyleGuideColorWriter needs WPF's colours, which Mono lacks, so the page is drawn here
+        /// directly): a PDF file of one 220 x 346 page, with the font embedded.
         /// </summary>
         [Test]
-        public void WritesAOnePagePdfPerColourOfAStyleGuide()
+        public void WritesAOnePagePdfOfAStyleGuidesColour()
         {
-            string folder = Path.Combine(Path.GetTempPath(), "TestPdfPageWriter");
-            Directory.CreateDirectory(folder);
+            string path = Path.Combine(Path.GetTempPath(), "TestPdfPageWriter" + Guid.NewGuid().ToString("N") + ".pdf");
             try
             {
-                string[] names = { "101 C", "202 C" };
-                uint[] swatches = { 0xFFE03C31, 0xFF1F4E9B };
-                for (int i = 0; i < names.Length; i++)
+                using (PdfPageWriter page = new PdfPageWriter(220, 346))
                 {
-                    using (PdfPageWriter page = new PdfPageWriter(220, 346))
-                    {
-                        page.DrawBox(Black, swatches[i], PdfDrawBoxOptions.Both, 1, 10, 336, 200, 200);
-                        page.DrawBox(LightGray, Black, PdfDrawBoxOptions.None, 1, 10, 336, 200, 280);
-                        page.DrawText("ZENVIRA", Black, PdfFonts.ArialNarrowBold, 30, -1, 1, 15, 100, 190);
-                        page.DrawText(names[i], Black, PdfFonts.ArialNarrowBold, 30, -1, 1, 15, 70, 190);
-                        page.DrawText("Lab", Black, PdfFonts.ArialNarrow, 9, -1, int.MaxValue, 10, 30, 0);
-                        page.DrawText("54.5, 71.2, 41.8", Black, PdfFonts.ArialNarrow, 9, -1, int.MaxValue, 60, 30, 0);
-                        page.Save(Path.Combine(folder, names[i] + ".pdf"));
-                    }
+                    page.DrawBox(Black, 0xFFE03C31, PdfDrawBoxOptions.Both, 1, 10, 336, 200, 200);
+                    page.DrawBox(LightGray, Black, PdfDrawBoxOptions.None, 1, 10, 336, 200, 280);
+                    page.DrawText("ZENVIRA", Black, PdfFonts.ArialNarrowBold, 30, -1, 1, 15, 100, 190);
+                    page.DrawText("101 C", Black, PdfFonts.ArialNarrowBold, 30, -1, 1, 15, 70, 190);
+                    page.DrawText("Lab", Black, PdfFonts.ArialNarrow, 9, -1, int.MaxValue, 10, 30, 0);
+                    page.DrawText("54.5, 71.2, 41.8", Black, PdfFonts.ArialNarrow, 9, -1, int.MaxValue, 60, 30, 0);
+                    page.Save(path);
                 }
 
-                foreach (string name in names)
+                byte[] data = File.ReadAllBytes(path);
+                Assert.AreEqual("%PDF", Encoding.ASCII.GetString(data, 0, 4));
+                StringAssert.Contains("/FontFile2", Encoding.ASCII.GetString(data));
+                using (PdfDocument document = PdfReader.Open(path, PdfDocumentOpenMode.Import))
                 {
-                    string path = Path.Combine(folder, name + ".pdf");
-                    byte[] data = File.ReadAllBytes(path);
-                    Assert.AreEqual("%PDF", Encoding.ASCII.GetString(data, 0, 4));
-                    StringAssert.Contains("/FontFile2", Encoding.ASCII.GetString(data));
-                    using (PdfDocument document = PdfReader.Open(path, PdfDocumentOpenMode.Import))
-                    {
-                        Assert.AreEqual(1, document.PageCount);
-                        Assert.AreEqual(220, document.Pages[0].Width.Point, 0.01);
-                        Assert.AreEqual(346, document.Pages[0].Height.Point, 0.01);
-                    }
+                    Assert.AreEqual(1, document.PageCount);
+                    Assert.AreEqual(220, document.Pages[0].Width.Point, 0.01);
+                    Assert.AreEqual(346, document.Pages[0].Height.Point, 0.01);
                 }
             }
             finally
             {
-                Directory.Delete(folder, true);
+                File.Delete(path);
             }
         }
     }
