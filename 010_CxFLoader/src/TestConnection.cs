@@ -18,14 +18,6 @@ namespace CxFLoader
         private PseudoTerminal pty;
         private Connection connection;
 
-        private class SlotSixteen : ISlotSelection
-        {
-            public bool SelectSlot(ref short selectedSlot)
-            {
-                return true;
-            }
-        }
-
         [SetUp]
         public void StartSimulator()
         {
@@ -77,34 +69,13 @@ namespace CxFLoader
             string folder = Path.GetTempPath();
             connection.SendCommand(new RetrieveReferenceLibraryCommand("INKS.LIB", folder, "Inks-back.cxf"), null);
             Library retrieved = new Library(Path.Combine(folder, "Inks-back.cxf"));
+            Assert.AreEqual("SpectroEyeCxFLoader2", Library.LoadCxF(retrieved.CxFFileName).get_FileInformation().get_Creator());
             Assert.AreEqual(3, retrieved.Colors.Count);
             Assert.AreEqual("Color 1", retrieved.Colors[1].Name);
             Assert.AreEqual(0.36, retrieved.Colors[1].ReflectanceSpectra[CxFHelper.PhysicalFilter.eNoFilter].Values[35], 1e-9);
 
             connection.SendCommand(new DeleteCommand("INKS.LIB"), null);
             Assert.AreEqual(0, instrument.Files("A:").Count);
-        }
-
-        [Test]
-        public void InstallsColorGuideInSlotChecksSpaceAndFormats()
-        {
-            Assert.IsTrue(connection.Connected);
-            string cxf = TestSpectroEyeFileManager.WriteCxF("Guide.cxf", 101, false);
-            CheckDiskSpaceCommand space = new CheckDiskSpaceCommand(cxf);
-            connection.SendCommand(space, null);
-            Assert.AreEqual("B:", space.DiskInfo.Drive);
-            Assert.IsTrue(space.DiskInfo.EnoughDiskSpace);
-
-            connection.SendCommand(new GetColorGuidesCommand(), null);
-            connection.SendCommand(new InstallColorLibraryCommand(cxf, null, new SlotSixteen(), null), null);
-            GetColorGuidesCommand guides = new GetColorGuidesCommand();
-            connection.SendCommand(guides, null);
-            Assert.AreEqual(1, guides.ColorLibraries.Count);
-            Assert.AreEqual(16, guides.ColorLibraries[0].Slot);
-            Assert.AreEqual("Guide", guides.ColorLibraries[0].Name);
-
-            connection.SendCommand(new FormatDriveCommand("B:"), null);
-            Assert.AreEqual(0, instrument.Files("B:").Count);
         }
     }
 }

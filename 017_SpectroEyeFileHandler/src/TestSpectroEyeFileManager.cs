@@ -3,13 +3,11 @@ using System.Globalization;
 using System.IO;
 using System.Text;
 using NUnit.Framework;
-using com.privilio.v3;
 
 namespace SpectroEyeFileHandler
 {
     /// <summary>
-    /// Converts small CxF3 files into SpectroEye device files and device reference-library text back
-    /// into CxF3.
+    /// Converts small CxF3 files into SpectroEye device files.
     /// </summary>
     [TestFixture]
     public class TestSpectroEyeFileManager
@@ -78,28 +76,6 @@ namespace SpectroEyeFileHandler
             // Header: file id 1, slot 17, 10, 0 as big-endian shorts, then the date 20261213.
             StringAssert.StartsWith("00010011000A0000" + 20261213.ToString("X8"), file.Content);
             Assert.AreEqual(101, file.NrOfObjects);
-        }
-
-        [Test]
-        public void ReferenceLibraryTextBackToCxF()
-        {
-            string path = WriteCxF("RoundTrip.cxf", 2, false);
-            SpectroEyeFileManager manager = new SpectroEyeFileManager(XRGATransformer.CalibrationSpace.eXRGA);
-            string text = manager.CxFToSpectroEye(path, null, null).Content;
-            CxF cxf = manager.SpectroEyeToCxF(text);
-            Assert.AreEqual("SpectroEyeCxFLoader2", cxf.get_FileInformation().get_Creator());
-            ObjectCollection objects = cxf.get_Resources().get_ObjectCollection();
-            Assert.AreEqual(2u, objects.size_Object());
-            Assert.AreEqual("Color 1", objects.get_Object(1).get_Name());
-            com.privilio.v3.ReflectanceSpectrum spectrum = objects.get_Object(1).get_ColorValues().get_inner_ColorValues(0).get_ReflectanceSpectrum();
-            Assert.AreEqual(36u, spectrum.size_ReflectanceSpectrum());
-            Assert.AreEqual(0.36, spectrum.get_ReflectanceSpectrum(35), 1e-9);
-            string written = Path.Combine(Path.GetTempPath(), "RoundTrip-back.cxf");
-            Assert.AreEqual(elmx_error.ELMX_OK, cxf.writeFile(written));
-            Library reloaded = new Library(written);
-            Assert.AreEqual(2, reloaded.Colors.Count);
-            CollectionAssert.AreEqual(new CxFHelper.PhysicalFilter[] { CxFHelper.PhysicalFilter.eNoFilter }, reloaded.Colors[1].ReflectanceSpectra.Keys);
-            Assert.AreEqual(0.36, reloaded.Colors[1].ReflectanceSpectra[CxFHelper.PhysicalFilter.eNoFilter].Values[35], 1e-9);
         }
     }
 }

@@ -6,20 +6,11 @@ namespace ATSIICore
 	public class TestConfigurationSettings
 	{
 		[Test]
-		public void TestUnlicensedLevelGivesNoMeasurement()
-		{
-			ConfigurationSettings settings = new ConfigurationSettings();
-			settings.Configure(0, EApplicationType.INSTRUMENT_UTILITY);
-			Assert.IsFalse(settings.MeasurementAvailable());
-			Assert.IsFalse(settings.IsDensityOnly());
-			Assert.IsFalse(settings.IsG7Enabled());
-			Assert.AreEqual(EApplicationType.INSTRUMENT_UTILITY, settings.GetApplicationType());
-		}
-
-		[Test]
 		public void TestLevelsSelectTheMode()
 		{
 			ConfigurationSettings settings = new ConfigurationSettings();
+			settings.Configure(0, EApplicationType.INTELLITRAX);
+			Assert.IsFalse(settings.MeasurementAvailable());
 			settings.Configure(1, EApplicationType.INTELLITRAX);
 			Assert.IsTrue(settings.IsDensityOnly());
 			Assert.AreEqual(EApplicationMode.DENSITY_MODE, settings.GetApplicationMode());

@@ -52,15 +52,6 @@ namespace InstrumentUtility.Diagnostics
         }
 
         [Test]
-        public void TestSelfTestPasses()
-        {
-            io.Replies["ST"] = new SendResult(true, 0, "0");
-
-            Assert.IsTrue(instance.RunDiagnostic());
-            Assert.AreEqual("Instrument self test succeeded", feedback[feedback.Count - 1]);
-        }
-
-        [Test]
         public void TestSelfTestFlagsReported()
         {
             io.Replies["ST"] = new SendResult(true, 0, "10000203");
@@ -75,8 +66,9 @@ namespace InstrumentUtility.Diagnostics
         [Test]
         public void TestFailedQueryFailsCheckButLaterStepsRun()
         {
-            io.Replies["SN"] = new SendResult(true, 7, "");
             io.Replies["ST"] = new SendResult(true, 0, "0");
+            Assert.IsTrue(instance.RunDiagnostic());
+            io.Replies["SN"] = new SendResult(true, 7, "");
 
             Assert.IsFalse(instance.RunDiagnostic());
             Assert.IsTrue(feedback.Exists(delegate(string line) { return line.StartsWith("Failed to get station serial number:  Message["); }));

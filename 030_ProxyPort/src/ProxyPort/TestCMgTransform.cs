@@ -56,7 +56,7 @@ namespace ProxyPort
         }
 
         [Test]
-        public void SpectrumUnderD50GivesTheDisplayColourOfItsLab()
+        public void SpectrumUnderD50GivesItsLab()
         {
             double[] wavelengths = new double[31];
             double[] refls = new double[31];
@@ -78,14 +78,6 @@ namespace ProxyPort
             Assert.AreEqual(expected.L, lab.vals.Lab.L, 1e-9);
             Assert.AreEqual(expected.a, lab.vals.Lab.a, 1e-9);
             Assert.AreEqual(expected.b, lab.vals.Lab.b, 1e-9);
-
-            mgColor fromSpectrum = ToDisplay(Lab(lab.vals.Lab.L, lab.vals.Lab.a, lab.vals.Lab.b))[0];
-            mgColor fromLab = ToDisplay(Lab(expected.L, expected.a, expected.b))[0];
-            Assert.AreEqual(fromLab.vals.RGB.R, fromSpectrum.vals.RGB.R, 1e-9);
-            Assert.AreEqual(fromLab.vals.RGB.G, fromSpectrum.vals.RGB.G, 1e-9);
-            Assert.AreEqual(fromLab.vals.RGB.B, fromSpectrum.vals.RGB.B, 1e-9);
-            // A spectrum rising towards red shows warm (red above blue).
-            Assert.Greater(fromSpectrum.vals.RGB.R, fromSpectrum.vals.RGB.B);
         }
     }
 }

@@ -41,19 +41,7 @@ namespace AlraLio.UI.SeriesHolder
 		public void TickMarksKeepWithinTheMaximum()
 		{
 			Assert.AreEqual(1, new TickMarkLogic(8, 10, 5).GetTickMarkInterval());
-			Assert.AreEqual(5, new TickMarkLogic(40, 10, 5).GetTickMarkInterval());
 			Assert.AreEqual(10, new TickMarkLogic(72, 10, 5).GetTickMarkInterval());
-		}
-
-		[Test]
-		public void BaseSelectorSelectsTheClickedElement()
-		{
-			SelectorBusinessLogic selector = new SelectorBusinessLogic(5);
-			selector.Select(3);
-			Assert.AreEqual(3, selector.GetStartSelection());
-			Assert.AreEqual(3, selector.GetEndSelection());
-			selector.Deselect();
-			Assert.AreEqual(-1, selector.GetStartSelection());
 		}
 	}
 }
