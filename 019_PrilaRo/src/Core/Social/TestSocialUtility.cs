@@ -4,6 +4,8 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using NUnit.Framework;
+using PrilaRo.Core.Config;
+using PrilaRo.Views;
 using WelroLio.Core.ColorObjects;
 using WelroLio.Core.Config;
 using WelroLio.Core.Utility;
@@ -23,17 +25,28 @@ namespace PrilaRo.Core.Social
         private const int WaitMilliseconds = 30000;
 
         private StandInProcess _service;
+        private string _configHome;
+        private string _oldConfigHome;
 
         [SetUp]
         public void SetUp()
         {
             _service = new StandInProcess("SocialService.exe");
+            // Mono's application data folder follows XDG_CONFIG_HOME: each test starts on a new user data folder.
+            _configHome = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            _oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _configHome);
         }
 
         [TearDown]
         public void TearDown()
         {
             _service.Dispose();
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
+            if (Directory.Exists(_configHome))
+            {
+                Directory.Delete(_configHome, true);
+            }
         }
 
         private InjectionContainer CreateContainer()
@@ -61,46 +74,42 @@ namespace PrilaRo.Core.Social
         [Test]
         public void ADownloadActivityWritesTheFileIntoTheDownloadsFolderOfANewUserDataFolder()
         {
-            // Mono's application data folder follows XDG_CONFIG_HOME: a fresh one has no downloads folder yet.
-            string configHome = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            string oldConfigHome = Environment.GetEnvironmentVariable("XDG_CONFIG_HOME");
-            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", configHome);
-            try
+            InjectionContainer container = CreateContainer();
+            // The activity item's pictures are WPF's; the download shows none.
+            container.RegisterSingletonInstance<IImageCache>(null);
+            ISocialFileReference file = SignInAndListFiles(container.GetInstance<ISocialUtility>(), "demo", "demo-password").Single();
+            ISocialFileDownloadActivityItem activityItem = container.GetInstance<ISocialFileDownloadActivityItem, ISocialFileReference>(file);
+            ManualResetEvent completed = new ManualResetEvent(false);
+            activityItem.PropertyChanged += (sender, e) =>
             {
-                InjectionContainer container = CreateContainer();
-                // The activity item's pictures are WPF's; the download shows none.
-                container.RegisterSingletonInstance<IImageCache>(null);
-                ISocialFileReference file = SignInAndListFiles(container.GetInstance<ISocialUtility>(), "demo", "demo-password").Single();
-                ISocialFileDownloadActivityItem activityItem = container.GetInstance<ISocialFileDownloadActivityItem, ISocialFileReference>(file);
-                ManualResetEvent completed = new ManualResetEvent(false);
-                activityItem.PropertyChanged += (sender, e) =>
+                if (e.PropertyName == "Message")
                 {
-                    if (e.PropertyName == "Message")
-                    {
-                        completed.Set();
-                    }
-                };
-                activityItem.BeginDownload();
-
-                Assert.IsTrue(completed.WaitOne(WaitMilliseconds), "the download did not end");
-                Assert.AreEqual(Path.Combine(configHome, "WelroLio", "DownloadedPalettes", "501.deck"), file.LocalDataFilePath);
-                Assert.IsTrue(File.Exists(file.LocalDataFilePath));
-                Assert.AreEqual("Completed", activityItem.Message);
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", oldConfigHome);
-                if (Directory.Exists(configHome))
-                {
-                    Directory.Delete(configHome, true);
+                    completed.Set();
                 }
-            }
+            };
+            activityItem.BeginDownload();
+
+            Assert.IsTrue(completed.WaitOne(WaitMilliseconds), "the download did not end");
+            Assert.AreEqual(Path.Combine(_configHome, "WelroLio", "DownloadedPalettes", "501.deck"), file.LocalDataFilePath);
+            Assert.IsTrue(File.Exists(file.LocalDataFilePath));
+            Assert.AreEqual("Completed", activityItem.Message);
         }
 
-        [Test]
-        public void AWrongPasswordLeavesTheUserSignedOut()
+        /// <summary>
+        /// The next start's automatic sign-in (the palette list watcher's, once the palettes are loaded) with the
+        /// credentials the sign-in dialog saved at this one.
+        /// </summary>
+        private ISocialUtility SignInAtTheNextStart(string userName, string password)
         {
-            ISocialUtility socialUtility = CreateContainer().GetInstance<ISocialUtility>();
+            IPcmOptionsModel options = CreateContainer().GetInstance<IPcmOptionsModel>();
+            options.LastMyZenviraUserName = userName;
+            options.LastMyZenviraPassword = password;
+            options.Save();
+
+            InjectionContainer container = CreateContainer();
+            // The window offering the files found is WPF's; these users have none waiting.
+            container.RegisterSingletonInstance<ISocialDownloadsAvailableViewModel>(null);
+            ISocialUtility socialUtility = container.GetInstance<ISocialUtility>();
             ManualResetEvent ended = new ManualResetEvent(false);
             socialUtility.SignInStatusChanged += () =>
             {
@@ -109,13 +118,25 @@ namespace PrilaRo.Core.Social
                     ended.Set();
                 }
             };
-            bool listed = false;
-            socialUtility.BeginAutoSignIn("demo", "wrong", found => listed = true);
-
+            container.GetInstance<ISocialAutoSignInModel>().BeginAutoSignIn();
             Assert.IsTrue(ended.WaitOne(WaitMilliseconds), "the sign-in did not end");
+            return socialUtility;
+        }
+
+        [Test]
+        public void CredentialsSavedAtOneStartSignInAtTheNext()
+        {
+            ISocialUtility socialUtility = SignInAtTheNextStart("sam@localhost", "sam-password");
+            Assert.AreEqual(OperationStatuses.Succeeded, socialUtility.SignInStatus);
+            Assert.AreEqual("sam@localhost", socialUtility.CurrentUser);
+        }
+
+        [Test]
+        public void AWrongPasswordLeavesTheUserSignedOut()
+        {
+            ISocialUtility socialUtility = SignInAtTheNextStart("demo", "wrong");
             Assert.AreEqual(OperationStatuses.Failed, socialUtility.SignInStatus);
             Assert.AreEqual("", socialUtility.CurrentUser);
-            Assert.IsFalse(listed);
         }
 
         [Test]

@@ -87,6 +87,8 @@ namespace WelroLio.Core.Config
         {
             _appFileUtility = appFileUtility;
             _logger = logger;
+            // The options saved at an earlier start.
+            Load();
         }
 
         private string OptionsFilePath
