@@ -193,8 +193,19 @@ namespace WelroLio.Core.ColorObjects
         public string LocalDataFilePath { get; set; }
         public string ExternalObjectId { get; set; }
         public IList<string> OriginalPaletteObjectIds { get; set; }
-        public string ContextPaletteName { get; set; }
-        public string ContextPaletteObjectId { get; set; }
+        // The context is kept among the attributes, which a saved palette keeps (the fan deck writes them).
+        public string ContextPaletteName
+        {
+            get { return _attributes.GetString("ContextPaletteName"); }
+            set { _attributes["ContextPaletteName"] = value; }
+        }
+
+        public string ContextPaletteObjectId
+        {
+            get { return _attributes.GetString("ContextPaletteObjectId"); }
+            set { _attributes["ContextPaletteObjectId"] = value; }
+        }
+
         public string UpdateDescription { get; set; }
         public string UpdateDescriptionCulture { get; set; }
         public int UpdateVersion { get; set; }

@@ -73,6 +73,8 @@ namespace WelroLio.Core.Models
             Assert.AreEqual(1, events.PublishedOf<PaletteGroupsRegeneratedEventPayload>().Count, "groups regenerated once after the first load");
 
             IPalette palette = CreatePalette(container, "My Blues");
+            palette.ContextPaletteName = "Blue Fan Deck";
+            palette.ContextPaletteObjectId = "B1E5";
             events.Publish(new PaletteSaveRequestedEventPayload(palette));
 
             string spotFolder = Path.Combine(_root, "UserDataLocation", "Palettes", "UserCustom", "Spot");
@@ -82,11 +84,13 @@ namespace WelroLio.Core.Models
             CollectionAssert.Contains(container.GetInstance<IPaletteListModel>().Palettes, palette);
             Assert.AreEqual(2, events.PublishedOf<PaletteGroupsRegeneratedEventPayload>().Count, "groups regenerated when the palette was added");
 
-            // A second start finds the palette in its group, read header-only; saved again, it keeps its colours.
+            // A second start finds the palette in its group with its context, read header-only; saved again, it keeps its colours.
             InjectionContainer restarted = StartApplication(new TestEventBus());
             IPalette reloaded = restarted.GetInstance<IPaletteListModel>().GetPaletteWithId(palette.ObjectId, PaletteOrigins.UserCustom, PaletteTypes.Spot);
             Assert.AreEqual("My Blues", reloaded.Name);
             Assert.IsFalse(reloaded.HasColors);
+            Assert.AreEqual("Blue Fan Deck", reloaded.ContextPaletteName);
+            Assert.AreEqual("B1E5", reloaded.ContextPaletteObjectId);
             reloaded.VersionNumber = 7;
             Assert.IsTrue(restarted.GetInstance<IPaletteFileService>().SavePalette(reloaded));
             IPalette saved = restarted.GetInstance<IFileImporterExporter>().ImportPaletteFile(reloaded.LocalDataFilePath, PaletteOrigins.UserCustom, PaletteTypes.Spot)[0];
