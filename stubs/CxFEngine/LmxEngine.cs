@@ -512,12 +512,13 @@ public class LmxEngine {
   }
 
   // Whether the element holds what it needs: each single member with no isset_ (LMX writes isset_ for optional
-  // members only), except the alternatives of a choice, and its own values where they are a list or a number.
+  // members only), except the alternatives of a choice and a type's static id (its schema name, not a member), and its
+  // own values where they are a list or a number.
   static bool OccursOk(Type tt, XElement e) {
     MethodInfo[] ms = Methods(tt);
     Type chosen = null;
     for (Type b = tt; b != null && chosen == null; b = b.BaseType) chosen = Chosen(b);
-    foreach (MethodInfo g in ms.Where(x => x.Name.StartsWith("get_") && x.GetParameters().Length == 0 && x.ReturnType != typeof(void))) {
+    foreach (MethodInfo g in ms.Where(x => x.Name.StartsWith("get_") && !x.IsStatic && x.GetParameters().Length == 0 && x.ReturnType != typeof(void))) {
       string m = g.Name.Substring(4);
       if (IsOwn(tt, m)) {
         if (g.ReturnType != typeof(string) && OwnText(e).Trim().Length == 0) return false;
