@@ -491,8 +491,21 @@ namespace WelroLio.UI.Core
     [InjectedSingleton]
     public class WindowWatcher : IWindowWatcher
     {
+        private static readonly OptionItem<double> SavedWidth = new OptionItem<double>("MainWindowWidth", 0, true);
+        private static readonly OptionItem<double> SavedHeight = new OptionItem<double>("MainWindowHeight", 0, true);
+
+        private readonly IOptionsModel _optionsModel;
+        private readonly IEventAggregatorWrapper _eventAggregator;
+        private readonly IDispatcherWrapper _dispatcherWrapper;
         private int _desiredWidth;
         private int _desiredHeight;
+
+        public WindowWatcher(IOptionsModel optionsModel, IEventAggregatorWrapper eventAggregator, IDispatcherWrapper dispatcherWrapper)
+        {
+            _optionsModel = optionsModel;
+            _eventAggregator = eventAggregator;
+            _dispatcherWrapper = dispatcherWrapper;
+        }
 
         public void Configure(int desiredWidth, int desiredHeight, bool canResize, bool canMinimize, bool isTopMost, bool showInTaskbarOnly)
         {
@@ -501,21 +514,34 @@ namespace WelroLio.UI.Core
         }
 
         /// <summary>
-        /// Gives the window the configured size, fitted to the screen's work area, and centres it.
+        /// Gives the window the size it had when it last closed (else the configured size), fitted to the
+        /// screen's work area, and centres it. The watched window is the main window: it is shown and
+        /// activated when asked for, on the main thread.
         /// </summary>
         public void WatchWindow(IWindow window, bool shouldSetSize, bool shouldCenter)
         {
             Rect workArea = SystemParameters.WorkArea;
             if (shouldSetSize && _desiredWidth > 0)
             {
-                window.Width = Math.Min(_desiredWidth, workArea.Width);
-                window.Height = Math.Min(_desiredHeight, workArea.Height);
+                window.Width = Math.Min(_optionsModel.HasValueFor(SavedWidth) ? _optionsModel.GetValue(SavedWidth) : _desiredWidth, workArea.Width);
+                window.Height = Math.Min(_optionsModel.HasValueFor(SavedHeight) ? _optionsModel.GetValue(SavedHeight) : _desiredHeight, workArea.Height);
+                window.Closed += (sender, e) =>
+                {
+                    _optionsModel.SetValue(SavedWidth, window.Width);
+                    _optionsModel.SetValue(SavedHeight, window.Height);
+                    _optionsModel.Save();
+                };
             }
             if (shouldCenter)
             {
                 window.Left = workArea.Left + (workArea.Width - window.Width) / 2;
                 window.Top = workArea.Top + (workArea.Height - window.Height) / 2;
             }
+            _eventAggregator.Subscribe<ShowMainWindowRequestedEventPayload>(e => _dispatcherWrapper.SafeDispatch(() =>
+            {
+                window.Show();
+                window.Activate();
+            }));
         }
     }
 
