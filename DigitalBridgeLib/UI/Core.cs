@@ -515,8 +515,8 @@ namespace WelroLio.UI.Core
 
         /// <summary>
         /// Gives the window the size it had when it last closed (else the configured size), fitted to the
-        /// screen's work area, and centres it. The watched window is the main window: it is shown and
-        /// activated when asked for, on the main thread.
+        /// screen's work area, and centres it. The watched window is the main window: once shown, it is
+        /// brought up when asked for, on the main thread.
         /// </summary>
         public void WatchWindow(IWindow window, bool shouldSetSize, bool shouldCenter)
         {
@@ -539,8 +539,12 @@ namespace WelroLio.UI.Core
             }
             _eventAggregator.Subscribe<ShowMainWindowRequestedEventPayload>(e => _dispatcherWrapper.SafeDispatch(() =>
             {
-                window.Show();
-                window.Activate();
+                // The start shows the main window once activation has passed; until then it stays hidden.
+                if (window.IsVisible)
+                {
+                    window.Show();
+                    window.Activate();
+                }
             }));
         }
     }
