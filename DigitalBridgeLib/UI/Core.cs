@@ -530,13 +530,83 @@ namespace WelroLio.UI.Core
     [InjectedSingleton]
     public class SingleInstanceChecker : ISingleInstanceChecker
     {
-        private Mutex _mutex;
+        private readonly SingleInstanceArgsChecker _argsChecker;
+
+        public SingleInstanceChecker(SingleInstanceArgsChecker argsChecker)
+        {
+            _argsChecker = argsChecker;
+        }
 
         public bool AllowThisInstanceToStart(StartupEventArgs args)
         {
+            return _argsChecker.AllowThisInstanceToStart(args.Args);
+        }
+    }
+
+    /// <summary>
+    /// The single-instance check on the start arguments (apart from SingleInstanceChecker, whose WPF start
+    /// arguments Mono can't load). The first copy tells the app-level plug-in's protocol handler its launch action
+    /// and listens on the handler's pipe; a later copy sends its launch action there and is refused, and the
+    /// running copy hands each launch action it receives to the handler.
+    /// </summary>
+    public class SingleInstanceArgsChecker
+    {
+        private readonly IBasePcmAppProtocolHandler _protocolHandler;
+        private Mutex _mutex;
+
+        public SingleInstanceArgsChecker(WelroLio.Core.ImportExport.IAppPluginLoader appPluginLoader)
+        {
+            _protocolHandler = appPluginLoader.LoadSinglePluginInstance<IBasePcmAppProtocolHandler>();
+        }
+
+        public bool AllowThisInstanceToStart(string[] args)
+        {
+            LaunchActions launchAction = GetLaunchAction(args);
             bool createdNew;
             _mutex = new Mutex(true, "Local\\PrilaRo.SingleInstance", out createdNew);
-            return createdNew;
+            if (!createdNew)
+            {
+                using (System.IO.Pipes.NamedPipeClientStream client =
+                    new System.IO.Pipes.NamedPipeClientStream(".", _protocolHandler.PipeName, System.IO.Pipes.PipeDirection.Out))
+                {
+                    client.Connect(5000);
+                    client.WriteByte((byte)launchAction);
+                }
+                return false;
+            }
+            _protocolHandler.HandleNewInstanceStarted(launchAction);
+            new Thread(ListenForLaunchActions) { IsBackground = true, Name = "Single instance" }.Start();
+            return true;
+        }
+
+        /// <summary>
+        /// An address of the handler's protocol naming CheckForDownloads (x-pcm:CheckForDownloads, or
+        /// x-pcm://CheckForDownloads/ as a link gives it) checks for downloads; anything else shows the application.
+        /// </summary>
+        private LaunchActions GetLaunchAction(string[] args)
+        {
+            string checkForDownloads = _protocolHandler.ProtocolName + ":" + LaunchActions.CheckForDownloads;
+            foreach (string arg in args)
+            {
+                if (string.Equals(arg.Replace("/", string.Empty), checkForDownloads, StringComparison.OrdinalIgnoreCase))
+                {
+                    return LaunchActions.CheckForDownloads;
+                }
+            }
+            return LaunchActions.ShowApplication;
+        }
+
+        private void ListenForLaunchActions()
+        {
+            System.IO.Pipes.NamedPipeServerStream server =
+                new System.IO.Pipes.NamedPipeServerStream(_protocolHandler.PipeName, System.IO.Pipes.PipeDirection.In);
+            while (true)
+            {
+                server.WaitForConnection();
+                LaunchActions launchAction = (LaunchActions)server.ReadByte();
+                server.Disconnect();
+                _protocolHandler.HandleExistingInstanceNotified(launchAction);
+            }
         }
     }
 

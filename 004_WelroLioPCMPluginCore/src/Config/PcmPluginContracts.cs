@@ -1,5 +1,6 @@
 using System.Globalization;
 using PrilaRo.Core.Config;
+using WelroLio.Core.Config;
 
 namespace WelroLio.PCM.Plugin.Core.Config
 {

@@ -1,19 +1,8 @@
-using WelroLio.Core.Config;
-
 namespace PrilaRo.Core.Config
 {
     /// <summary>Contract of the PCM application-level model plug-ins (BasePcmAppLevelModel).</summary>
     public interface IBasePcmAppLevelModel
     {
-    }
-
-    /// <summary>Contract of the PCM protocol handlers (BasePcmAppProtocolHandler).</summary>
-    public interface IBasePcmAppProtocolHandler
-    {
-        string ProtocolName { get; }
-        string PipeName { get; }
-        void HandleNewInstanceStarted(LaunchActions launchAction);
-        void HandleExistingInstanceNotified(LaunchActions launchAction);
     }
 }
 

@@ -12,6 +12,15 @@ namespace WelroLio.Core.Config
         CheckForDownloads
     }
 
+    /// <summary>Contract of the PCM protocol handlers (BasePcmAppProtocolHandler).</summary>
+    public interface IBasePcmAppProtocolHandler
+    {
+        string ProtocolName { get; }
+        string PipeName { get; }
+        void HandleNewInstanceStarted(LaunchActions launchAction);
+        void HandleExistingInstanceNotified(LaunchActions launchAction);
+    }
+
     /// <summary>
     /// Quitting the application, held back while some work (named by a source) suspends it.
     /// </summary>
