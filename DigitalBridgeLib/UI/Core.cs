@@ -542,7 +542,6 @@ namespace WelroLio.UI.Core
                 // The start shows the main window once activation has passed; until then it stays hidden.
                 if (window.IsVisible)
                 {
-                    window.Show();
                     window.Activate();
                 }
             }));
