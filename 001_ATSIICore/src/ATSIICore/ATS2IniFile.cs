@@ -758,7 +758,7 @@ namespace ATSIICore
             }
             for (int i = 0; i < refls.Length; ++i)
             {
-                _iniFileReader.SetValue(sectionName, keyPrefix + i, refls[i].ToString());
+                _iniFileReader.SetValue(sectionName, keyPrefix + i, refls[i].ToString(CultureInfo.InvariantCulture));
             }
         }
 
@@ -790,10 +790,16 @@ namespace ATSIICore
                                           GetString("Could not read section=[{0}] key=[{1}] from ATSII.ini."),
                                       sectionName, keyPrefix + i));
                 }
-                // Double.Parse uses the current culture, as does the ToString in SetColor. A file
-                // written under one decimal separator may fail to parse under another, and
-                // GetColor with a default then replaces the stored spectrum with that default.
-                retVal[i] = Double.Parse(valString);
+                // SetColor writes with the invariant culture. A value that does not parse that way,
+                // without thousands separators, is read with the current culture as older files
+                // were written. A value that parses under neither throws, and GetColor with a
+                // default then replaces the stored spectrum with that default.
+                double val;
+                if (!Double.TryParse(valString, NumberStyles.Float, CultureInfo.InvariantCulture, out val))
+                {
+                    val = Double.Parse(valString, NumberStyles.Float, CultureInfo.CurrentCulture);
+                }
+                retVal[i] = val;
             }
             return retVal;
         }
