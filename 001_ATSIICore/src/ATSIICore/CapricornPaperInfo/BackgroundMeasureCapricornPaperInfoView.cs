@@ -16,6 +16,7 @@ namespace ATSIICore.CapricornPaperInfo
 
 		private DlgWait m_DlgWait;
 		private System.Threading.Timer m_timer;
+		private volatile bool m_busy;
 
 		public event GenericEventHandler MeasurePaperEvent;
 
@@ -41,6 +42,7 @@ namespace ATSIICore.CapricornPaperInfo
 				{
 					// The wait dialog is shown from a new thread because ShowDialog blocks until
 					// it is closed.
+					m_busy = true;
 					var thread = new Thread(DoShowWaitDialog);
 					thread.Start();
 				}
@@ -48,6 +50,7 @@ namespace ATSIICore.CapricornPaperInfo
 				{
 					// Closing runs on the parent form's thread; the null checks cover hiding
 					// before the dialog thread has created the dialog or timer.
+					m_busy = false;
 					SynchronizedInvokeHelper.ExecuteOnCreateThread(parentDlg,
 						(MethodInvoker) (() =>
 						                 	{
@@ -64,6 +67,8 @@ namespace ATSIICore.CapricornPaperInfo
 
 		private void DoShowWaitDialog()
 		{
+			if (!m_busy)
+				return;
 			m_DlgWait = new DlgWait();
 			m_DlgWait.ShowInTaskbar = false; 
 			m_DlgWait.TitleText = ResourceBundleATSIICore.GetResourceBundle().GetString("MEASURING...");
@@ -73,9 +78,17 @@ namespace ATSIICore.CapricornPaperInfo
 			m_timer = new System.Threading.Timer(OnTimerCallback, null, 0, 250);
 
 			if (parentDlg.InvokeRequired)
-				SynchronizedInvokeHelper.ExecuteOnCreateThread(parentDlg, (MethodInvoker)(() => m_DlgWait.ShowDialog(parentDlg)));
+				SynchronizedInvokeHelper.ExecuteOnCreateThread(parentDlg, (MethodInvoker)(ShowWaitDialogIfBusy));
 			else
+				ShowWaitDialogIfBusy();
+		}
+
+		private void ShowWaitDialogIfBusy()
+		{
+			if (m_busy)
 				m_DlgWait.ShowDialog(parentDlg);
+			else
+				m_timer.Dispose();
 		}
 
 		private void OnTimerCallback(Object state)
