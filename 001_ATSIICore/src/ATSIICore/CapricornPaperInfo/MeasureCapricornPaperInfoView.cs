@@ -28,6 +28,8 @@ namespace ATSIICore.CapricornPaperInfo
 		private BtnKeyDoubleWidthGray m_btnMeasure;
 		private System.Threading.Timer m_timer;
 		private DlgWait m_DlgWait;
+		private readonly object m_waitLock = new object();
+		private bool m_busyShown;
 
 		#endregion VARIABLES
 
@@ -92,21 +94,32 @@ namespace ATSIICore.CapricornPaperInfo
 		/// </summary>
 		private void DoShowWaitDialog()
 		{
-			m_DlgWait = new DlgWait();
-			m_DlgWait.ShowInTaskbar = false;
-			m_DlgWait.TitleText = ResourceBundleATSIICore.GetResourceBundle().GetString("MEASURING...");
-			// Created before ShowDialog because that call blocks. It ticks every 250 ms from the
-			// first moment on a pool thread, so m_DlgWait must already be set.
-			m_timer = new System.Threading.Timer(OnTimerCallback, null, 0, 250);
+			lock (m_waitLock)
+			{
+				if (!m_busyShown)
+				{
+					return;
+				}
+				m_DlgWait = new DlgWait();
+				m_DlgWait.ShowInTaskbar = false;
+				m_DlgWait.TitleText = ResourceBundleATSIICore.GetResourceBundle().GetString("MEASURING...");
+				// Created before ShowDialog because that call blocks. It ticks every 250 ms from the
+				// first moment on a pool thread, so m_DlgWait must already be set.
+				m_timer = new System.Threading.Timer(OnTimerCallback, null, 0, 250);
+			}
 			if (this.InvokeRequired)
 			{
 				// When the form belongs to another thread, the modal show is moved to the form's
 				// creating thread.
-				SynchronizedInvokeHelper.ExecuteOnCreateThread(this, delegate { m_DlgWait.ShowDialog(this); });
+				SynchronizedInvokeHelper.ExecuteOnCreateThread(this, delegate { DlgWait dlg = m_DlgWait; if (m_busyShown && dlg != null) dlg.ShowDialog(this); });
 			}
 			else
 			{
-				m_DlgWait.ShowDialog(this);
+				DlgWait dlg = m_DlgWait;
+				if (m_busyShown && dlg != null)
+				{
+					dlg.ShowDialog(this);
+				}
 			}
 		}
 
@@ -145,6 +158,10 @@ namespace ATSIICore.CapricornPaperInfo
 				{
 					// A separate thread lets the setter return instead of waiting inside
 					// ShowDialog.
+					lock (m_waitLock)
+					{
+						m_busyShown = true;
+					}
 					System.Threading.Thread ta = new System.Threading.Thread(DoShowWaitDialog);
 					ta.Start();
 				}
@@ -152,7 +169,7 @@ namespace ATSIICore.CapricornPaperInfo
 				{
 					// Runs on the creating thread. The null checks cover hiding before the
 					// indicator was ever shown.
-					SynchronizedInvokeHelper.ExecuteOnCreateThread(this, delegate { if (m_timer != null) m_timer.Dispose();  if (m_DlgWait != null) m_DlgWait.Close(); });
+					SynchronizedInvokeHelper.ExecuteOnCreateThread(this, delegate { lock (m_waitLock) { m_busyShown = false; if (m_timer != null) m_timer.Dispose();  if (m_DlgWait != null) m_DlgWait.Close(); m_timer = null; m_DlgWait = null; } });
 				}
 
 			}
