@@ -598,8 +598,8 @@ namespace ATSIICore
 			}
 
 			// Reflectance arrays are compared element by element, while Lab and density use a
-			// 0.0001 tolerance. Equal objects can therefore return different hash codes, because
-			// GetHashCode hashes the array references and the exact doubles.
+			// 0.0001 tolerance. GetHashCode therefore hashes only the exactly compared enum and
+			// flag fields, so equal objects return equal hash codes.
 			return (Compare.ArrayOneDimension(m_darrRefls, colorData.m_darrRefls) &&
 					Compare.ArrayOneDimension(m_darrPolarizedRefls, colorData.m_darrPolarizedRefls) &&
 					Compare.ArrayOneDimension(m_darrD65Refls, colorData.m_darrD65Refls) &&
@@ -623,17 +623,10 @@ namespace ATSIICore
 		/// <returns></returns>
 		public override int GetHashCode()
 		{
-			int result = (m_darrRefls != null ? m_darrRefls.GetHashCode() : 0);
-			result = (result*397) ^ (m_darrPolarizedRefls != null ? m_darrPolarizedRefls.GetHashCode() : 0);
-			result = (result*397) ^ (m_darrD65Refls != null ? m_darrD65Refls.GetHashCode() : 0);
-			result = (result*397) ^ m_labCoord.GetHashCode();
-			result = (result*397) ^ m_eIllObsUsed.GetHashCode();
+			// Arrays and tolerance-compared doubles are left out so that equal objects hash alike.
+			int result = m_eIllObsUsed.GetHashCode();
 			result = (result*397) ^ m_eDensityStatusUsed.GetHashCode();
 			result = (result*397) ^ _calSpaceType.GetHashCode();
-			result = (result*397) ^ m_densityV.GetHashCode();
-			result = (result*397) ^ m_densityC.GetHashCode();
-			result = (result*397) ^ m_densityM.GetHashCode();
-			result = (result*397) ^ m_densityY.GetHashCode();
 			result = (result*397) ^ m_bIsDensityPolarized.GetHashCode();
 			return result;
 		}
