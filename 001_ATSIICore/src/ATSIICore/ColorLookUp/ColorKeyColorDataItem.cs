@@ -51,8 +51,7 @@ namespace ATSIICore.ColorLookUp
 		}
 
 		/// <summary>
-		/// Equality uses the values of both key and data. A null key throws here when Equals is
-		/// called.
+		/// Equality uses the values of both key and data. Two null keys count as equal.
 		/// </summary>
 		public override bool Equals(object obj)
 		{
@@ -63,7 +62,7 @@ namespace ATSIICore.ColorLookUp
 				return false;
 			}
 			
-			if (!this.ColorKey.Equals(item.ColorKey))
+			if (!object.Equals(this.ColorKey, item.ColorKey))
 			{
 				return false;
 			}
