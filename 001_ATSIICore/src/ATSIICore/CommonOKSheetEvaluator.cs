@@ -45,9 +45,9 @@ namespace ATSIICore
             {
                 if(colorBarDefinitionsTop[iSideIndex] == null && colorBarDefinitionsBottom[iSideIndex] == null)
                 {//null doesnt count as an error, both are empty but have the same number of spots
-                    // A slot that is null on both sides ends the loop, so any bars after it are
-                    // never compared.
-                    break;
+                    // A slot that is null on both sides is skipped and the bars after it are
+                    // still compared.
+                    continue;
                 }
                 else if(colorBarDefinitionsTop[iSideIndex] != null && colorBarDefinitionsBottom[iSideIndex] == null)
                 {
@@ -140,9 +140,9 @@ namespace ATSIICore
                 Ink inkBack = inkWellsBottom.GetInk(patchBack.GetInkwellsForPatch()[iInkIndex]);
                 if(inkFront == null && inkBack == null)
                 {
-                    // Two missing inks at one position return true at once, so later inkwell
-                    // positions of the patch are never checked.
-                    return true;
+                    // Two missing inks at one position are skipped and later inkwell
+                    // positions of the patch are still checked.
+                    continue;
                 }
                 else if(inkFront != null && inkBack == null)
                 {
