@@ -294,6 +294,7 @@ namespace ATSIICore.Connection.Handheld
 					if (_iComPortCount > 0) 
 					{
 						_view.SetSelectedComPortIndex(0);
+						OnComPortChanged();
 					}
 				}
 			}
