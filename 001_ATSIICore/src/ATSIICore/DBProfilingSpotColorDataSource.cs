@@ -91,7 +91,7 @@ namespace ATSIICore
 		protected ATSIICore.Profiling.SpotColor[]
 			getProfilingSpotColors(SqlTransaction trans, int nTargetFID, string strSpName)
 		{
-			SqlDataReader r;
+			SqlDataReader r = null;
 
 			SqlCommand cmd = new SqlCommand(strSpName, m_sqlConnection);
 			cmd.Transaction = trans;
@@ -108,7 +108,7 @@ namespace ATSIICore
 			{
 
 				// Any read failure, including a column that is NULL or of the wrong type, is
-				// wrapped in ApplicationException; the reader is left open on that path.
+				// wrapped in ApplicationException; the reader is closed on that path.
 				r = cmd.ExecuteReader();
 
 				while(r.Read())
@@ -126,6 +126,8 @@ namespace ATSIICore
 			}
 			catch(Exception ex)
 			{
+				if (r != null)
+					r.Close();
 				throw new System.ApplicationException("Error retrieving a list of spot colors from DB", ex);
 			}
     
