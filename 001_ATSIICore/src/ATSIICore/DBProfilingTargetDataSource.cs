@@ -59,7 +59,7 @@ namespace ATSIICore
 		protected virtual ProfilingTargetItem[] getTargetList(string strSpName)
 		{
 			// Execute SP: return all target items
-			SqlDataReader rd;
+			SqlDataReader rd = null;
 			// No transaction is set here, so this read cannot run while the same connection has an
 			// uncommitted transaction in progress.
 			SqlCommand sp = new SqlCommand(strSpName, m_sqlConnection);
@@ -107,6 +107,8 @@ namespace ATSIICore
 			{
 				// Every failure, including the cast errors above, is replaced by one generic
 				// message and the original exception is dropped.
+				if (rd != null)
+					rd.Close();
 				throw new ApplicationException("Error retrieving a list of profiling charts from DB");
 			}
 
