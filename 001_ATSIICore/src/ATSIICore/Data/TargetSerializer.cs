@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 
 using AlraLio.Utility;
@@ -50,7 +51,35 @@ namespace ATSIICore.Data
 			using( IStream fileStream = _targetImportPreProcessor.GetProcessedStream(fileName) )
 			{
 				SoapFormatter soapFormatter = new SoapFormatter();
+				soapFormatter.Binder = new TargetTypeBinder();
 				return (T)soapFormatter.Deserialize( ((TestableStream)fileStream)._Stream );
+			}
+		}
+
+		/// <summary>
+		/// Restricts the types that may be created while reading a target file.
+		/// </summary>
+		private sealed class TargetTypeBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType( typeName + ", " + assemblyName, false );
+				if( type == null || !IsAllowed( type ) )
+					throw new SerializationException( "Type not permitted in target file: " + typeName );
+				return type;
+			}
+
+			private static bool IsAllowed(Type type)
+			{
+				while( type.IsArray )
+					type = type.GetElementType();
+				if( type.Assembly == typeof(T).Assembly || type.Assembly == typeof(TargetSerializer<T>).Assembly )
+					return true;
+				if( type.Assembly != typeof(object).Assembly )
+					return false;
+				return type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal)
+					|| type == typeof(DateTime) || type == typeof(TimeSpan) || type == typeof(Guid)
+					|| type == typeof(System.Collections.ArrayList) || type == typeof(System.Collections.Hashtable);
 			}
 		}
 
