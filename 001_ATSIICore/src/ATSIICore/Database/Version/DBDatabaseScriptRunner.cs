@@ -71,8 +71,10 @@ namespace ATSIICore.Database.Version {
 			// leaving earlier blocks applied.
 			string strNextBlock = itr.GetNextBlock();
 			while(strNextBlock != null) {
-				cmd.CommandText = strNextBlock;
-				cmd.ExecuteNonQuery();
+				if (strNextBlock.Length > 0) {
+					cmd.CommandText = strNextBlock;
+					cmd.ExecuteNonQuery();
+				}
 				strNextBlock = itr.GetNextBlock();
 			}
 		}
