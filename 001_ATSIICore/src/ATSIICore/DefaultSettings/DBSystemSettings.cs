@@ -83,11 +83,12 @@ namespace ATSIICore.DefaultSettings
 		}
 
 		/// <summary>
-		/// Each setter writes both values, so the other one is sent as it was last loaded or set in
-		/// this object.
+		/// Each setter writes both values, so it reloads them first and the other one is sent as
+		/// stored.
 		/// </summary>
 		public void SetIllumObs( EIllumObs eIllumObs )
 		{
+			LoadMembersFromDB();
 			m_eIllumObs = eIllumObs;
 			SaveMembersToDB();
 		}
@@ -100,6 +101,7 @@ namespace ATSIICore.DefaultSettings
 		
         public void SetDensityStatus( EDensityStatus eDensityStatus )
 		{
+			LoadMembersFromDB();
 			m_eDensityStatus = eDensityStatus;
 			SaveMembersToDB();
 		}
