@@ -37,8 +37,9 @@ namespace ATSIICore.Errors
             // list while it is walked.
             lock (m_alErrors.SyncRoot)
             {
-                foreach (UserError ue in m_alErrors)
+                for (int i = 0; i < m_alErrors.Count; i++)
                 {
+                    UserError ue = (UserError)m_alErrors[i];
                     // Null entries are skipped silently rather than handed to listeners.
                     if (ue != null)
                     {
@@ -99,9 +100,12 @@ namespace ATSIICore.Errors
         /// <param name="error"></param>
         public void AddUserError(UserError error)
         {
-            // Adds without taking SyncRoot, so it is not serialised with BroadcastErrors or
+            // Adds under SyncRoot, so it is serialised with BroadcastErrors and
             // ClearErrors.
-            m_alErrors.Add(error);
+            lock (m_alErrors.SyncRoot)
+            {
+                m_alErrors.Add(error);
+            }
         }
 
         /// <summary>
