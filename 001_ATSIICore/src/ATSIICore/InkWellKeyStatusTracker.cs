@@ -214,7 +214,7 @@ namespace ATSIICore
         /// <param name="status">Status to set.</param>
         public virtual void SetAllInksEnabled(int iKey, EPatchManagedStatus status)
         {
-            for (int iInk = 1; iInk < m_arrInkKeyStatus.Length - 1; iInk++)
+            for (int iInk = 1; iInk <= m_arrInkKeyStatus.Length; iInk++)
             {
                 SetEnabled(iInk, iKey, status);
             }
