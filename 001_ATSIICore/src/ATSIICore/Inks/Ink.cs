@@ -171,16 +171,19 @@ namespace ATSIICore.Inks
 		{
 			
 			//Only really cares if all members are equal
-			Ink otherInk = (Ink)obj;
+			Ink otherInk = obj as Ink;
+			if (otherInk == null)
+			{
+				return false;
+			}
 
-			// obj is cast without a type check, so a non-Ink argument throws and null throws on
-			// the member access. Color data is compared with Equals, so a null on this side
-			// throws. GetHashCode is not overridden to match, so inks that are equal may still
+			// A null or non-Ink argument is not equal. Color data may be null on either side.
+			// GetHashCode is not overridden to match, so inks that are equal may still
 			// hash differently.
 			return  (InkUniqueName.Equals(otherInk.InkUniqueName) &&
 				GetColorGroupName() == otherInk.GetColorGroupName() &&
 				DensityResponse == otherInk.DensityResponse &&
-				GetInkColor().Equals(otherInk.GetInkColor()) &&
+				object.Equals(GetInkColor(), otherInk.GetInkColor()) &&
 				StandardType.Equals(otherInk.StandardType));
 		}
 	}
