@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Globalization;
 using ATSIICore.Inks;
 using ATSIICore.Jobs;
 using ATSIICore.Sheets;
@@ -289,13 +290,13 @@ namespace ATSIICore.JobUpdater
         private void UpdateWideToleranceFactor(int iSheetSideID,
             double dWideFactor, SqlTransaction trans)
         {
-            // Parameters go in as strings. The double is formatted with the current culture, so
-            // under a comma-decimal culture 1.5 becomes "1,5".
+            // Parameters go in as strings. The double is formatted with the invariant culture, so
+            // it always uses a period as the decimal separator.
             DBDataSourceHelper.ExecuteCommand(
                 m_Connection, trans,
                 "sp_UpdateWideToleranceInSheetSide",
                 new string[] {"@ssID", "@ssWideTolFactor"},
-                new string[] { iSheetSideID.ToString(), dWideFactor.ToString() });
+                new string[] { iSheetSideID.ToString(), dWideFactor.ToString(CultureInfo.InvariantCulture) });
         }
 
         /// <summary>
