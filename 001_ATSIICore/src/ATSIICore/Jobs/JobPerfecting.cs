@@ -421,7 +421,7 @@ namespace ATSIICore.Jobs
             }
             else
             {
-                return GetCurrentMode(false);
+                return m_sheetStateMode.GetCurrentMode(false);
             }
 	    }
 	    protected bool IsSuperPerfector()
