@@ -1100,6 +1100,7 @@ namespace ATSIICore.OutputGenerator
             }
             // The count line comes before the two lists, and it equals the number of entries that
             // follow each label.
+            m_writer.WriteLine("[Ink Information]");
             m_writer.WriteLine("NumberOfInks:\t" + iInkCount);
             m_writer.WriteLine(strInkName);
             m_writer.WriteLine(strInkUniqueName);

@@ -56,6 +56,7 @@ namespace ATSIICore.OutputGenerator
 			Assert.AreEqual(4, strSdfText.Split(new string[] { "Skipped" }, System.StringSplitOptions.None).Length - 1);
 			// The SVF describes the press, the front's inks and every measured patch by key and position.
 			StringAssert.Contains("NumberKeys:\t30", strSvfText);
+			StringAssert.Contains("[Ink Information]" + System.Environment.NewLine + "NumberOfInks:\t3", strSvfText);
 			StringAssert.Contains("InkNames:\tYellow\tMagenta\tCyan", strSvfText);
 			StringAssert.Contains("3\t3\t15.60\tPaper\t1\tFALSE", strSvfText);
 			StringAssert.Contains("2\t1\t10.50\tSolid\t1\tTRUE", strSvfText);
