@@ -43,9 +43,9 @@ namespace ATSIICore.Profiling
         {
             get
             {
-                double totalPatchLength = (double)RowCount * m_patchSize.Height;
-                // For example, 10 rows of height 8 on pages 30 high give ceil(80/30) = 3 pages.
-                return (int)Math.Ceiling(totalPatchLength / m_targetSize.Height);
+                int rowsPerPage = (int)(m_targetSize.Height / m_patchSize.Height);
+                // For example, 10 rows of height 8 on pages 30 high fit 3 rows a page and give ceil(10/3) = 4 pages.
+                return (int)Math.Ceiling((double)RowCount / rowsPerPage);
             }
         }
         

@@ -61,6 +61,10 @@ namespace ATSIICore.Profiling.Test
 
             target.Initialize(4001, eApertureType.Custom, 1000, 5, 8, 40);
             Assert.AreEqual(5, target.PageCount);
+
+            // 10 rows of height 8 on pages 30 high: only 3 whole rows fit a page, so 4 pages.
+            target.Initialize(10, eApertureType.Custom, 5, 5, 8, 30);
+            Assert.AreEqual(4, target.PageCount);
         }
 
         [Test]
