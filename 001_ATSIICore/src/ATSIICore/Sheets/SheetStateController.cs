@@ -89,7 +89,7 @@ namespace ATSIICore.Sheets
 						}
 					}
 				}
-				else if ( i == iOldOkSheetNumber )
+				else if ( i == iOldOkSheetNumber && i != iSheetIndex )
 				{
 					if ( false == SetSheetState( i, ESheetState.EProduction ) )
 					{
