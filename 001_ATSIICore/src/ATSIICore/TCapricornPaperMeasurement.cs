@@ -54,14 +54,21 @@ namespace ATSIICore
         public override int GetHashCode()
         {
             int result = PaperInfo.GetHashCode();
-            // This hashes array references, not contents, so structs that are equal by value can
-            // hash differently.
-            result = (result*397) ^ (PaperUVIncludedRefls != null ? PaperUVIncludedRefls.GetHashCode() : 0);
-            result = (result*397) ^ (PaperPolarizedRefls != null ? PaperPolarizedRefls.GetHashCode() : 0);
+            // Arrays are hashed by contents, so structs that are equal by value hash alike.
+            result = (result*397) ^ ArrayHash(PaperUVIncludedRefls);
+            result = (result*397) ^ ArrayHash(PaperPolarizedRefls);
             result = (result*397) ^ DensityUVIncluded.GetHashCode();
             result = (result*397) ^ DensityPolarized.GetHashCode();
             result = (result*397) ^ MeasuredCalSpaceType.GetHashCode();
             return result;
+        }
+
+        private static int ArrayHash(double[] values)
+        {
+            if (values == null) return 0;
+            int hash = 0;
+            foreach (double value in values) hash = (hash*397) ^ value.GetHashCode();
+            return hash;
         }
     }
 }
