@@ -1281,13 +1281,13 @@ namespace ATSIICore.Targets
 			}
 
 			// Child slots are compared with ==, which for this class is reference identity; two
-			// separately built but equal children count as different. Reading Color1 to Color3
-			// throws for types that lack those slots.
+			// separately built but equal children count as different. A slot that a type lacks
+			// is treated as empty.
 			return GetColorName() == target.GetColorName() &&
 				GetColorGroupName() == target.GetColorGroupName() &&
-				Color1 == target.Color1 &&
-				Color2 == target.Color2 &&
-				Color3 == target.Color3;
+				(SupportsColor1 ? Color1 : null) == (target.SupportsColor1 ? target.Color1 : null) &&
+				(SupportsColor2 ? Color2 : null) == (target.SupportsColor2 ? target.Color2 : null) &&
+				(SupportsColor3 ? Color3 : null) == (target.SupportsColor3 ? target.Color3 : null);
 		}
 
 		#endregion
