@@ -203,9 +203,8 @@ namespace ATSIICore.UI
         #region Helper methods
 
         /// <summary>
-        /// Runs on the background thread. Every panel except the tolerance panel forwards its
-        /// change event to OnModifiedSelectedTarget, so editing on the tolerance panel raises
-        /// nothing through this controller. All panels are created and wired first, and only then
+        /// Runs on the background thread. Every panel forwards its change event to
+        /// OnModifiedSelectedTarget. All panels are created and wired first, and only then
         /// have their layout saved and scaled.
         /// </summary>
         private static void CreateDetailPanels(IEditableTargetDeterminer editableTargetDeterminer)
@@ -238,6 +237,7 @@ namespace ATSIICore.UI
 
             m_pnlInkTolerances = new PnlTarTolDetailsExpanded();
             m_pnlInkTolerances.TargetMode = false;
+            m_pnlInkTolerances.eModifiedSelectedTarget += OnModifiedSelectedTarget;
 
             // Records each panel's unscaled layout before scaling, so the later Scale call has a
             // baseline to work from.
