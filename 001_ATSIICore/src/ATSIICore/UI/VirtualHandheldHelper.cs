@@ -128,7 +128,7 @@ namespace ATSIICore.UI
 		{
 			// The shortcut is active only while the manager is in virtual mode and a device is
 			// connected.
-			return e.Control && (e.KeyValue == (int)'t') && m_manager.IsVirtualMode() && m_manager.IsDeviceConnected;
+			return e.Control && (e.KeyCode == System.Windows.Forms.Keys.T) && m_manager.IsVirtualMode() && m_manager.IsDeviceConnected;
 		}
 
 		protected virtual Shower CreateShowerWithParentObj(object obj)
