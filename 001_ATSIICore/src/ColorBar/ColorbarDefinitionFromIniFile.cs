@@ -67,7 +67,7 @@ namespace ColorBar
 				try
 				{
 					patchWidthStr = f.GetIniValue(sectionName, "Width");
-					patchWidth = Double.Parse(patchWidthStr);
+					patchWidth = Double.Parse(patchWidthStr, System.Globalization.CultureInfo.InvariantCulture);
 				}
 				catch(Exception)
 				{
