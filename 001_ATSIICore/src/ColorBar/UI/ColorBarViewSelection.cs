@@ -169,6 +169,10 @@ namespace ColorBar.UI
                     iIndexEnd--;
                 }
             }
+            if (iIndexStart < 0)
+                iIndexStart = 0;
+            if (iIndexEnd > _cbSegment.Patches.Count - 1)
+                iIndexEnd = _cbSegment.Patches.Count - 1;
             m_iSelectedPatchStart = iIndexStart;
             m_iSelectedPatchEnd = iIndexEnd;
             this.Refresh();
