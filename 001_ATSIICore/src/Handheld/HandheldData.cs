@@ -142,34 +142,46 @@ namespace Handheld
         }
 
         /// <summary>
-        /// This overload is chosen for HandheldData arguments. It compares the arrays by reference,
-        /// not by content, and it also compares density and the flag, so it can disagree with
+        /// This overload is chosen for HandheldData arguments. It gives the same result as
         /// Equals(object).
         /// </summary>
         public bool Equals(HandheldData other)
         {
             if (ReferenceEquals(null, other)) return false;
             if (ReferenceEquals(this, other)) return true;
-            return Equals(other._arrRefls, _arrRefls) && Equals(other._arrPolarizedRefls, _arrPolarizedRefls) &&
-                   Equals(other._arrD65Refls, _arrD65Refls) && other._measuredDensity == _measuredDensity &&
-                   _isPolarizedDensity.Equals(other._isPolarizedDensity) && _calSpaceType == other.CalSpaceType;
+            return Equals((object)other);
         }
 
         /// <summary>
-        /// The arrays are hashed by reference, so two instances whose arrays hold equal contents
-        /// but are different array objects usually get different hashes.
+        /// The arrays are hashed by content, and only the values compared by Equals(object) are
+        /// hashed, so equal instances get equal hashes.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
-                int result = (_arrRefls != null ? _arrRefls.GetHashCode() : 0);
-                result = (result*397) ^ (_arrPolarizedRefls != null ? _arrPolarizedRefls.GetHashCode() : 0);
-                result = (result*397) ^ (_arrD65Refls != null ? _arrD65Refls.GetHashCode() : 0);
-                result = (result*397) ^ _measuredDensity.GetHashCode();
-                result = (result*397) ^ _isPolarizedDensity.GetHashCode();
+                int result = ArrayHash(_arrRefls);
+                result = (result*397) ^ ArrayHash(_arrPolarizedRefls);
+                result = (result*397) ^ ArrayHash(_arrD65Refls);
                 result = (result*397) ^ _calSpaceType.GetHashCode();
                 return result;
+            }
+        }
+
+        private static int ArrayHash(double[] arr)
+        {
+            if (arr == null)
+            {
+                return 0;
+            }
+            unchecked
+            {
+                int hash = arr.Length;
+                foreach (double d in arr)
+                {
+                    hash = (hash*397) ^ (d == 0 ? 0 : d.GetHashCode());
+                }
+                return hash;
             }
         }
     }
