@@ -438,6 +438,32 @@ namespace JobData
 				}
 			}
 
+			if(this.ArrSelectedForMakeOKStatusesFront.Length != projectToCompare.ArrSelectedForMakeOKStatusesFront.Length)
+			{
+				return false;
+			}
+
+			for(int i = 0; i < this.ArrSelectedForMakeOKStatusesFront.Length; i++)
+			{
+				if(this.ArrSelectedForMakeOKStatusesFront[i] != projectToCompare.ArrSelectedForMakeOKStatusesFront[i])
+				{
+					return false;
+				}
+			}
+
+			if(this.ArrSelectedForMakeOKStatusesBack.Length != projectToCompare.ArrSelectedForMakeOKStatusesBack.Length)
+			{
+				return false;
+			}
+
+			for(int i = 0; i < this.ArrSelectedForMakeOKStatusesBack.Length; i++)
+			{
+				if(this.ArrSelectedForMakeOKStatusesBack[i] != projectToCompare.ArrSelectedForMakeOKStatusesBack[i])
+				{
+					return false;
+				}
+			}
+
 			return true;
 		}
 
