@@ -639,11 +639,24 @@ namespace JobData
 
 			// Illuminant, density status and calibration space are written for every row, so a
 			// stored project never falls back to the legacy calibration space. The delta E
-			// factors, verbal colour, dot gain and the Boolean options read in LoadProject are not
-			// set here, so they come back as the Project defaults.
+			// method and factors, verbal colour, dot gain and the Boolean options read in
+			// LoadProject are written as well.
 			rowProject.IlluminantObserver = (int)project.EIllObs;
 			rowProject.DensityStatus = (int)project.EDensityStatus;
 			rowProject.CalSpaceType = (int)project.CalSpaceType;
+			rowProject.DefaultDeltaECalculation = (int)project.EDeltaECalculation;
+			rowProject.ReStateAllSheetOnOK = project.BReStateAllSheetOnOk;
+			rowProject.UseDensityOnlyDuringMakeReady = project.BUseDensityOnlyDuringMakeReady;
+			rowProject.AssumePaperBeforeFirstPatch = project.bAssumePaperBeforeFirstPatch;
+			rowProject.MinusPaper = project.bMinusPaper;
+			rowProject.LDeltaECMC = project.dLDeltaECMC;
+			rowProject.CDeltaECMC = project.dCDeltaECMC;
+			rowProject.LDeltaECIE94 = project.dKLDeltaECIE94;
+			rowProject.CDeltaECIE94 = project.dKCDeltaECIE94;
+			rowProject.LDeltaECIE2000 = project.dKLDeltaECIE2000;
+			rowProject.CDeltaECIE2000 = project.dKCDeltaECIE2000;
+			rowProject.VerbalColorType = (int)project.eVerbalColor;
+			rowProject.CompensationFactorForDotGain = project.dCompensationFactorForDotGain;
 
 			StoreProfilingInformation(rowProject, project);
 			// The row is added to a fresh, empty set, so a key clash cannot happen here. A null
@@ -1303,6 +1316,7 @@ namespace JobData
 					project.StrPress = "New Press Name";
 					project.dWideToleranceFactorFront = 2.3;
 					project.dWideToleranceFactorBack = 4.5;
+					project.dLDeltaECMC = 1.5;
 					src.StoreProject(project);
 
 					Assert.AreEqual(2, src.ReloadData().Job.Rows.Count);
@@ -1332,6 +1346,7 @@ namespace JobData
 
 					Assert.AreEqual(2.3, project.dWideToleranceFactorFront);
 					Assert.AreEqual(4.5, project.dWideToleranceFactorBack);
+					Assert.AreEqual(1.5, project.dLDeltaECMC);
 
 					//check ink arrays
 					for (int i = 0; i < project.ArrStrBackColorLibraryNames.Length; i++)
