@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using AlraLio.Utility.IniFile;
 using ATSIICore;
 
@@ -48,7 +49,7 @@ namespace PressInterface
             // Name, Type, ZoneWidth, NumberOfZones and both ascending flags are required; a
             // missing or non-numeric value throws from Convert.
             EPressType iType = (EPressType)Convert.ToInt32(iniFile.GetIniValue("Press", "Type"));
-            double dZoneWidth = Convert.ToDouble(iniFile.GetIniValue("Press", "ZoneWidth"));
+            double dZoneWidth = Convert.ToDouble(iniFile.GetIniValue("Press", "ZoneWidth"), CultureInfo.InvariantCulture);
             int iZones = Convert.ToInt32(iniFile.GetIniValue("Press", "NumberOfZones"));
             // Only the value 1 counts as true; 0, 2 or any other number is false.
             bool bUseTopZoneAscending = (1 == Convert.ToInt32(iniFile.GetIniValue("Press", "UseTopZoneAscending")));
@@ -74,7 +75,7 @@ namespace PressInterface
             double dAlleyZoneWidth = dZoneWidth;
             if (null != iniFile.GetIniValue("Press", "AlleyZoneWidth"))
             {
-                dAlleyZoneWidth = Convert.ToDouble(iniFile.GetIniValue("Press", "AlleyZoneWidth"));
+                dAlleyZoneWidth = Convert.ToDouble(iniFile.GetIniValue("Press", "AlleyZoneWidth"), CultureInfo.InvariantCulture);
             }
             Press press = PressFactory.Create(strName, strComments, (EPressType)iType, iInkUnits, dZoneWidth, dAlleyZoneWidth,
                 iZones, bUseTopZoneAscending, bUseBottomZoneAscending, iTumblerLocation);
