@@ -20,7 +20,7 @@ namespace ExportBasePlugin.Core.ImportExport
 
         /// <summary>
         /// Order matters: the native App Paths key is read first and the Wow6432Node key second,
-        /// and the loop stops at the first key that yields nothing.
+        /// and a key that yields nothing is skipped.
         /// </summary>
         private static readonly string[] AppPathKeyNames = new[]
         {
@@ -93,8 +93,8 @@ namespace ExportBasePlugin.Core.ImportExport
         }
 
         /// <summary>
-        /// Each step that fails uses break, not continue, so a miss under the first key also skips
-        /// the second key.
+        /// Each step that fails uses continue, so a miss under the first key still lets the second
+        /// key be checked.
         /// </summary>
         protected override void FindDynamicPathsToExportTo(string exportFileName, ICollection<string> appNames, ICollection<string> paths)
         {
@@ -110,21 +110,21 @@ namespace ExportBasePlugin.Core.ImportExport
                 baseAppPath = _registryUtility.GetLocalMachineStringValue(appPathRegKeyPath, PathValueName);
                 if (string.IsNullOrEmpty(baseAppPath))
                 {
-                    break;
+                    continue;
                 }
                 // May set baseAppPath to null instead of returning a value, hence the null check
                 // after it.
                 CheckForHigherBaseAppPath(ref baseAppPath);
                 if (baseAppPath == null)
                 {
-                    break;
+                    continue;
                 }
 
                 exportFileExtension = _fileUtility.GetExtension(exportFileName);
                 exportSubDirPath = _dirDiscoveryUtility.GetFirstSubDirPath(baseAppPath, GetSubDirsToFind(exportFileExtension), SubDirsToIgnore);
                 if (exportSubDirPath == null)
                 {
-                    break;
+                    continue;
                 }
                 filePath = _fileUtility.CombinePath(exportSubDirPath, exportFileName, false);
                 // The derived 32-bit path is added before the found path, so it comes first in
