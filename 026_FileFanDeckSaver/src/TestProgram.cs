@@ -61,6 +61,9 @@ namespace FileFanDeckSaver
             }
             Color tint = new Color { Name = "C1 50", TintPercentage = 50 };
             tint.ColorValues.Add(valueFactory.CreateLab(ColorValueGenerated.False, ColorSpecListModel.DefaultD50ColorSpec, 75, 5, -5));
+            // a tint without an HTML value gets the one of its own sRGB, not its base colour's
+            palette.Colors[0].ColorValues.Add(valueFactory.CreateSrgb(ColorValueGenerated.False, ColorSpecListModel.DefaultSrgbColorSpec, 10, 20, 30));
+            tint.ColorValues.Add(valueFactory.CreateSrgb(ColorValueGenerated.False, ColorSpecListModel.DefaultSrgbColorSpec, 200, 210, 220));
             palette.Colors[0].Tints.Add(tint);
 
             string packetPath = Path.Combine(_dir, "save.pkt");
@@ -82,6 +85,7 @@ namespace FileFanDeckSaver
             Assert.AreEqual(1, saved.Colors[2].PageOffset);
             Assert.AreEqual(52, saved.Colors[2].ColorValues.D50Lab.L, 1e-9);
             Assert.AreEqual(75, saved.Colors[0].Tints[0].ColorValues.D50Lab.L, 1e-9);
+            Assert.AreEqual("#C8D2DC", saved.Colors[0].Tints[0].ColorValues.Html.Value);
         }
 
         [Test]

@@ -202,9 +202,9 @@ namespace FileFanDeckPlugin.Core.Utility
                 }
 
                 DateTime resultDate;
-                // Any string the current culture can parse as a date becomes a DateTime. A text
+                // Any string the invariant culture can parse as a date becomes a DateTime. A text
                 // value that merely looks like a date changes type.
-                if (DateTime.TryParse((string)attributeValue, out resultDate))
+                if (DateTime.TryParse((string)attributeValue, CultureInfo.InvariantCulture, DateTimeStyles.None, out resultDate))
                 {
                     attributeValue = resultDate;
                 }
@@ -710,8 +710,8 @@ namespace FileFanDeckPlugin.Core.Utility
                     colorToAddValuesTo.ColorValues.Add(this._colorValueFactory.CreateSrgb(ColorValueGenerated.True, srgbColorSpec, (byte)components[0], (byte)components[1], (byte)components[2]));
                 }
 
-                // The HTML fallback looks at the base color's sRGB, not the tint's. For a tint
-                // with no HTML of its own, it takes the base color's value.
+                // The HTML fallback looks at the sRGB of the color receiving the values, so a
+                // tint with no HTML of its own takes its own sRGB.
                 AddHtmlColorValue(color, colorToAddValuesTo, measurement.HTML, srgbColorSpec);
 
                 {
@@ -752,9 +752,9 @@ namespace FileFanDeckPlugin.Core.Utility
 
             if (string.IsNullOrEmpty(swatchHtml))
             {
-                if (color.ColorValues.HasSrgb)
+                if (colorToAddValuesTo.ColorValues.HasSrgb)
                 {
-                    htmlColorValueToAdd = this._colorValueFactory.CreateHtml(color.ColorValues.Srgb);
+                    htmlColorValueToAdd = this._colorValueFactory.CreateHtml(colorToAddValuesTo.ColorValues.Srgb);
                 }
                 else
                 {
@@ -886,7 +886,7 @@ namespace FileFanDeckPlugin.Core.Utility
                 }
 
                 DateTime resultDate;
-                if (DateTime.TryParse((string) attributeValue, out resultDate))
+                if (DateTime.TryParse((string) attributeValue, CultureInfo.InvariantCulture, DateTimeStyles.None, out resultDate))
                 {
                     attributeValue = resultDate;
                 }
@@ -1230,8 +1230,8 @@ namespace FileFanDeckPlugin.Core.Utility
                 if (attributeValue is DateTime)
                 {
                     DateTime date = (DateTime) attributeValue;
-                    // Dates use the invariant culture. On load they are parsed with the current
-                    // culture, which can read day and month differently.
+                    // Dates use the invariant culture. On load they are parsed with the invariant
+                    // culture as well.
                     valueAsString = date.ToString(CultureInfo.InvariantCulture);
                 }
                 else
