@@ -63,12 +63,12 @@ public class c_MeasurementSet : global::System.IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper is created with ownership false, so disposing or finalizing it never
-  /// deletes the native copy; a null result means the native clone returned a null pointer.
+  /// The returned wrapper is created with ownership true, so disposing or finalizing it deletes
+  /// the native copy; a null result means the native clone returned a null pointer.
   /// </summary>
   public virtual c_MeasurementSet clone() {
     IntPtr cPtr = CxF3SpotInkCharacterisationPINVOKE.c_MeasurementSet_clone(swigCPtr);
-    c_MeasurementSet ret = (cPtr == IntPtr.Zero) ? null : new c_MeasurementSet(cPtr, false);
+    c_MeasurementSet ret = (cPtr == IntPtr.Zero) ? null : new c_MeasurementSet(cPtr, true);
     return ret;
   }
 

@@ -67,9 +67,9 @@ public class c_SpotInkCharacterisationSet : IDisposable {
 
   public virtual c_SpotInkCharacterisationSet clone() {
     IntPtr cPtr = CxF3SpotInkCharacterisationPINVOKE.c_SpotInkCharacterisationSet_clone(swigCPtr);
-    // The wrapper is created with ownership false, so disposing it never deletes the native copy;
-    // the native clone is not released from this side.
-    c_SpotInkCharacterisationSet ret = (cPtr == IntPtr.Zero) ? null : new c_SpotInkCharacterisationSet(cPtr, false);
+    // The wrapper is created with ownership true, so disposing it deletes the native copy;
+    // the native clone is released from this side.
+    c_SpotInkCharacterisationSet ret = (cPtr == IntPtr.Zero) ? null : new c_SpotInkCharacterisationSet(cPtr, true);
     return ret;
   }
 
