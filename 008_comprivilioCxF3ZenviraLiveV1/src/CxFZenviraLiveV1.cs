@@ -58,10 +58,10 @@ public class c_PrintingCondition : IDisposable {
   }
 
   public virtual c_PrintingCondition clone() {
-    // The clone is wrapped with ownership false, so disposing or finalizing the result never
-    // deletes the native copy; the caller gets no managed path that releases it.
+    // The clone is wrapped with ownership true, so disposing or finalizing the result deletes
+    // the native copy.
     IntPtr cPtr = CxFZenviraLiveV1PINVOKE.c_PrintingCondition_clone(swigCPtr);
-    c_PrintingCondition ret = (cPtr == IntPtr.Zero) ? null : new c_PrintingCondition(cPtr, false);
+    c_PrintingCondition ret = (cPtr == IntPtr.Zero) ? null : new c_PrintingCondition(cPtr, true);
     return ret;
   }
 
@@ -167,7 +167,7 @@ public class c_PLLibrary : IDisposable {
 
   public virtual c_PLLibrary clone() {
     IntPtr cPtr = CxFZenviraLiveV1PINVOKE.c_PLLibrary_clone(swigCPtr);
-    c_PLLibrary ret = (cPtr == IntPtr.Zero) ? null : new c_PLLibrary(cPtr, false);
+    c_PLLibrary ret = (cPtr == IntPtr.Zero) ? null : new c_PLLibrary(cPtr, true);
     return ret;
   }
 
