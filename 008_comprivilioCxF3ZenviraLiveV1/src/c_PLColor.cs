@@ -67,12 +67,12 @@ public class c_PLColor : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper is built with ownership false, so disposing it never frees the clone. A
+  /// The returned wrapper is built with ownership true, so disposing it frees the clone. A
   /// zero pointer gives null.
   /// </summary>
   public virtual c_PLColor clone() {
     IntPtr cPtr = CxFZenviraLiveV1PINVOKE.c_PLColor_clone(swigCPtr);
-    c_PLColor ret = (cPtr == IntPtr.Zero) ? null : new c_PLColor(cPtr, false);
+    c_PLColor ret = (cPtr == IntPtr.Zero) ? null : new c_PLColor(cPtr, true);
     return ret;
   }
 
