@@ -25,7 +25,7 @@ public class c_ZenviraLive : IDisposable {
   }
 
   /// <summary>
-  /// Views handed out by get_PLLibrary and clone do not own their memory, so disposing this object
+  /// Views handed out by get_PLLibrary do not own their memory, so disposing this object
   /// leaves them pointing at freed native memory.
   /// </summary>
   public virtual void Dispose() {
@@ -78,12 +78,12 @@ public class c_ZenviraLive : IDisposable {
   }
 
   /// <summary>
-  /// The clone is wrapped with ownership false, so this wrapper never frees it; it returns null
+  /// The clone is wrapped with ownership true, so its wrapper frees it on Dispose; it returns null
   /// when the native call gives a null pointer.
   /// </summary>
   public virtual c_ZenviraLive clone() {
     IntPtr cPtr = CxFZenviraLiveV1PINVOKE.c_ZenviraLive_clone(swigCPtr);
-    c_ZenviraLive ret = (cPtr == IntPtr.Zero) ? null : new c_ZenviraLive(cPtr, false);
+    c_ZenviraLive ret = (cPtr == IntPtr.Zero) ? null : new c_ZenviraLive(cPtr, true);
     return ret;
   }
 
