@@ -218,6 +218,7 @@ namespace CxFLoader
             // Closes the port even while other reservations are outstanding, so an operation in
             // progress fails on its next I/O.
             Close();
+            reservationCounter = 0;
         }
 
         /// <summary>
