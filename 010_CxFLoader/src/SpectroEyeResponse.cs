@@ -144,10 +144,9 @@ namespace CxFLoader
             builder.Append('.');
             builder.Append(month);
             builder.Append('.');
-            // The two year bytes are joined as decimal numbers, for example 20 and 5 give "205",
-            // not "2005"; day and month are not zero-padded.
-            builder.Append(year1);
-            builder.Append(year2);
+            // The two year bytes are century and year, for example 20 and 5 give "2005";
+            // day and month are not zero-padded.
+            builder.Append(year1 * 100 + year2);
             return builder.ToString();
         }
 
