@@ -795,7 +795,10 @@ namespace FileCxfPlugin.Core.ImportExport
                                                       () => cxfColorValue.isset_MeasureDate(),
                                                       () => cxfColorValue.get_MeasureDate());
 
-            colorValue.IsEmissive = true;
+            if (colorValue != null)
+            {
+                colorValue.IsEmissive = true;
+            }
             return colorValue;
         }
 
