@@ -59,8 +59,8 @@ namespace com.privilio.v3 {
 
     public virtual BRDFAngle clone() {
       IntPtr cPtr = CxFModulePINVOKE.BRDFAngle_clone(swigCPtr);
-      // The clone is wrapped without ownership, so disposing it leaves the native copy allocated.
-      BRDFAngle ret = (cPtr == IntPtr.Zero) ? null : new BRDFAngle(cPtr, false);
+      // The clone is wrapped with ownership, so disposing it frees the native copy.
+      BRDFAngle ret = (cPtr == IntPtr.Zero) ? null : new BRDFAngle(cPtr, true);
       return ret;
     }
 

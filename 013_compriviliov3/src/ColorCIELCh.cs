@@ -50,9 +50,9 @@ public class ColorCIELCh : IDisposable {
 
   public virtual ColorCIELCh clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCIELCh_clone(swigCPtr);
-    // The result does not own its native object, so Dispose on it never frees that object. A zero
-    // pointer gives null.
-    ColorCIELCh ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELCh(cPtr, false);
+    // The result owns its native object, so Dispose on it frees that object. A zero pointer gives
+    // null.
+    ColorCIELCh ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELCh(cPtr, true);
     return ret;
   }
 

@@ -61,7 +61,7 @@ public class ColorCIELab : IDisposable {
   public virtual ColorCIELab clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCIELab_clone(swigCPtr);
     // A null native result gives null rather than a wrapper around a zero pointer.
-    ColorCIELab ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELab(cPtr, false);
+    ColorCIELab ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELab(cPtr, true);
     return ret;
   }
 

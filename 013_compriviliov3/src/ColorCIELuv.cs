@@ -61,7 +61,7 @@ public class ColorCIELuv : IDisposable {
   public virtual ColorCIELuv clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCIELuv_clone(swigCPtr);
     // A null native result gives null rather than a wrapper around a zero pointer.
-    ColorCIELuv ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELuv(cPtr, false);
+    ColorCIELuv ret = (cPtr == IntPtr.Zero) ? null : new ColorCIELuv(cPtr, true);
     return ret;
   }
 

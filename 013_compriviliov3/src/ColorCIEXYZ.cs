@@ -69,7 +69,7 @@ public class ColorCIEXYZ : IDisposable {
   public virtual ColorCIEXYZ clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCIEXYZ_clone(swigCPtr);
     // A zero pointer from the native clone yields null instead of a wrapper around nothing.
-    ColorCIEXYZ ret = (cPtr == IntPtr.Zero) ? null : new ColorCIEXYZ(cPtr, false);
+    ColorCIEXYZ ret = (cPtr == IntPtr.Zero) ? null : new ColorCIEXYZ(cPtr, true);
     return ret;
   }
 

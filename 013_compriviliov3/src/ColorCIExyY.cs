@@ -55,12 +55,12 @@ public class ColorCIExyY : IDisposable {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so Dispose does not free it. A zero pointer gives
+  /// The clone is wrapped with ownership, so Dispose frees it. A zero pointer gives
   /// null.
   /// </summary>
   public virtual ColorCIExyY clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCIExyY_clone(swigCPtr);
-    ColorCIExyY ret = (cPtr == IntPtr.Zero) ? null : new ColorCIExyY(cPtr, false);
+    ColorCIExyY ret = (cPtr == IntPtr.Zero) ? null : new ColorCIExyY(cPtr, true);
     return ret;
   }
 

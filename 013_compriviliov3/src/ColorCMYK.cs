@@ -68,7 +68,7 @@ public class ColorCMYK : IDisposable {
 
   public virtual ColorCMYK clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCMYK_clone(swigCPtr);
-    ColorCMYK ret = (cPtr == IntPtr.Zero) ? null : new ColorCMYK(cPtr, false);
+    ColorCMYK ret = (cPtr == IntPtr.Zero) ? null : new ColorCMYK(cPtr, true);
     return ret;
   }
 

@@ -64,10 +64,10 @@ public class ColorDensity : IDisposable {
   }
 
   public virtual ColorDensity clone() {
-    // The result is wrapped with ownership false, so Dispose never frees the clone. A zero pointer
+    // The result is wrapped with ownership true, so Dispose frees the clone. A zero pointer
     // gives null.
     IntPtr cPtr = CxFModulePINVOKE.ColorDensity_clone(swigCPtr);
-    ColorDensity ret = (cPtr == IntPtr.Zero) ? null : new ColorDensity(cPtr, false);
+    ColorDensity ret = (cPtr == IntPtr.Zero) ? null : new ColorDensity(cPtr, true);
     return ret;
   }
 

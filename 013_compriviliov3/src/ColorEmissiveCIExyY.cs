@@ -60,9 +60,9 @@ public class ColorEmissiveCIExyY : IDisposable {
 
   public virtual ColorEmissiveCIExyY clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorEmissiveCIExyY_clone(swigCPtr);
-    // The wrapper is created with ownership false, so disposing or finalizing it never deletes the
-    // native clone; whoever owns that memory must release it elsewhere.
-    ColorEmissiveCIExyY ret = (cPtr == IntPtr.Zero) ? null : new ColorEmissiveCIExyY(cPtr, false);
+    // The wrapper is created with ownership true, so disposing or finalizing it deletes the
+    // native clone.
+    ColorEmissiveCIExyY ret = (cPtr == IntPtr.Zero) ? null : new ColorEmissiveCIExyY(cPtr, true);
     return ret;
   }
 

@@ -51,9 +51,9 @@ public class ColorSpecificationCollection : IDisposable {
 
   public virtual ColorSpecificationCollection clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpecificationCollection_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing or finalizing it never deletes the
+    // The clone is wrapped with ownership true, so disposing or finalizing it deletes the
     // native copy, and a zero pointer gives null rather than a wrapper around nothing.
-    ColorSpecificationCollection ret = (cPtr == IntPtr.Zero) ? null : new ColorSpecificationCollection(cPtr, false);
+    ColorSpecificationCollection ret = (cPtr == IntPtr.Zero) ? null : new ColorSpecificationCollection(cPtr, true);
     return ret;
   }
 

@@ -53,9 +53,9 @@ public class ColorValues : IDisposable {
 
   public virtual ColorValues clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorValues_clone(swigCPtr);
-    // The result does not own its native memory, so disposing it never frees the clone; a zero
+    // The result owns its native memory, so disposing it frees the clone; a zero
     // pointer becomes null.
-    ColorValues ret = (cPtr == IntPtr.Zero) ? null : new ColorValues(cPtr, false);
+    ColorValues ret = (cPtr == IntPtr.Zero) ? null : new ColorValues(cPtr, true);
     return ret;
   }
 

@@ -57,9 +57,8 @@ namespace com.privilio.v3
 
 		public virtual CustomColorSpace clone() {
 			IntPtr cPtr = CxFModulePINVOKE.CustomColorSpace_clone(swigCPtr);
-			// The clone wrapper has ownership false, so the returned object is never freed by
-			// Dispose.
-			CustomColorSpace ret = (cPtr == IntPtr.Zero) ? null : new CustomColorSpace(cPtr, false);
+			// The clone wrapper has ownership true, so the returned object is freed by Dispose.
+			CustomColorSpace ret = (cPtr == IntPtr.Zero) ? null : new CustomColorSpace(cPtr, true);
 			return ret;
 		}
 

@@ -97,10 +97,8 @@ namespace com.privilio.v3
   
     public virtual DeviceClass clone() {
     IntPtr cPtr = CxFModulePINVOKE.DeviceClass_clone(swigCPtr);
-    // The wrapper is created with cMemoryOwn false, so Dispose never deletes the native clone;
-    // whoever owns the returned object must arrange for its native memory to be released some
-    // other way.
-    DeviceClass ret = (cPtr == IntPtr.Zero) ? null : new DeviceClass(cPtr, false);
+    // The wrapper is created with cMemoryOwn true, so Dispose deletes the native clone.
+    DeviceClass ret = (cPtr == IntPtr.Zero) ? null : new DeviceClass(cPtr, true);
     return ret;
   }
 

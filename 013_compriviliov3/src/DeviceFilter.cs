@@ -54,9 +54,9 @@ public class DeviceFilter : DeviceFilterType {
 
   public override DeviceFilterType clone() {
     IntPtr cPtr = CxFModulePINVOKE.DeviceFilter_clone(swigCPtr);
-    // A clone is wrapped with ownership false, so disposing it never frees the native copy. A zero
+    // A clone is wrapped with ownership true, so disposing it frees the native copy. A zero
     // pointer yields null rather than a wrapper.
-    DeviceFilter ret = (cPtr == IntPtr.Zero) ? null : new DeviceFilter(cPtr, false);
+    DeviceFilter ret = (cPtr == IntPtr.Zero) ? null : new DeviceFilter(cPtr, true);
     return ret;
   }
 

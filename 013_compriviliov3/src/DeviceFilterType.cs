@@ -45,9 +45,9 @@ namespace com.privilio.v3 {
 
         public virtual DeviceFilterType clone() {
             IntPtr cPtr = CxFModulePINVOKE.DeviceFilterType_clone(swigCPtr);
-            // The clone is wrapped without ownership, so disposing it never deletes its native
+            // The clone is wrapped with ownership, so disposing it deletes its native
             // object.
-            DeviceFilterType ret = (cPtr == IntPtr.Zero) ? null : new DeviceFilterType(cPtr, false);
+            DeviceFilterType ret = (cPtr == IntPtr.Zero) ? null : new DeviceFilterType(cPtr, true);
             return ret;
         }
 

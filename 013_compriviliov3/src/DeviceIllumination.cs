@@ -10,7 +10,7 @@ using System.Runtime.InteropServices;
 public class DeviceIllumination : IDisposable {
   private HandleRef swigCPtr;
   /// <summary>
-  /// False for wrappers returned by clone(), so those never delete the native object they point to.
+  /// False for wrappers that do not own their native object, so those never delete it.
   /// </summary>
   protected bool swigCMemOwn;
 
@@ -81,12 +81,12 @@ public class DeviceIllumination : IDisposable {
   }
 
   /// <summary>
-  /// The clone comes back with ownership false, so neither Dispose nor the finalizer frees the
+  /// The clone comes back with ownership true, so Dispose or the finalizer frees the
   /// returned copy.
   /// </summary>
   public virtual DeviceIllumination clone() {
     IntPtr cPtr = CxFModulePINVOKE.DeviceIllumination_clone(swigCPtr);
-    DeviceIllumination ret = (cPtr == IntPtr.Zero) ? null : new DeviceIllumination(cPtr, false);
+    DeviceIllumination ret = (cPtr == IntPtr.Zero) ? null : new DeviceIllumination(cPtr, true);
     return ret;
   }
 

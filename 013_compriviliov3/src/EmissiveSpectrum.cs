@@ -56,9 +56,8 @@ public class EmissiveSpectrum : IDisposable {
 
   public virtual EmissiveSpectrum clone() {
     IntPtr cPtr = CxFModulePINVOKE.EmissiveSpectrum_clone(swigCPtr);
-    // The clone is wrapped with cMemoryOwn false, so disposing it never deletes the native copy;
-    // the caller gets no managed owner for that memory.
-    EmissiveSpectrum ret = (cPtr == IntPtr.Zero) ? null : new EmissiveSpectrum(cPtr, false);
+    // The clone is wrapped with cMemoryOwn true, so disposing it deletes the native copy.
+    EmissiveSpectrum ret = (cPtr == IntPtr.Zero) ? null : new EmissiveSpectrum(cPtr, true);
     return ret;
   }
 

@@ -61,12 +61,11 @@ public class GeometryChoice : GeometryChoiceType {
   }
 
   /// <summary>
-  /// The returned clone is non-owning, so its native memory is freed only by whoever owns it
-  /// natively.
+  /// The returned clone is owning, so disposing it frees its native memory.
   /// </summary>
   public override GeometryChoiceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.GeometryChoice_clone(swigCPtr);
-    GeometryChoice ret = (cPtr == IntPtr.Zero) ? null : new GeometryChoice(cPtr, false);
+    GeometryChoice ret = (cPtr == IntPtr.Zero) ? null : new GeometryChoice(cPtr, true);
     return ret;
   }
 

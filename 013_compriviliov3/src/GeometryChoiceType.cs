@@ -51,7 +51,7 @@ public class GeometryChoiceType : IDisposable {
 
   public virtual GeometryChoiceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.GeometryChoiceType_clone(swigCPtr);
-    GeometryChoiceType ret = (cPtr == IntPtr.Zero) ? null : new GeometryChoiceType(cPtr, false);
+    GeometryChoiceType ret = (cPtr == IntPtr.Zero) ? null : new GeometryChoiceType(cPtr, true);
     return ret;
   }
 

@@ -63,11 +63,11 @@ public class Illuminant : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper does not own its pointer and will never delete it on dispose.
+  /// The returned wrapper owns its pointer and deletes it on dispose.
   /// </summary>
   public virtual Illuminant clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.Illuminant_clone(swigCPtr);
-    Illuminant ret = (cPtr == global::System.IntPtr.Zero) ? null : new Illuminant(cPtr, false);
+    Illuminant ret = (cPtr == global::System.IntPtr.Zero) ? null : new Illuminant(cPtr, true);
     return ret;
   }
 

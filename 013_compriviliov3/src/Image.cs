@@ -41,7 +41,7 @@ public class Image : ImageType {
   public override void Dispose() {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        // Wrappers built with cMemoryOwn false, such as the result of clone, never delete the
+        // Wrappers built with cMemoryOwn false never delete the
         // native object. Its lifetime belongs to the native side.
         if (swigCMemOwn) {
           swigCMemOwn = false;
@@ -67,10 +67,9 @@ public class Image : ImageType {
   }
 
   public override ImageType clone() {
-    // A zero pointer gives null. The returned wrapper does not own the copy, so disposing it frees
-    // nothing.
+    // A zero pointer gives null. The returned wrapper owns the copy, so disposing it frees it.
     IntPtr cPtr = CxFModulePINVOKE.Image_clone(swigCPtr);
-    Image ret = (cPtr == IntPtr.Zero) ? null : new Image(cPtr, false);
+    Image ret = (cPtr == IntPtr.Zero) ? null : new Image(cPtr, true);
     return ret;
   }
 

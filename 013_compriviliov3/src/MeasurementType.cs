@@ -55,9 +55,9 @@ public class MeasurementType : IDisposable {
 
   public virtual MeasurementType clone() {
     IntPtr cPtr = CxFModulePINVOKE.MeasurementType_clone(swigCPtr);
-    // The returned wrapper is built with ownership false, so disposing it never deletes the native
+    // The returned wrapper is built with ownership true, so disposing it deletes the native
     // copy. A zero pointer gives null.
-    MeasurementType ret = (cPtr == IntPtr.Zero) ? null : new MeasurementType(cPtr, false);
+    MeasurementType ret = (cPtr == IntPtr.Zero) ? null : new MeasurementType(cPtr, true);
     return ret;
   }
 

@@ -57,8 +57,8 @@ public class MultiAngleType : IDisposable {
 
   public virtual MultiAngleType clone() {
     IntPtr cPtr = CxFModulePINVOKE.MultiAngleType_clone(swigCPtr);
-    // The clone is wrapped as not owned, so disposing this wrapper never frees it.
-    MultiAngleType ret = (cPtr == IntPtr.Zero) ? null : new MultiAngleType(cPtr, false);
+    // The clone is wrapped as owned, so disposing this wrapper frees it.
+    MultiAngleType ret = (cPtr == IntPtr.Zero) ? null : new MultiAngleType(cPtr, true);
     return ret;
   }
 

@@ -4,8 +4,7 @@ namespace com.privilio.v3 {
     
     /// <summary>
     /// Managed wrapper around one native Obj. swigCMemOwn decides whether Dispose deletes the
-    /// native object. Instances built by the public constructors own it; wrappers from clone do
-    /// not.
+    /// native object. Instances built by the public constructors and by clone own it.
     /// </summary>
     public class Obj : IDisposable {
         private global::System.Runtime.InteropServices.HandleRef swigCPtr;
@@ -64,9 +63,9 @@ namespace com.privilio.v3 {
         
         public virtual Obj clone() {
             global::System.IntPtr cPtr = CxFModulePINVOKE.Obj_clone(swigCPtr);
-            // The wrapper is created with ownership false, so disposing the returned clone never
-            // calls delete_Obj on the native copy. A zero pointer comes back as null.
-            Obj ret = (cPtr == global::System.IntPtr.Zero) ? null : new Obj(cPtr, false);
+            // The wrapper is created with ownership true, so disposing the returned clone calls
+            // delete_Obj on the native copy. A zero pointer comes back as null.
+            Obj ret = (cPtr == global::System.IntPtr.Zero) ? null : new Obj(cPtr, true);
             return ret;
         }
         

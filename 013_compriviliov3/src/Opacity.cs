@@ -57,9 +57,9 @@ namespace com.privilio.v3 {
 
         public virtual Opacity clone() {
             IntPtr cPtr = CxFModulePINVOKE.Opacity_clone(swigCPtr);
-            // The result is wrapped with ownership false, so disposing or finalizing it never
-            // deletes the native copy.
-            Opacity ret = (cPtr == IntPtr.Zero) ? null : new Opacity(cPtr, false);
+            // The result is wrapped with ownership true, so disposing or finalizing it deletes
+            // the native copy.
+            Opacity ret = (cPtr == IntPtr.Zero) ? null : new Opacity(cPtr, true);
             return ret;
         }
 

@@ -52,12 +52,12 @@ public class Page : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper does not own its pointer, so disposing it never deletes the native copy.
+  /// The returned wrapper owns its pointer, so disposing it deletes the native copy.
   /// </summary>
   public virtual Page clone() {
     IntPtr cPtr = CxFModulePINVOKE.Page_clone(swigCPtr);
     // A null native result comes back as null, not as a wrapper around a zero handle.
-    Page ret = (cPtr == IntPtr.Zero) ? null : new Page(cPtr, false);
+    Page ret = (cPtr == IntPtr.Zero) ? null : new Page(cPtr, true);
     return ret;
   }
 

@@ -50,11 +50,11 @@ public class Parameters : IDisposable {
   }
 
   /// <summary>
-  /// The returned clone is not owned by the wrapper. A zero pointer yields null.
+  /// The returned clone is owned by the wrapper. A zero pointer yields null.
   /// </summary>
   public virtual Parameters clone() {
     IntPtr cPtr = CxFModulePINVOKE.Parameters_clone(swigCPtr);
-    Parameters ret = (cPtr == IntPtr.Zero) ? null : new Parameters(cPtr, false);
+    Parameters ret = (cPtr == IntPtr.Zero) ? null : new Parameters(cPtr, true);
     return ret;
   }
 

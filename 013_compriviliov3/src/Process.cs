@@ -61,12 +61,12 @@ namespace com.privilio.v3 {
         }
 
         /// <summary>
-        /// The result borrows the native copy without owning it and is null if the native call
+        /// The result owns the native copy and is null if the native call
         /// returns a zero pointer.
         /// </summary>
         public virtual Process clone() {
             IntPtr cPtr = CxFModulePINVOKE.Process_clone(swigCPtr);
-            Process ret = (cPtr == IntPtr.Zero) ? null : new Process(cPtr, false);
+            Process ret = (cPtr == IntPtr.Zero) ? null : new Process(cPtr, true);
             return ret;
         }
 

@@ -60,12 +60,12 @@ namespace com.privilio.v3 {
         }
 
         /// <summary>
-        /// Returns null when the native clone is null. The wrapper is built with cMemoryOwn false,
-        /// so disposing it does not delete the native copy.
+        /// Returns null when the native clone is null. The wrapper is built with cMemoryOwn true,
+        /// so disposing it deletes the native copy.
         /// </summary>
         public override ProfileType clone() {
             IntPtr cPtr = CxFModulePINVOKE.Profile_clone(swigCPtr);
-            Profile ret = (cPtr == IntPtr.Zero) ? null : new Profile(cPtr, false);
+            Profile ret = (cPtr == IntPtr.Zero) ? null : new Profile(cPtr, true);
             return ret;
         }
 

@@ -49,8 +49,8 @@ public class ProfileChoice : IDisposable {
 
   public virtual ProfileChoice clone() {
     IntPtr cPtr = CxFModulePINVOKE.ProfileChoice_clone(swigCPtr);
-    // The clone is wrapped with cMemoryOwn false, so disposing it never deletes the native copy.
-    ProfileChoice ret = (cPtr == IntPtr.Zero) ? null : new ProfileChoice(cPtr, false);
+    // The clone is wrapped with cMemoryOwn true, so disposing it deletes the native copy.
+    ProfileChoice ret = (cPtr == IntPtr.Zero) ? null : new ProfileChoice(cPtr, true);
     return ret;
   }
 

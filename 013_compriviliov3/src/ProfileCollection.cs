@@ -58,9 +58,9 @@ public class ProfileCollection : IDisposable {
 
   public virtual ProfileCollection clone() {
     IntPtr cPtr = CxFModulePINVOKE.ProfileCollection_clone(swigCPtr);
-    // The result is wrapped with ownership false, so disposing or finalising this wrapper never
+    // The result is wrapped with ownership true, so disposing or finalising this wrapper
     // frees the clone's native memory.
-    ProfileCollection ret = (cPtr == IntPtr.Zero) ? null : new ProfileCollection(cPtr, false);
+    ProfileCollection ret = (cPtr == IntPtr.Zero) ? null : new ProfileCollection(cPtr, true);
     return ret;
   }
 

@@ -77,7 +77,7 @@ public class ProfileFile : IDisposable {
   /// users who need a deep copy need to make an explicit call to clone
   public virtual ProfileFile clone() {
     IntPtr cPtr = CxFModulePINVOKE.ProfileFile_clone(swigCPtr);
-    ProfileFile ret = (cPtr == IntPtr.Zero) ? null : new ProfileFile(cPtr, false);
+    ProfileFile ret = (cPtr == IntPtr.Zero) ? null : new ProfileFile(cPtr, true);
     return ret;
   }
 

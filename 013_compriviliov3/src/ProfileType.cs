@@ -55,9 +55,9 @@ namespace com.privilio.v3 {
 
     public virtual ProfileType clone() {
       global::System.IntPtr cPtr = CxFModulePINVOKE.ProfileType_clone(swigCPtr);
-      // The wrapper is created with cMemoryOwn false, so disposing it never calls
+      // The wrapper is created with cMemoryOwn true, so disposing it calls
       // delete_ProfileType on the cloned native object. A zero pointer becomes null.
-      ProfileType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ProfileType(cPtr, false);
+      ProfileType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ProfileType(cPtr, true);
       return ret;
     }
 

@@ -66,9 +66,9 @@ public class Resources : IDisposable {
 
   public virtual Resources clone() {
     IntPtr cPtr = CxFModulePINVOKE.Resources_clone(swigCPtr);
-    // A zero pointer yields null. Otherwise the wrapper is created without ownership, so disposing
-    // the clone never deletes its native object.
-    Resources ret = (cPtr == IntPtr.Zero) ? null : new Resources(cPtr, false);
+    // A zero pointer yields null. Otherwise the wrapper is created with ownership, so disposing
+    // the clone deletes its native object.
+    Resources ret = (cPtr == IntPtr.Zero) ? null : new Resources(cPtr, true);
     return ret;
   }
 

@@ -59,9 +59,9 @@ public class Row : IDisposable {
 
   public virtual Row clone() {
     IntPtr cPtr = CxFModulePINVOKE.Row_clone(swigCPtr);
-    // Wrapped with cMemoryOwn false, so disposing the returned Row never deletes the native
+    // Wrapped with cMemoryOwn true, so disposing the returned Row deletes the native
     // object; a zero pointer comes back as null rather than an empty Row.
-    Row ret = (cPtr == IntPtr.Zero) ? null : new Row(cPtr, false);
+    Row ret = (cPtr == IntPtr.Zero) ? null : new Row(cPtr, true);
     return ret;
   }
 

@@ -56,7 +56,7 @@ public class SerialNumber : IDisposable {
   public virtual SerialNumber clone() {
     IntPtr cPtr = CxFModulePINVOKE.SerialNumber_clone(swigCPtr);
     // Null is returned when the native clone yields a zero pointer.
-    SerialNumber ret = (cPtr == IntPtr.Zero) ? null : new SerialNumber(cPtr, false);
+    SerialNumber ret = (cPtr == IntPtr.Zero) ? null : new SerialNumber(cPtr, true);
     return ret;
   }
 

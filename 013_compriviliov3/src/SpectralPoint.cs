@@ -64,7 +64,7 @@ public class SpectralPoint : IDisposable {
 
   public virtual SpectralPoint clone() {
     IntPtr cPtr = CxFModulePINVOKE.SpectralPoint_clone(swigCPtr);
-    SpectralPoint ret = (cPtr == IntPtr.Zero) ? null : new SpectralPoint(cPtr, false);
+    SpectralPoint ret = (cPtr == IntPtr.Zero) ? null : new SpectralPoint(cPtr, true);
     return ret;
   }
 

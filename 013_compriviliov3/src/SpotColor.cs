@@ -60,7 +60,7 @@ public class SpotColor : SpotColorType {
   /// </summary>
   public override SpotColorType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SpotColor_clone(swigCPtr);
-    SpotColor ret = (cPtr == IntPtr.Zero) ? null : new SpotColor(cPtr, false);
+    SpotColor ret = (cPtr == IntPtr.Zero) ? null : new SpotColor(cPtr, true);
     return ret;
   }
 

@@ -11,7 +11,7 @@ namespace com.privilio.v3 {
         /// </summary>
         private System.Runtime.InteropServices.HandleRef swigCPtr;
         /// <summary>
-        /// True only when this wrapper must delete the native object; wrappers from clone() and
+        /// True only when this wrapper must delete the native object; wrappers from
         /// ns_map() get false and never delete anything.
         /// </summary>
         protected bool swigCMemOwn;
@@ -64,13 +64,13 @@ namespace com.privilio.v3 {
             }
 
         /// <summary>
-        /// The returned wrapper does not own the native copy (cMemoryOwn is false), so disposing it
-        /// never frees that memory.
+        /// The returned wrapper owns the native copy (cMemoryOwn is true), so disposing it
+        /// frees that memory.
         /// </summary>
         public virtual Tag clone() {
             System.IntPtr cPtr = CxFModulePINVOKE.Tag_clone(swigCPtr);
             // A zero pointer from native code becomes null rather than a wrapper around nothing.
-            Tag ret = (cPtr == System.IntPtr.Zero) ? null : new Tag(cPtr, false);
+            Tag ret = (cPtr == System.IntPtr.Zero) ? null : new Tag(cPtr, true);
             return ret;
         }
 

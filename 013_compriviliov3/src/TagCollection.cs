@@ -56,7 +56,7 @@ public class TagCollection : IDisposable {
 
   public virtual TagCollection clone() {
     IntPtr cPtr = CxFModulePINVOKE.TagCollection_clone(swigCPtr);
-    TagCollection ret = (cPtr == IntPtr.Zero) ? null : new TagCollection(cPtr, false);
+    TagCollection ret = (cPtr == IntPtr.Zero) ? null : new TagCollection(cPtr, true);
     return ret;
   }
 

@@ -60,7 +60,7 @@ public class Thickness : IDisposable {
 
   public virtual Thickness clone() {
     IntPtr cPtr = CxFModulePINVOKE.Thickness_clone(swigCPtr);
-    Thickness ret = (cPtr == IntPtr.Zero) ? null : new Thickness(cPtr, false);
+    Thickness ret = (cPtr == IntPtr.Zero) ? null : new Thickness(cPtr, true);
     return ret;
   }
 

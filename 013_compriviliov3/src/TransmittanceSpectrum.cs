@@ -61,13 +61,13 @@ public class TransmittanceSpectrum : IDisposable {
   }
 
   /// <summary>
-  /// Unlike the copy constructor, this wrapper does not take ownership of what it returns.
+  /// Like the copy constructor, this wrapper takes ownership of what it returns.
   /// </summary>
   public virtual TransmittanceSpectrum clone() {
     IntPtr cPtr = CxFModulePINVOKE.TransmittanceSpectrum_clone(swigCPtr);
-    // Built with cMemoryOwn false, so disposing the returned wrapper never deletes the native
+    // Built with cMemoryOwn true, so disposing the returned wrapper deletes the native
     // copy. A zero pointer from the native side yields null.
-    TransmittanceSpectrum ret = (cPtr == IntPtr.Zero) ? null : new TransmittanceSpectrum(cPtr, false);
+    TransmittanceSpectrum ret = (cPtr == IntPtr.Zero) ? null : new TransmittanceSpectrum(cPtr, true);
     return ret;
   }
 

@@ -65,12 +65,12 @@ namespace com.privilio.v3 {
         }
         
         /// <summary>
-        /// The returned wrapper does not own the native result, so disposing it never deletes that
+        /// The returned wrapper owns the native result, so disposing it deletes that
         /// object. A zero pointer yields null.
         /// </summary>
         public virtual TristimulusSpec clone() {
             System.IntPtr cPtr = CxFModulePINVOKE.TristimulusSpec_clone(swigCPtr);
-            TristimulusSpec ret = (cPtr == System.IntPtr.Zero) ? null : new TristimulusSpec(cPtr, false);
+            TristimulusSpec ret = (cPtr == System.IntPtr.Zero) ? null : new TristimulusSpec(cPtr, true);
             return ret;
         }
         

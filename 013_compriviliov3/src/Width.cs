@@ -65,12 +65,12 @@ namespace com.privilio.v3 {
         }
 
         /// <summary>
-        /// The returned wrapper does not own the native copy, so disposing it never deletes that
+        /// The returned wrapper owns the native copy, so disposing it deletes that
         /// copy. It is null when the native call returns a zero pointer.
         /// </summary>
         public virtual Width clone() {
             IntPtr cPtr = CxFModulePINVOKE.Width_clone(swigCPtr);
-            Width ret = (cPtr == IntPtr.Zero) ? null : new Width(cPtr, false);
+            Width ret = (cPtr == IntPtr.Zero) ? null : new Width(cPtr, true);
             return ret;
         }
 

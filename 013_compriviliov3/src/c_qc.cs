@@ -78,11 +78,11 @@ public class c_qc : IDisposable {
 
   /// <summary>
   /// Returns null when the native clone returns a zero pointer. The returned wrapper is created
-  /// with ownership false.
+  /// with ownership true.
   /// </summary>
   public virtual c_qc clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_qc_clone(swigCPtr);
-    c_qc ret = (cPtr == IntPtr.Zero) ? null : new c_qc(cPtr, false);
+    c_qc ret = (cPtr == IntPtr.Zero) ? null : new c_qc(cPtr, true);
     return ret;
   }
 

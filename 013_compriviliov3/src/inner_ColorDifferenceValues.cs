@@ -61,7 +61,7 @@ namespace com.privilio.v3 {
     /// </summary>
     public virtual inner_ColorDifferenceValues clone() {
       IntPtr cPtr = CxFModulePINVOKE.inner_ColorDifferenceValues_clone(swigCPtr);
-      inner_ColorDifferenceValues ret = (cPtr == IntPtr.Zero) ? null : new inner_ColorDifferenceValues(cPtr, false);
+      inner_ColorDifferenceValues ret = (cPtr == IntPtr.Zero) ? null : new inner_ColorDifferenceValues(cPtr, true);
       return ret;
     }
 

@@ -52,9 +52,9 @@ public class inner_MultiAngleType : IDisposable {
 
   public virtual inner_MultiAngleType clone() {
     IntPtr cPtr = CxFModulePINVOKE.inner_MultiAngleType_clone(swigCPtr);
-    // A zero pointer gives null; otherwise the copy is wrapped without ownership and is never
-    // deleted by this wrapper.
-    inner_MultiAngleType ret = (cPtr == IntPtr.Zero) ? null : new inner_MultiAngleType(cPtr, false);
+    // A zero pointer gives null; otherwise the copy is wrapped with ownership and is deleted
+    // by this wrapper.
+    inner_MultiAngleType ret = (cPtr == IntPtr.Zero) ? null : new inner_MultiAngleType(cPtr, true);
     return ret;
   }
 
