@@ -69,10 +69,9 @@ public class FinishType : IDisposable {
 
   public virtual FinishType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FinishType_clone(swigCPtr);
-    // The native copy is wrapped with ownership false, so disposing the returned object never
-    // deletes it; whatever frees that copy lies outside this wrapper, and it must not be used
-    // after its owner releases it.
-    FinishType ret = (cPtr == IntPtr.Zero) ? null : new FinishType(cPtr, false);
+    // The native copy is wrapped with ownership true, so disposing the returned object, or its
+    // finalizer, deletes it.
+    FinishType ret = (cPtr == IntPtr.Zero) ? null : new FinishType(cPtr, true);
     return ret;
   }
 
@@ -308,11 +307,11 @@ public class FileInformation : IDisposable {
   }
 
   /// <summary>
-  /// The clone is not owned by the wrapper, the same as FinishType.clone.
+  /// The clone is owned by the wrapper.
   /// </summary>
   public virtual FileInformation clone() {
     IntPtr cPtr = CxFModulePINVOKE.FileInformation_clone(swigCPtr);
-    FileInformation ret = (cPtr == IntPtr.Zero) ? null : new FileInformation(cPtr, false);
+    FileInformation ret = (cPtr == IntPtr.Zero) ? null : new FileInformation(cPtr, true);
     return ret;
   }
 
