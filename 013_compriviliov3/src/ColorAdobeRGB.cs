@@ -69,7 +69,7 @@ public class ColorAdobeRGB : IDisposable {
 
   public virtual ColorAdobeRGB clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorAdobeRGB_clone(swigCPtr);
-    ColorAdobeRGB ret = (cPtr == IntPtr.Zero) ? null : new ColorAdobeRGB(cPtr, false);
+    ColorAdobeRGB ret = (cPtr == IntPtr.Zero) ? null : new ColorAdobeRGB(cPtr, true);
     return ret;
   }
 
