@@ -65,9 +65,9 @@ public class ColorCMYKPlusN : IDisposable {
 
   public virtual ColorCMYKPlusN clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCMYKPlusN_clone(swigCPtr);
-    // The returned wrapper is created with ownership false, so disposing it never deletes the
+    // The returned wrapper is created with ownership true, so disposing it deletes the
     // native copy. A zero pointer gives null.
-    ColorCMYKPlusN ret = (cPtr == IntPtr.Zero) ? null : new ColorCMYKPlusN(cPtr, false);
+    ColorCMYKPlusN ret = (cPtr == IntPtr.Zero) ? null : new ColorCMYKPlusN(cPtr, true);
     return ret;
   }
 
