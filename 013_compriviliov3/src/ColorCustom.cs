@@ -74,8 +74,8 @@ public class ColorCustom : IDisposable {
    */
  public virtual ColorCustom clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorCustom_clone(swigCPtr);
-    // The clone is wrapped as non-owning, so Dispose on it never deletes the native copy.
-    ColorCustom ret = (cPtr == IntPtr.Zero) ? null : new ColorCustom(cPtr, false);
+    // The clone is wrapped as owning, so Dispose on it deletes the native copy.
+    ColorCustom ret = (cPtr == IntPtr.Zero) ? null : new ColorCustom(cPtr, true);
     return ret;
   }
 
