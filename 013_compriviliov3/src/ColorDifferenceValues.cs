@@ -59,9 +59,9 @@ public class ColorDifferenceValues : IDisposable {
 
   public virtual ColorDifferenceValues clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorDifferenceValues_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing the returned object does not delete its
-    // native copy. A zero pointer yields null.
-    ColorDifferenceValues ret = (cPtr == IntPtr.Zero) ? null : new ColorDifferenceValues(cPtr, false);
+    // The clone is wrapped with ownership, so disposing the returned object deletes its native
+    // copy. A zero pointer yields null.
+    ColorDifferenceValues ret = (cPtr == IntPtr.Zero) ? null : new ColorDifferenceValues(cPtr, true);
     return ret;
   }
 
