@@ -69,7 +69,7 @@ public class ColorEmissiveCIEXYZ : IDisposable {
   public virtual ColorEmissiveCIEXYZ clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorEmissiveCIEXYZ_clone(swigCPtr);
     // Null when native code returns a zero pointer.
-    ColorEmissiveCIEXYZ ret = (cPtr == IntPtr.Zero) ? null : new ColorEmissiveCIEXYZ(cPtr, false);
+    ColorEmissiveCIEXYZ ret = (cPtr == IntPtr.Zero) ? null : new ColorEmissiveCIEXYZ(cPtr, true);
     return ret;
   }
 
