@@ -63,12 +63,12 @@ namespace com.privilio.v3 {
           if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPendingException.Retrieve();
         }
         /// <summary>
-        /// The returned wrapper does not own the native copy (ownership flag false), so disposing
-        /// it never deletes that object; a zero pointer yields null.
+        /// The returned wrapper owns the native copy (ownership flag true), so disposing it
+        /// deletes that object; a zero pointer yields null.
         /// </summary>
         public virtual ColorHSL clone() {
             System.IntPtr cPtr = CxFModulePINVOKE.ColorHSL_clone(swigCPtr);
-            ColorHSL ret = (cPtr == System.IntPtr.Zero) ? null : new ColorHSL(cPtr, false);
+            ColorHSL ret = (cPtr == System.IntPtr.Zero) ? null : new ColorHSL(cPtr, true);
             return ret;
         }
         /// <summary>
