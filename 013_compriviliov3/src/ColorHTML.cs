@@ -74,7 +74,7 @@ public class ColorHTML : IDisposable {
   public virtual ColorHTML clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorHTML_clone(swigCPtr);
     // A zero pointer from native code yields null instead of a wrapper.
-    ColorHTML ret = (cPtr == IntPtr.Zero) ? null : new ColorHTML(cPtr, false);
+    ColorHTML ret = (cPtr == IntPtr.Zero) ? null : new ColorHTML(cPtr, true);
     return ret;
   }
 
