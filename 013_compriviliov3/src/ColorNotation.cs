@@ -78,10 +78,10 @@ public class ColorNotation : IDisposable {
    * @return copy of this ColorNotation
    */
  public virtual ColorNotation clone() {
-    // The clone is wrapped as non-owning (false), so disposing it never deletes the native copy
-    // that clone produced.
+    // The clone is wrapped as owning (true), so disposing it deletes the native copy that clone
+    // produced.
     IntPtr cPtr = CxFModulePINVOKE.ColorNotation_clone(swigCPtr);
-    ColorNotation ret = (cPtr == IntPtr.Zero) ? null : new ColorNotation(cPtr, false);
+    ColorNotation ret = (cPtr == IntPtr.Zero) ? null : new ColorNotation(cPtr, true);
     return ret;
   }
 
