@@ -80,9 +80,9 @@ namespace com.privilio.v3 {
 
     public virtual ColorPage clone() {
       IntPtr cPtr = CxFModulePINVOKE.ColorPage_clone(swigCPtr);
-      // The result is marked as not owned, so disposing it never frees the native copy; a zero
+      // The result owns the native copy, so disposing it frees that copy; a zero
       // pointer gives null rather than a wrapper over nothing.
-      ColorPage ret = (cPtr == IntPtr.Zero) ? null : new ColorPage(cPtr, false);
+      ColorPage ret = (cPtr == IntPtr.Zero) ? null : new ColorPage(cPtr, true);
       return ret;
     }
 
