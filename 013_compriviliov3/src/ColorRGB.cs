@@ -59,9 +59,9 @@ public class ColorRGB : IDisposable {
 
   public virtual ColorRGB clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorRGB_clone(swigCPtr);
-    // The clone is wrapped without ownership, so this wrapper never deletes it; a zero pointer
+    // The clone is wrapped with ownership, so this wrapper deletes it on Dispose; a zero pointer
     // yields null.
-    ColorRGB ret = (cPtr == IntPtr.Zero) ? null : new ColorRGB(cPtr, false);
+    ColorRGB ret = (cPtr == IntPtr.Zero) ? null : new ColorRGB(cPtr, true);
     return ret;
   }
 
