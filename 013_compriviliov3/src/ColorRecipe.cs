@@ -26,7 +26,7 @@ public class ColorRecipe : IDisposable {
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
         // Only wrappers created with cMemoryOwn true free the native object; views returned by
-        // get_Tag, back_Colorant, clone and the like pass false and never delete what they point
+        // get_Tag, back_Colorant and the like pass false and never delete what they point
         // at.
         if(swigCMemOwn) {
           // Clearing the flag before the native delete keeps a repeated Dispose from freeing the
@@ -52,8 +52,8 @@ public class ColorRecipe : IDisposable {
 
   public virtual ColorRecipe clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorRecipe_clone(swigCPtr);
-    // The returned wrapper does not own the clone, so disposing it never frees the native copy.
-    ColorRecipe ret = (cPtr == IntPtr.Zero) ? null : new ColorRecipe(cPtr, false);
+    // The returned wrapper owns the clone, so disposing it frees the native copy.
+    ColorRecipe ret = (cPtr == IntPtr.Zero) ? null : new ColorRecipe(cPtr, true);
     return ret;
   }
 
