@@ -69,10 +69,10 @@ public class ColorSpecification : IDisposable {
   }
 
   public virtual ColorSpecification clone() {
-    // The clone comes back wrapped with ownership false, so disposing the wrapper never frees the
+    // The clone comes back wrapped with ownership true, so disposing the wrapper frees the
     // clone's native memory. A zero pointer gives null.
     IntPtr cPtr = CxFModulePINVOKE.ColorSpecification_clone(swigCPtr);
-    ColorSpecification ret = (cPtr == IntPtr.Zero) ? null : new ColorSpecification(cPtr, false);
+    ColorSpecification ret = (cPtr == IntPtr.Zero) ? null : new ColorSpecification(cPtr, true);
     return ret;
   }
 
