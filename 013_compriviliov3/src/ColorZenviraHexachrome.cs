@@ -62,10 +62,10 @@ public class ColorZenviraHexachrome : IDisposable {
   }
 
   public virtual ColorZenviraHexachrome clone() {
-    // The clone is wrapped without ownership, so disposing this wrapper leaves the clone's native
-    // memory in place. A zero pointer gives null.
+    // The clone is wrapped with ownership, so disposing the returned wrapper frees the clone's
+    // native memory. A zero pointer gives null.
     IntPtr cPtr = CxFModulePINVOKE.ColorZenviraHexachrome_clone(swigCPtr);
-    ColorZenviraHexachrome ret = (cPtr == IntPtr.Zero) ? null : new ColorZenviraHexachrome(cPtr, false);
+    ColorZenviraHexachrome ret = (cPtr == IntPtr.Zero) ? null : new ColorZenviraHexachrome(cPtr, true);
     return ret;
   }
 
