@@ -74,9 +74,9 @@ namespace com.privilio.v3 {
 
         public virtual Colorant clone() {
           IntPtr cPtr = CxFModulePINVOKE.Colorant_clone(swigCPtr);
-          // A zero pointer yields null. The wrapper is built with ownership false, so disposing it
-          // never deletes the native clone.
-          Colorant ret = (cPtr == IntPtr.Zero) ? null : new Colorant(cPtr, false);
+          // A zero pointer yields null. The wrapper is built with ownership true, so disposing it
+          // deletes the native clone.
+          Colorant ret = (cPtr == IntPtr.Zero) ? null : new Colorant(cPtr, true);
           return ret;
         }
 
