@@ -51,9 +51,9 @@ namespace com.privilio.v3 {
   
         public virtual CustomAttributeString clone() {
             IntPtr cPtr = CxFModulePINVOKE.CustomAttributeString_clone(swigCPtr);
-            // The clone is wrapped without ownership, so disposing the result never deletes the
+            // The clone is wrapped with ownership, so disposing the result deletes the
             // native copy.
-            CustomAttributeString ret = (cPtr == IntPtr.Zero) ? null : new CustomAttributeString(cPtr, false);
+            CustomAttributeString ret = (cPtr == IntPtr.Zero) ? null : new CustomAttributeString(cPtr, true);
             return ret;
         }
 
