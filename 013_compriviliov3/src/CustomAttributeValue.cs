@@ -59,7 +59,7 @@ namespace com.privilio.v3 {
         }
         public virtual CustomAttributeValue clone() {
             nint cPtr = CxFModulePINVOKE.CustomAttributeValue_clone(swigCPtr);
-            CustomAttributeValue ret = cPtr == System.IntPtr.Zero ? null : new CustomAttributeValue(cPtr, false);
+            CustomAttributeValue ret = cPtr == System.IntPtr.Zero ? null : new CustomAttributeValue(cPtr, true);
             return ret;
         }
         public void swap(CustomAttributeValue ar_rhs) {
