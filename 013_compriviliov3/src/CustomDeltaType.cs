@@ -51,9 +51,9 @@ namespace com.privilio.v3 {
   
         public virtual CustomDeltaType clone() {
             IntPtr cPtr = CxFModulePINVOKE.CustomDeltaType_clone(swigCPtr);
-            // The returned wrapper does not own the native copy, so disposing it never deletes
+            // The returned wrapper owns the native copy, so disposing it deletes
             // that copy.
-            CustomDeltaType ret = (cPtr == IntPtr.Zero) ? null : new CustomDeltaType(cPtr, false);
+            CustomDeltaType ret = (cPtr == IntPtr.Zero) ? null : new CustomDeltaType(cPtr, true);
             return ret;
         }
 
