@@ -70,9 +70,9 @@ public class CustomIlluminant : IDisposable {
 
   public virtual CustomIlluminant clone() {
     IntPtr cPtr = CxFModulePINVOKE.CustomIlluminant_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so this wrapper will not delete the native copy;
+    // The clone is wrapped with ownership true, so this wrapper deletes the native copy on Dispose;
     // a zero pointer becomes null.
-    CustomIlluminant ret = (cPtr == IntPtr.Zero) ? null : new CustomIlluminant(cPtr, false);
+    CustomIlluminant ret = (cPtr == IntPtr.Zero) ? null : new CustomIlluminant(cPtr, true);
     return ret;
   }
 
