@@ -70,12 +70,12 @@ public class CustomResources : IDisposable {
   }
 
   /// <summary>
-  /// Returns null when the native clone is zero. The wrapper never owns the clone, so disposing it
-  /// does not delete the native object.
+  /// Returns null when the native clone is zero. The wrapper owns the clone, so disposing it
+  /// deletes the native object.
   /// </summary>
   public virtual CustomResources clone() {
     IntPtr cPtr = CxFModulePINVOKE.CustomResources_clone(swigCPtr);
-    CustomResources ret = (cPtr == IntPtr.Zero) ? null : new CustomResources(cPtr, false);
+    CustomResources ret = (cPtr == IntPtr.Zero) ? null : new CustomResources(cPtr, true);
     return ret;
   }
 
