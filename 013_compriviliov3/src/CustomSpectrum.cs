@@ -49,12 +49,12 @@ public class CustomSpectrum : IDisposable {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so the caller cannot free it through Dispose. A zero
+  /// The clone is wrapped with ownership, so Dispose or the finalizer frees it. A zero
   /// pointer gives null.
   /// </summary>
   public virtual CustomSpectrum clone() {
     IntPtr cPtr = CxFModulePINVOKE.CustomSpectrum_clone(swigCPtr);
-    CustomSpectrum ret = (cPtr == IntPtr.Zero) ? null : new CustomSpectrum(cPtr, false);
+    CustomSpectrum ret = (cPtr == IntPtr.Zero) ? null : new CustomSpectrum(cPtr, true);
     return ret;
   }
 
