@@ -440,12 +440,12 @@ public class CxF : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper is built with ownership false. Disposing it or letting it be finalized
-  /// never deletes the native copy. A zero pointer from native code becomes null.
+  /// The returned wrapper is built with ownership true. Disposing it or letting it be finalized
+  /// deletes the native copy. A zero pointer from native code becomes null.
   /// </summary>
   public virtual CxF clone() {
     IntPtr cPtr = CxFModulePINVOKE.CxF_clone(swigCPtr);
-    CxF ret = (cPtr == IntPtr.Zero) ? null : new CxF(cPtr, false);
+    CxF ret = (cPtr == IntPtr.Zero) ? null : new CxF(cPtr, true);
     return ret;
   }
 
