@@ -66,10 +66,10 @@ if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPe
         }
 
         public virtual c_ToleranceSet clone() {
-        // The copy is wrapped with ownership false, so disposing the returned object does not
-        // delete the copy. A zero pointer comes back as null.
+        // The copy is wrapped with ownership true, so disposing the returned object deletes
+        // the copy. A zero pointer comes back as null.
         IntPtr cPtr = CxFModulePINVOKE.c_ToleranceSet_clone(swigCPtr);
-        c_ToleranceSet ret = (cPtr == IntPtr.Zero) ? null : new c_ToleranceSet(cPtr, false);
+        c_ToleranceSet ret = (cPtr == IntPtr.Zero) ? null : new c_ToleranceSet(cPtr, true);
         return ret;
         }
 
@@ -334,8 +334,8 @@ if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPe
 
         public virtual CreationDate clone() {
         IntPtr cPtr = CxFModulePINVOKE.CreationDate_clone(swigCPtr);
-        // Ownership is false here too, so disposing the clone never deletes the native copy.
-        CreationDate ret = (cPtr == IntPtr.Zero) ? null : new CreationDate(cPtr, false);
+        // Ownership is true here too, so disposing the clone deletes the native copy.
+        CreationDate ret = (cPtr == IntPtr.Zero) ? null : new CreationDate(cPtr, true);
         return ret;
         }
 
