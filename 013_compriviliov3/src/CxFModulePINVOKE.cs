@@ -58,9 +58,9 @@ public class Substrate : global::System.IDisposable {
 
   public virtual Substrate clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.Substrate_clone(swigCPtr);
-    // The wrapper is created with ownership off, so disposing or finalizing it never deletes the
-    // native clone; a zero pointer from native code becomes null.
-    Substrate ret = (cPtr == global::System.IntPtr.Zero) ? null : new Substrate(cPtr, false);
+    // The wrapper owns the native clone, so disposing or finalizing it deletes that clone; a zero
+    // pointer from native code becomes null.
+    Substrate ret = (cPtr == global::System.IntPtr.Zero) ? null : new Substrate(cPtr, true);
     return ret;
   }
 
@@ -224,9 +224,9 @@ public class SpotColorType : global::System.IDisposable {
 
   public virtual SpotColorType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.SpotColorType_clone(swigCPtr);
-    // As with Substrate.clone, the clone is wrapped without ownership, so disposing it never
-    // deletes the native copy.
-    SpotColorType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SpotColorType(cPtr, false);
+    // As with Substrate.clone, the clone is wrapped with ownership, so disposing it deletes the
+    // native copy.
+    SpotColorType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SpotColorType(cPtr, true);
     return ret;
   }
 
