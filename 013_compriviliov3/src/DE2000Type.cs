@@ -49,12 +49,12 @@ public class DE2000Type : IDisposable {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership. Disposing it never deletes the native copy, and a zero
+  /// The clone is wrapped with ownership. Disposing it deletes the native copy, and a zero
   /// pointer yields null.
   /// </summary>
   public virtual DE2000Type clone() {
     IntPtr cPtr = CxFModulePINVOKE.DE2000Type_clone(swigCPtr);
-    DE2000Type ret = (cPtr == IntPtr.Zero) ? null : new DE2000Type(cPtr, false);
+    DE2000Type ret = (cPtr == IntPtr.Zero) ? null : new DE2000Type(cPtr, true);
     return ret;
   }
 
