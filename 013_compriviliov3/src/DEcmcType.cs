@@ -55,9 +55,9 @@ public class DEcmcType : System.IDisposable {
   //! \return A (deep) copy of this instance.
   public virtual DEcmcType clone() {
     IntPtr cPtr = CxFModulePINVOKE.DEcmcType_clone(swigCPtr);
-    // The wrapper does not own the returned native copy, so disposing or finalizing it never frees
+    // The wrapper owns the returned native copy, so disposing or finalizing it frees
     // that copy.
-    DEcmcType ret = (cPtr == IntPtr.Zero) ? null : new DEcmcType(cPtr, false);
+    DEcmcType ret = (cPtr == IntPtr.Zero) ? null : new DEcmcType(cPtr, true);
     return ret;
   }
 
