@@ -11,7 +11,7 @@ public class DeltaCIELab : IDisposable {
   private HandleRef swigCPtr;
   /// <summary>
   /// True only when this wrapper created the native object and must delete it. Wrappers returned by
-  /// getters, clone and assign hold false and never free what they point at.
+  /// getters and assign hold false and never free what they point at.
   /// </summary>
   protected bool swigCMemOwn;
 
@@ -64,12 +64,12 @@ public class DeltaCIELab : IDisposable {
   }
 
   /// <summary>
-  /// The wrapper is created with ownership false, so disposing it does not free the clone. A zero
+  /// The wrapper is created with ownership true, so disposing it frees the clone. A zero
   /// pointer gives null.
   /// </summary>
   public virtual DeltaCIELab clone() {
     IntPtr cPtr = CxFModulePINVOKE.DeltaCIELab_clone(swigCPtr);
-    DeltaCIELab ret = (cPtr == IntPtr.Zero) ? null : new DeltaCIELab(cPtr, false);
+    DeltaCIELab ret = (cPtr == IntPtr.Zero) ? null : new DeltaCIELab(cPtr, true);
     return ret;
   }
 
