@@ -64,12 +64,12 @@ public class DeltaCustom : IDisposable {
   }
 
   /// <summary>
-  /// The result is not owned, so disposing it never frees the native clone; a zero pointer from the
+  /// The result owns the native clone, so disposing it frees that copy; a zero pointer from the
   /// native side gives null.
   /// </summary>
   public virtual DeltaCustom clone() {
     IntPtr cPtr = CxFModulePINVOKE.DeltaCustom_clone(swigCPtr);
-    DeltaCustom ret = (cPtr == IntPtr.Zero) ? null : new DeltaCustom(cPtr, false);
+    DeltaCustom ret = (cPtr == IntPtr.Zero) ? null : new DeltaCustom(cPtr, true);
     return ret;
   }
 
