@@ -51,9 +51,9 @@ public class Density : IDisposable {
 
   public virtual Density clone() {
     IntPtr cPtr = CxFModulePINVOKE.Density_clone(swigCPtr);
-    // The wrapper is built as non-owning, so disposing it never deletes the native clone; a zero
+    // The wrapper is built as owning, so disposing it deletes the native clone; a zero
     // pointer yields null.
-    Density ret = (cPtr == IntPtr.Zero) ? null : new Density(cPtr, false);
+    Density ret = (cPtr == IntPtr.Zero) ? null : new Density(cPtr, true);
     return ret;
   }
 
