@@ -57,8 +57,8 @@ public class Device : IDisposable {
 
   public virtual Device clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.Device_clone(swigCPtr);
-    // A clone is wrapped as non-owning, so this wrapper never frees it.
-    Device ret = (cPtr == global::System.IntPtr.Zero) ? null : new Device(cPtr, false);
+    // A clone is wrapped as owning, so this wrapper frees it on disposal.
+    Device ret = (cPtr == global::System.IntPtr.Zero) ? null : new Device(cPtr, true);
     return ret;
   }
 
