@@ -61,9 +61,9 @@ public class DeviceColorValues : IDisposable {
 
   public virtual DeviceColorValues clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.DeviceColorValues_clone(swigCPtr);
-    // A zero pointer from native maps to null. The wrapper is created non-owning, so disposing it
-    // never deletes the native copy.
-    DeviceColorValues ret = (cPtr == global::System.IntPtr.Zero) ? null : new DeviceColorValues(cPtr, false);
+    // A zero pointer from native maps to null. The wrapper is created owning, so disposing it
+    // deletes the native copy.
+    DeviceColorValues ret = (cPtr == global::System.IntPtr.Zero) ? null : new DeviceColorValues(cPtr, true);
     return ret;
   }
 
