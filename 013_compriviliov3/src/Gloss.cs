@@ -63,9 +63,9 @@ public class Gloss : IDisposable {
 
   public virtual Gloss clone() {
     IntPtr cPtr = CxFModulePINVOKE.Gloss_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing the returned object does not free
-    // its native memory.
-    Gloss ret = (cPtr == IntPtr.Zero) ? null : new Gloss(cPtr, false);
+    // The clone is wrapped with ownership true, so disposing the returned object frees its
+    // native memory.
+    Gloss ret = (cPtr == IntPtr.Zero) ? null : new Gloss(cPtr, true);
     return ret;
   }
 
