@@ -10,8 +10,8 @@ using System.Runtime.InteropServices;
 public class Height : IDisposable {
   private HandleRef swigCPtr;
   /// <summary>
-  /// True only when this wrapper must delete the native object. Wrappers built from clone() or
-  /// passed in with false never delete it.
+  /// True only when this wrapper must delete the native object. Wrappers passed in with false
+  /// never delete it.
   /// </summary>
   protected bool swigCMemOwn;
 
@@ -64,12 +64,12 @@ public class Height : IDisposable {
   }
 
   /// <summary>
-  /// The result wraps the native copy with ownership false, so disposing it never frees that copy.
+  /// The result wraps the native copy with ownership true, so disposing it frees that copy.
   /// A zero pointer gives null.
   /// </summary>
   public virtual Height clone() {
     IntPtr cPtr = CxFModulePINVOKE.Height_clone(swigCPtr);
-    Height ret = (cPtr == IntPtr.Zero) ? null : new Height(cPtr, false);
+    Height ret = (cPtr == IntPtr.Zero) ? null : new Height(cPtr, true);
     return ret;
   }
 
