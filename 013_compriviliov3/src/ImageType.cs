@@ -53,9 +53,9 @@ public class ImageType : IDisposable {
 
   public virtual ImageType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ImageType_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing it never deletes the native copy; a
+    // The clone is wrapped with ownership, so disposing it deletes the native copy; a
     // zero pointer yields null.
-    ImageType ret = (cPtr == IntPtr.Zero) ? null : new ImageType(cPtr, false);
+    ImageType ret = (cPtr == IntPtr.Zero) ? null : new ImageType(cPtr, true);
     return ret;
   }
 
