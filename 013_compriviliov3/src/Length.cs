@@ -76,8 +76,8 @@ public class Length : IDisposable {
   public virtual Length clone() {
     IntPtr cPtr = CxFModulePINVOKE.Length_clone(swigCPtr);
     // Returns null when native code returns a zero pointer. The new wrapper is created with the
-    // owning flag set to false.
-    Length ret = (cPtr == IntPtr.Zero) ? null : new Length(cPtr, false);
+    // owning flag set to true.
+    Length ret = (cPtr == IntPtr.Zero) ? null : new Length(cPtr, true);
     return ret;
   }
 
