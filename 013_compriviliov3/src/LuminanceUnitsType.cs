@@ -70,7 +70,7 @@ public class LuminanceUnitsType : IDisposable {
 
   public virtual LuminanceUnitsType clone() {
     IntPtr cPtr = CxFModulePINVOKE.LuminanceUnitsType_clone(swigCPtr);
-    LuminanceUnitsType ret = (cPtr == IntPtr.Zero) ? null : new LuminanceUnitsType(cPtr, false);
+    LuminanceUnitsType ret = (cPtr == IntPtr.Zero) ? null : new LuminanceUnitsType(cPtr, true);
     return ret;
   }
 
