@@ -86,7 +86,7 @@ namespace com.privilio.v3 {
     /// </summary>
     public virtual MeasurementSpec clone() {
       IntPtr cPtr = CxFModulePINVOKE.MeasurementSpec_clone(swigCPtr);
-      MeasurementSpec ret = (cPtr == IntPtr.Zero) ? null : new MeasurementSpec(cPtr, false);
+      MeasurementSpec ret = (cPtr == IntPtr.Zero) ? null : new MeasurementSpec(cPtr, true);
       return ret;
     }
 
