@@ -56,8 +56,8 @@ public class Method : IDisposable {
 
   public virtual Method clone() {
     IntPtr cPtr = CxFModulePINVOKE.Method_clone(swigCPtr);
-    // The clone wrapper does not own its native object, so disposing it never deletes it.
-    Method ret = (cPtr == IntPtr.Zero) ? null : new Method(cPtr, false);
+    // The clone wrapper owns its native object, so disposing it deletes it.
+    Method ret = (cPtr == IntPtr.Zero) ? null : new Method(cPtr, true);
     return ret;
   }
 
