@@ -64,7 +64,7 @@ public class Object : IDisposable {
   public virtual Object clone() {
     IntPtr cPtr = CxFModulePINVOKE.Object_clone(swigCPtr);
     // A null native pointer yields null rather than a wrapper around a zero handle.
-    Object ret = (cPtr == IntPtr.Zero) ? null : new Object(cPtr, false);
+    Object ret = (cPtr == IntPtr.Zero) ? null : new Object(cPtr, true);
     return ret;
   }
 
