@@ -60,8 +60,8 @@ public class ObjectCollection : IDisposable {
 
   public virtual ObjectCollection clone() {
     IntPtr cPtr = CxFModulePINVOKE.ObjectCollection_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing it never frees the native copy.
-    ObjectCollection ret = (cPtr == IntPtr.Zero) ? null : new ObjectCollection(cPtr, false);
+    // The clone is wrapped with ownership true, so disposing it frees the native copy.
+    ObjectCollection ret = (cPtr == IntPtr.Zero) ? null : new ObjectCollection(cPtr, true);
     return ret;
   }
 
