@@ -56,9 +56,9 @@ public class Observer : IDisposable {
 
   public virtual Observer clone() {
     IntPtr cPtr = CxFModulePINVOKE.Observer_clone(swigCPtr);
-    // The returned wrapper is built with ownership set to false, so its Dispose never deletes the
-    // native object it points to.
-    Observer ret = (cPtr == IntPtr.Zero) ? null : new Observer(cPtr, false);
+    // The returned wrapper is built with ownership set to true, so its Dispose deletes the
+    // native copy it points to.
+    Observer ret = (cPtr == IntPtr.Zero) ? null : new Observer(cPtr, true);
     return ret;
   }
 
@@ -202,7 +202,7 @@ public class Observer : IDisposable {
 
   public static SWIGTYPE_p_lmx__s_ns_map ns_map() {
     IntPtr cPtr = CxFModulePINVOKE.Observer_ns_map();
-    // This wrapper does not own the map either, so disposing it leaves the native map in place.
+    // This wrapper does not own the map, so disposing it leaves the native map in place.
     SWIGTYPE_p_lmx__s_ns_map ret = (cPtr == IntPtr.Zero) ? null : new SWIGTYPE_p_lmx__s_ns_map(cPtr, false);
     return ret;
   }
