@@ -65,9 +65,9 @@ public class PhysicalAttributes : IDisposable {
 
   public virtual PhysicalAttributes clone() {
     IntPtr cPtr = CxFModulePINVOKE.PhysicalAttributes_clone(swigCPtr);
-    // The wrapper built here is created with ownership false, so disposing or finalizing it never
-    // calls delete_PhysicalAttributes on the pointer that clone returned.
-    PhysicalAttributes ret = (cPtr == IntPtr.Zero) ? null : new PhysicalAttributes(cPtr, false);
+    // The wrapper built here is created with ownership true, so disposing or finalizing it calls
+    // delete_PhysicalAttributes on the pointer that clone returned.
+    PhysicalAttributes ret = (cPtr == IntPtr.Zero) ? null : new PhysicalAttributes(cPtr, true);
     return ret;
   }
 
