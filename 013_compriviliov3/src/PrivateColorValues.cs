@@ -59,7 +59,7 @@ public class PrivateColorValues : IDisposable {
 
   public virtual PrivateColorValues clone() {
     IntPtr cPtr = CxFModulePINVOKE.PrivateColorValues_clone(swigCPtr);
-    PrivateColorValues ret = (cPtr == IntPtr.Zero) ? null : new PrivateColorValues(cPtr, false);
+    PrivateColorValues ret = (cPtr == IntPtr.Zero) ? null : new PrivateColorValues(cPtr, true);
     return ret;
   }
 
