@@ -59,9 +59,9 @@ public class PrivateSpectrum : IDisposable {
 
   public virtual PrivateSpectrum clone() {
     IntPtr cPtr = CxFModulePINVOKE.PrivateSpectrum_clone(swigCPtr);
-    // This wrapper is created with cMemoryOwn false, so its Dispose only clears the handle and
-    // never deletes the native object; a zero pointer gives null.
-    PrivateSpectrum ret = (cPtr == IntPtr.Zero) ? null : new PrivateSpectrum(cPtr, false);
+    // This wrapper is created with cMemoryOwn true, so its Dispose or finalizer deletes the
+    // native copy; a zero pointer gives null.
+    PrivateSpectrum ret = (cPtr == IntPtr.Zero) ? null : new PrivateSpectrum(cPtr, true);
     return ret;
   }
 
