@@ -61,9 +61,9 @@ public class Quantity : IDisposable {
 
   public virtual Quantity clone() {
     IntPtr cPtr = CxFModulePINVOKE.Quantity_clone(swigCPtr);
-    // The returned wrapper is created with ownership false, so disposing it never deletes the
-    // native copy; whoever frees that copy is decided outside this class.
-    Quantity ret = (cPtr == IntPtr.Zero) ? null : new Quantity(cPtr, false);
+    // The returned wrapper is created with ownership true, so disposing it deletes the
+    // native copy.
+    Quantity ret = (cPtr == IntPtr.Zero) ? null : new Quantity(cPtr, true);
     return ret;
   }
 
