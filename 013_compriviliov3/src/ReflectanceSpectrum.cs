@@ -65,9 +65,9 @@ public class ReflectanceSpectrum : IDisposable {
 
   public virtual ReflectanceSpectrum clone() {
     IntPtr cPtr = CxFModulePINVOKE.ReflectanceSpectrum_clone(swigCPtr);
-    // The wrapper is built with ownership false, so disposing the clone never deletes the native
+    // The wrapper is built with ownership true, so disposing the clone deletes the native
     // copy. A zero pointer gives null.
-    ReflectanceSpectrum ret = (cPtr == IntPtr.Zero) ? null : new ReflectanceSpectrum(cPtr, false);
+    ReflectanceSpectrum ret = (cPtr == IntPtr.Zero) ? null : new ReflectanceSpectrum(cPtr, true);
     return ret;
   }
 
