@@ -60,7 +60,7 @@ public class SingleAngleConfiguration : IDisposable {
 
   public virtual SingleAngleConfiguration clone() {
     IntPtr cPtr = CxFModulePINVOKE.SingleAngleConfiguration_clone(swigCPtr);
-    SingleAngleConfiguration ret = (cPtr == IntPtr.Zero) ? null : new SingleAngleConfiguration(cPtr, false);
+    SingleAngleConfiguration ret = (cPtr == IntPtr.Zero) ? null : new SingleAngleConfiguration(cPtr, true);
     return ret;
   }
 
