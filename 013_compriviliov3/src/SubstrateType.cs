@@ -59,7 +59,7 @@ public class SubstrateType : IDisposable {
   public virtual SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateType_clone(swigCPtr);
     // A zero native pointer becomes null, so callers must check the result.
-    SubstrateType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateType(cPtr, false);
+    SubstrateType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateType(cPtr, true);
     return ret;
   }
 
