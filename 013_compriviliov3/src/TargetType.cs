@@ -26,8 +26,8 @@ public class TargetType : IDisposable {
     // make a second call a no-op instead of a double delete.
     lock(this) {
       if(swigCPtr.Handle != IntPtr.Zero) {
-        // Only wrappers that own their native object delete it; borrowed wrappers such as those
-        // returned by clone just drop the handle.
+        // Only wrappers that own their native object delete it; borrowed wrappers just drop the
+        // handle.
         if (swigCMemOwn) {
           swigCMemOwn = false;
           CxFModulePINVOKE.delete_TargetType(swigCPtr);
@@ -51,9 +51,9 @@ public class TargetType : IDisposable {
 
   public virtual TargetType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.TargetType_clone(swigCPtr);
-    // The returned wrapper does not own its pointer, so disposing it never frees the native clone;
+    // The returned wrapper owns its pointer, so disposing it frees the native clone;
     // a null pointer from native code becomes a null result.
-    TargetType ret = (cPtr == global::System.IntPtr.Zero) ? null : new TargetType(cPtr, false);
+    TargetType ret = (cPtr == global::System.IntPtr.Zero) ? null : new TargetType(cPtr, true);
     return ret;
   }
 
