@@ -62,8 +62,8 @@ public class ValueChoice : IDisposable {
    */
  public virtual ValueChoice clone() {
     IntPtr cPtr = CxFModulePINVOKE.ValueChoice_clone(swigCPtr);
-    // The clone is wrapped as non-owning, so disposing it never frees the native copy.
-    ValueChoice ret = (cPtr == IntPtr.Zero) ? null : new ValueChoice(cPtr, false);
+    // The clone is wrapped as owning, so disposing it frees the native copy.
+    ValueChoice ret = (cPtr == IntPtr.Zero) ? null : new ValueChoice(cPtr, true);
     return ret;
   }
 
