@@ -58,9 +58,9 @@ public class WavelengthRange : IDisposable {
 
   public virtual WavelengthRange clone() {
     IntPtr cPtr = CxFModulePINVOKE.WavelengthRange_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing the returned wrapper never deletes
+    // The clone is wrapped with ownership true, so disposing the returned wrapper deletes
     // the native clone.
-    WavelengthRange ret = (cPtr == IntPtr.Zero) ? null : new WavelengthRange(cPtr, false);
+    WavelengthRange ret = (cPtr == IntPtr.Zero) ? null : new WavelengthRange(cPtr, true);
     return ret;
   }
 
