@@ -46,9 +46,9 @@ public class anon_Illuminant : IDisposable {
 
   public virtual anon_Illuminant clone() {
     IntPtr cPtr = CxFModulePINVOKE.anon_Illuminant_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing it does not delete its native copy. A
+    // The clone is wrapped with ownership, so disposing it deletes its native copy. A
     // zero pointer yields null.
-    anon_Illuminant ret = (cPtr == IntPtr.Zero) ? null : new anon_Illuminant(cPtr, false);
+    anon_Illuminant ret = (cPtr == IntPtr.Zero) ? null : new anon_Illuminant(cPtr, true);
     return ret;
   }
 
