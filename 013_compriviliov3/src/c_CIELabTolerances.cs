@@ -57,12 +57,12 @@ public class c_CIELabTolerances : IDisposable {
   }
 
   /// <summary>
-  /// The result does not own its native object, so disposing it never frees it; a zero pointer from
+  /// The result owns its native copy, so disposing it frees that copy; a zero pointer from
   /// native code yields null.
   /// </summary>
   public virtual c_CIELabTolerances clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_CIELabTolerances_clone(swigCPtr);
-    c_CIELabTolerances ret = (cPtr == IntPtr.Zero) ? null : new c_CIELabTolerances(cPtr, false);
+    c_CIELabTolerances ret = (cPtr == IntPtr.Zero) ? null : new c_CIELabTolerances(cPtr, true);
     return ret;
   }
 
