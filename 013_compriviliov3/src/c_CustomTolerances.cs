@@ -69,9 +69,9 @@ namespace com.privilio.v3
 
 		public virtual c_CustomTolerances clone() {
 			IntPtr cPtr = CxFModulePINVOKE.c_CustomTolerances_clone(swigCPtr);
-			// The wrapper for the clone is built with ownership false, so Dispose never deletes
-			// it; a zero pointer comes back as null.
-			c_CustomTolerances ret = (cPtr == IntPtr.Zero) ? null : new c_CustomTolerances(cPtr, false);
+			// The wrapper for the clone is built with ownership true, so Dispose deletes the
+			// copy; a zero pointer comes back as null.
+			c_CustomTolerances ret = (cPtr == IntPtr.Zero) ? null : new c_CustomTolerances(cPtr, true);
 			return ret;
 		}
 
