@@ -58,9 +58,8 @@ public class c_Obj : IDisposable {
 
   public virtual c_Obj clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_Obj_clone(swigCPtr);
-    // The clone is wrapped as non-owning, so disposing the returned wrapper never frees the native
-    // copy.
-    c_Obj ret = (cPtr == IntPtr.Zero) ? null : new c_Obj(cPtr, false);
+    // The clone is wrapped as owning, so disposing the returned wrapper frees the native copy.
+    c_Obj ret = (cPtr == IntPtr.Zero) ? null : new c_Obj(cPtr, true);
     return ret;
   }
 
