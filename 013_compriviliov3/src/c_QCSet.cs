@@ -63,8 +63,8 @@ namespace com.privilio.v3 {
         public virtual c_QCSet clone() {
             IntPtr cPtr = CxFModulePINVOKE.c_QCSet_clone(swigCPtr);
             // A zero pointer from native code becomes null. The wrapper is created with ownership
-            // false, so disposing it never deletes the native object.
-            c_QCSet ret = (cPtr == IntPtr.Zero) ? null : new c_QCSet(cPtr, false);
+            // true, so disposing it deletes the native copy.
+            c_QCSet ret = (cPtr == IntPtr.Zero) ? null : new c_QCSet(cPtr, true);
             return ret;
         }
 
