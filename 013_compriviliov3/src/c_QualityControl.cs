@@ -62,12 +62,12 @@ public class c_QualityControl : IDisposable {
   }
 
   /// <summary>
-  /// The result does not own its memory (ownership flag false), so disposing it never frees the
+  /// The result owns its memory (ownership flag true), so disposing it frees the
   /// clone; a zero pointer gives null.
   /// </summary>
   public virtual c_QualityControl clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_QualityControl_clone(swigCPtr);
-    c_QualityControl ret = (cPtr == IntPtr.Zero) ? null : new c_QualityControl(cPtr, false);
+    c_QualityControl ret = (cPtr == IntPtr.Zero) ? null : new c_QualityControl(cPtr, true);
     return ret;
   }
 
