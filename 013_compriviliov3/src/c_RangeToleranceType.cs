@@ -53,9 +53,9 @@ public class c_RangeToleranceType : IDisposable {
 
   public virtual c_RangeToleranceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_RangeToleranceType_clone(swigCPtr);
-    // The wrapper is built with ownership false, so disposing it never deletes the native copy. A
+    // The wrapper is built with ownership true, so disposing it deletes the native copy. A
     // zero pointer yields null.
-    c_RangeToleranceType ret = (cPtr == IntPtr.Zero) ? null : new c_RangeToleranceType(cPtr, false);
+    c_RangeToleranceType ret = (cPtr == IntPtr.Zero) ? null : new c_RangeToleranceType(cPtr, true);
     return ret;
   }
 
