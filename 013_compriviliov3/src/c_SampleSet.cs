@@ -105,9 +105,9 @@ public class c_SampleSet : IDisposable {
   /// </summary>
   public virtual c_SampleSet clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_SampleSet_clone(swigCPtr);
-    // A zero pointer becomes null. Otherwise the wrapper is built with ownership false, so its
-    // Dispose does not delete the native copy.
-    c_SampleSet ret = (cPtr == IntPtr.Zero) ? null : new c_SampleSet(cPtr, false);
+    // A zero pointer becomes null. Otherwise the wrapper is built with ownership true, so its
+    // Dispose deletes the native copy.
+    c_SampleSet ret = (cPtr == IntPtr.Zero) ? null : new c_SampleSet(cPtr, true);
     return ret;
   }
 
