@@ -58,12 +58,12 @@ public class c_SingleDEToleranceType : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper does not own its pointer, so disposing it never frees the clone's native
+  /// The returned wrapper owns its pointer, so disposing it frees the clone's native
   /// memory.
   /// </summary>
   public virtual c_SingleDEToleranceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.c_SingleDEToleranceType_clone(swigCPtr);
-    c_SingleDEToleranceType ret = (cPtr == IntPtr.Zero) ? null : new c_SingleDEToleranceType(cPtr, false);
+    c_SingleDEToleranceType ret = (cPtr == IntPtr.Zero) ? null : new c_SingleDEToleranceType(cPtr, true);
     return ret;
   }
 
