@@ -41,6 +41,7 @@ namespace com.privilio.v3 {
 		}
 
 		public c_time(string arg0) : this(CxFModulePINVOKE.new_c_time__SWIG_1(arg0), true) {
+			if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPendingException.Retrieve();
 		}
 
 		/// <summary>
