@@ -76,7 +76,7 @@ public class inner_ColorValues : IDisposable {
 
   public virtual inner_ColorValues clone() {
     IntPtr cPtr = CxFModulePINVOKE.inner_ColorValues_clone(swigCPtr);
-    inner_ColorValues ret = (cPtr == IntPtr.Zero) ? null : new inner_ColorValues(cPtr, false);
+    inner_ColorValues ret = (cPtr == IntPtr.Zero) ? null : new inner_ColorValues(cPtr, true);
     return ret;
   }
 
