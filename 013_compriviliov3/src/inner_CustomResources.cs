@@ -60,9 +60,9 @@ namespace com.privilio.v3 {
 
 		public virtual inner_CustomResources clone() {
 		  IntPtr cPtr = CxFModulePINVOKE.inner_CustomResources_clone(swigCPtr);
-		  // The result is wrapped without ownership, so disposing it never frees the native clone;
+		  // The result is wrapped with ownership, so disposing it frees the native clone;
 		  // a zero pointer yields null.
-		  inner_CustomResources ret = (cPtr == IntPtr.Zero) ? null : new inner_CustomResources(cPtr, false);
+		  inner_CustomResources ret = (cPtr == IntPtr.Zero) ? null : new inner_CustomResources(cPtr, true);
 		  return ret;
 		}
 
