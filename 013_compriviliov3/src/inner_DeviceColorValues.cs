@@ -114,9 +114,9 @@ public class inner_DeviceColorValues : IDisposable {
   /// </summary>
   public virtual inner_DeviceColorValues clone() {
     IntPtr cPtr = CxFModulePINVOKE.inner_DeviceColorValues_clone(swigCPtr);
-    // The result is built with cMemoryOwn false, so disposing or finalizing it never deletes the
-    // cloned native object.
-    inner_DeviceColorValues ret = (cPtr == IntPtr.Zero) ? null : new inner_DeviceColorValues(cPtr, false);
+    // The result is built with cMemoryOwn true, so disposing or finalizing it deletes the cloned
+    // native object.
+    inner_DeviceColorValues ret = (cPtr == IntPtr.Zero) ? null : new inner_DeviceColorValues(cPtr, true);
     return ret;
   }
 
