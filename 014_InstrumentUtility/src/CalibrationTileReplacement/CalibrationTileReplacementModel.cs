@@ -47,7 +47,7 @@ namespace InstrumentUtility.CalibrationTileReplacement
 
         private void OnProgressUpdated(object sender, ElapsedEventArgs e)
         {
-            // progress starts at 0 in the constructor and only grows. After three ticks the event
+            // progress is reset to 0 at the start of each run and only grows. After three ticks the event
             // carries 3.
             progress++;
             GenericEventWithArgumentHandlerHelper.FireEvent(IncrementCalibrationProgressEvent, progress);
@@ -110,6 +110,7 @@ namespace InstrumentUtility.CalibrationTileReplacement
             {
                 // Every exit path below stops the timer before firing its event, so the progress
                 // ticks end with either the completed or the failed event.
+                progress = 0;
                 _timer.Start();
 
                 //The configure canonical needs to be called prior to attempting
