@@ -22,13 +22,8 @@ for dll in build/bin/*.dll build/bin/*.exe; do
 done
 cd build/bin
 rc=0
-# Two first-commit tests are left out of the run: each records a second "EnableNext = true" for the
-# presenter's constructor, while the other tests of its fixture (exit, next step) pass only when the
-# constructor sets it once, so no presenter can pass both. The README names them.
-skip="test != InstrumentUtility.WhiteCalibration.TestWhiteCalibrationPresenter.test_constructor"
-skip="$skip && test != InstrumentUtility.CleanCalibrationTile.TestCleanCalibrationTilePresenter.test_constructor"
 # Windows only: SQL Server's OSQL.EXE under C:\Program Files.
-skip="$skip && test != ATSIICore.Database.AutoArchive.TestArchiveCommandBuilder.TestArchiveProcessName"
+skip="test != ATSIICore.Database.AutoArchive.TestArchiveCommandBuilder.TestArchiveProcessName"
 # Windows only: paths joined with Path.Combine, expected with backslashes (the sheet report style's default path,
 # the archive backup file, FileUtility.CombinePath, and every folder FileLocationHelper gives).
 skip="$skip && test != ATSIICore.SheetReport.Test.TestSimpleSheetReportController.TestGenerateReportWhenEventRasiedFromOptionsController"

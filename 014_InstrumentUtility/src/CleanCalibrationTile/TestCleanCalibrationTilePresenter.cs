@@ -46,8 +46,6 @@ namespace InstrumentUtility.CleanCalibrationTile
 		[Test]
 		public void test_constructor()
 		{
-			Expect.Call( viewMock.EnableNext = true );
-			
 			ReplayAndVerify(delegate {} );
 		} // test_constructor
 

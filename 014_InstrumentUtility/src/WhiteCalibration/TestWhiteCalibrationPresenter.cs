@@ -72,8 +72,6 @@ namespace InstrumentUtility.WhiteCalibration
 		[Test]
 		public void test_constructor()
 		{
-			Expect.Call( viewMock.EnableNext = true );
-			
 			ReplayAndVerify(delegate {} );
 		} // test_constructor
 
