@@ -22,8 +22,8 @@ namespace SpectroEyeFileHandler
         {
             Name = name;
             this.physicalFilter = physicalFilter;
-            // Start is fixed at 380 here, so Init10nmSpectrum never reads StartWL from the data.
-            this.startWavelength = 380;
+            // Start is left unknown here, so Init10nmSpectrum reads StartWL from the data.
+            this.startWavelength = 0;
             this.calibrationSpace = calibrationSpace;
             Init(reflectanceSpectrum);
         }
@@ -40,8 +40,8 @@ namespace SpectroEyeFileHandler
         {
             Name = name;
             this.physicalFilter = physicalFilter;
-            // The startWavelength argument is not stored; the start is always 380.
-            this.startWavelength = 380;
+            // The startWavelength argument is stored as given.
+            this.startWavelength = startWavelength;
             this.calibrationSpace = calibrationSpace;
             this.spectralValues = new double[spectralValues.Length];
             spectralValues.CopyTo(this.spectralValues, 0);
