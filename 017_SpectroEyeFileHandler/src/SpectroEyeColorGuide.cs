@@ -168,7 +168,7 @@ namespace SpectroEyeFileHandler
             stringBuilder.Append(this.Content.Substring(startPos, this.Content.Length - startPos));
             // Pads the last block with zero bytes up to blockSize. The block must start inside the
             // content, or Substring throws.
-            stringBuilder.Append('0', 2 * (startPos + blockSize - this.Content.Length));
+            stringBuilder.Append('0', startPos + 2 * blockSize - this.Content.Length);
             return stringBuilder.ToString();
         }
 
