@@ -58,7 +58,7 @@ namespace SpectroEyeFileHandler
 
         /// <summary>
         /// One color specification per filter, shared by every sample that uses that filter; it is
-        /// never cleared, so it stays tied to one helper instance.
+        /// cleared at the start of each ToCxF conversion.
         /// </summary>
         private Dictionary<CxFHelper.PhysicalFilter, ColorSpecification> colorSpecificationRepository;
 
@@ -179,8 +179,8 @@ namespace SpectroEyeFileHandler
                 {
                     streamBuilder.Append(';');
                 }
-                // Formatting uses the current culture, while reading uses the invariant culture.
-                streamBuilder.Append(deviceSpectrum.Values[i].ToString("F9"));
+                // Formatting and reading both use the invariant culture.
+                streamBuilder.Append(deviceSpectrum.Values[i].ToString("F9", CultureInfo.InvariantCulture));
             }
             streamBuilder.Append(spectrumFooter);
         }
@@ -308,6 +308,7 @@ namespace SpectroEyeFileHandler
                 ColorSpecificationCollection colorSpecificationCollection = new ColorSpecificationCollection();
                 // Restarted so ids begin at Sample1 for each conversion.
                 sampleId = 1;
+                colorSpecificationRepository.Clear();
                 List<ColorLibraryReference> referenceList = new List<ColorLibraryReference>();
                 
                 ColorLibraryReference reference;

@@ -65,6 +65,22 @@ namespace SpectroEyeFileHandler
         }
 
         [Test]
+        public void ReferenceLibraryValuesKeepDecimalPointUnderCommaCulture()
+        {
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                ISpectroEyeFile file = new SpectroEyeFileManager(XRGATransformer.CalibrationSpace.eXRGA).CxFToSpectroEye(WriteCxF("Komma.cxf", 1, true), null, null);
+                StringAssert.Contains("GMFloat=0.000000000;0.000000000;0.000000000;0.025000000;0.050000000;", file.Content);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Test]
         public void CxFWithMoreThan100ColorsGivesColorGuide()
         {
             string path = WriteCxF("BigGuide.cxf", 101, false);
