@@ -188,8 +188,12 @@ namespace PrilaRo.Core.ImportExport
                 }
             }
 
-            // If no color matched at all, the id is set to "" and the color list is cleared to
-            // empty, and the palette is still saved.
+            // If no color matched at all, the palette is left untouched and is not saved.
+            if (string.IsNullOrEmpty(selectedContextPaletteObjectId))
+            {
+                _eventAggregator.Publish(new ClearStatusRequestedEventPayload());
+                return;
+            }
             palette.ContextPaletteObjectId = selectedContextPaletteObjectId;
             
             // Add all valid colors to the palette, then save
