@@ -109,6 +109,7 @@ namespace PrilaRo.Core.Mobile
                 // Blocks until the response callback signals; without it the next color would be
                 // shown before this one is measured.
                 _measurementWait.WaitOne();
+                if (_measurementFailed) break;
             }
         }
 
@@ -122,27 +123,34 @@ namespace PrilaRo.Core.Mobile
         {
             lock (_lockObject)
             {
-                // The wait is released first, even on failure, so the loop never hangs on a bad
-                // response.
-                _measurementWait.Set();
-                if (!_deviceResponseChecker.IsResponseSuccess(response))
+                try
                 {
-                    // A failed measurement is only logged and does not set the failure flag, so
-                    // the run can complete with fewer colors than targets.
-                    if (response != null) _logger.ErrorFormat("Unable to process measurement set because of command error [{0}].", response.ErrorCodeString);
-                    return;
-                }
-
-                using (var measurementSetWrapper = response.CopyMeasurementSetWrapper())
-                {
-                    if (measurementSetWrapper == null)
+                    if (!_deviceResponseChecker.IsResponseSuccess(response))
                     {
-                        _logger.Error("Unable to process a null received measurement set.");
+                        // A failed measurement is logged and sets the failure flag, so the run
+                        // does not complete with fewer colors than targets.
+                        if (response != null) _logger.ErrorFormat("Unable to process measurement set because of command error [{0}].", response.ErrorCodeString);
+                        FireMeasurementFailed();
                         return;
                     }
 
-                    var measuredData = _measurementSetToColorConverter.Convert(measurementSetWrapper, _device.ModelNumber, false, MeasurementUVFilters.None);
-                    _measuredColors.AddRange(measuredData);
+                    using (var measurementSetWrapper = response.CopyMeasurementSetWrapper())
+                    {
+                        if (measurementSetWrapper == null)
+                        {
+                            _logger.Error("Unable to process a null received measurement set.");
+                            return;
+                        }
+
+                        var measuredData = _measurementSetToColorConverter.Convert(measurementSetWrapper, _device.ModelNumber, false, MeasurementUVFilters.None);
+                        _measuredColors.AddRange(measuredData);
+                    }
+                }
+                finally
+                {
+                    // The wait is released on every path, even on failure, so the loop never
+                    // hangs on a bad response.
+                    _measurementWait.Set();
                 }
             }
         }
