@@ -101,6 +101,8 @@ namespace PrilaRo.Core.Social {
                 signInStatus = _currentUserId == NotLoggedInUserId ? OperationStatuses.Failed : OperationStatuses.Succeeded;
             } catch (CommunicationException) {
                 signInStatus = OperationStatuses.Failed;
+            } catch (TimeoutException) {
+                signInStatus = OperationStatuses.Failed;
             }
 
             SetSignInErrorState(signInStatus, true);
@@ -477,6 +479,9 @@ namespace PrilaRo.Core.Social {
             try {
                 _currentUserId = _socialWebServiceClient.EndGetCustomerID(ar);
             } catch (CommunicationException ex) {
+                _logger.ErrorFormat("Received sign-in error:{0}{1}", Environment.NewLine, ex);
+                _currentUserId = NotLoggedInUserId;
+            } catch (TimeoutException ex) {
                 _logger.ErrorFormat("Received sign-in error:{0}{1}", Environment.NewLine, ex);
                 _currentUserId = NotLoggedInUserId;
             }
