@@ -45,8 +45,12 @@ namespace PrilaRo.Core.Utility {
                 return true;
             }
 
-            // A missing context palette yields null here and the checks below would fail on it.
+            // A missing context palette yields null here and is treated like a missing palette.
             palette = GetContextPalette(palette);
+
+            if (palette == null) {
+                return true;
+            }
 
             // An M2-only device needs a UV-excluded condition, an M0-only device a UV-included
             // one.
