@@ -36,6 +36,7 @@ namespace PrilaRo.Core.ZenviraLive
         /// auto-reset lets each Set release one wait.
         /// </summary>
         private readonly AutoResetEvent _bridgingWait = new AutoResetEvent(false);
+        private volatile IPalette _bridgingTarget;
 
         private List<IPalette> _palettesToConsider;
         private bool _shouldCreateLaunchAction;
@@ -86,7 +87,7 @@ namespace PrilaRo.Core.ZenviraLive
             {
                 // Incomplete bridge updates are ignored so the worker keeps waiting until bridging
                 // finishes.
-                if (e.Palette.IsBridgeInfoComplete)
+                if (e.Palette == _bridgingTarget && e.Palette.IsBridgeInfoComplete)
                 {
                     _bridgingWait.Set();
                 }
@@ -107,12 +108,15 @@ namespace PrilaRo.Core.ZenviraLive
             // Quit is blocked for the whole pass; ResumeQuit is reached whether the loop finishes
             // or breaks on cancellation.
             _appQuitRequestTracker.SuspendQuit(AppQuitDebugSource);
+            IList<AffectedPaletteEntry> affectedPaletteEntries;
+            var palettesWereDeleted = false;
+            try
+            {
 
             _updateStatusModel.UpdateProgress(null, Resources.ApplyUpdatesBackgroundWorker_AffectedPalettesMessage_Looking);
 
-            var affectedPaletteEntries = _affectedPaletteEntryGenerator.BuildFromUpdatedPalettes(_palettesToConsider, _defaultModelContext);
+            affectedPaletteEntries = _affectedPaletteEntryGenerator.BuildFromUpdatedPalettes(_palettesToConsider, _defaultModelContext);
 
-            var palettesWereDeleted = false;
             for (var i = 0; i < affectedPaletteEntries.Count; i++)
             {
                 // quit trying to apply updates if user chose Exit in the middle of our work
@@ -136,7 +140,11 @@ namespace PrilaRo.Core.ZenviraLive
                 }
             }
 
-            _appQuitRequestTracker.ResumeQuit(AppQuitDebugSource);
+            }
+            finally
+            {
+                _appQuitRequestTracker.ResumeQuit(AppQuitDebugSource);
+            }
 
             AddAndShowActivityItem(affectedPaletteEntries, palettesWereDeleted);
         }
@@ -198,6 +206,7 @@ namespace PrilaRo.Core.ZenviraLive
                 if (bridgeWasChanged)
                 {
                     // rebridge any entry that needs new rebridging
+                    _bridgingTarget = palette.IsUserCreatedGeneratedBridge ? palette : null;
                     _eventAggregator.Publish(
                         new RebridgePaletteRequestedEventPayload(palette, palette.BridgeConditions, palette.DisplayGamutConditions));
                     // Only user-created generated bridges are waited on and saved here; other
