@@ -93,6 +93,8 @@ namespace PrilaRo.Core.ZenviraLive {
             // Local palettes must all be loaded first, because updates are matched to existing
             // palettes by id.
             IList<AvailableUpdate> updates = GetAvailablePaletteUpdates(e, usingCachedData);
+            if (e.Cancel)
+                return;
             //Recover already-downloaded update files if they match new set of available updates
             FindPreviouslyCachedUpdates(updates);
 
@@ -143,7 +145,7 @@ namespace PrilaRo.Core.ZenviraLive {
                 // never get the same label.
                 if (!update.SimpleName.IsNullOrEmpty()) {
                     string identifier = update.SimpleName;
-                    if (!zenviraLiveUpdates.Any(x => x != update && x.SimpleName.Equals(identifier)))
+                    if (!zenviraLiveUpdates.Any(x => x != update && identifier.Equals(x.SimpleName)))
                         updateName = identifier;
                 }
 
