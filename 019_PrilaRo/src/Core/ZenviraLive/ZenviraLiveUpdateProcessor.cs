@@ -594,7 +594,7 @@ namespace PrilaRo.Core.ZenviraLive
             // attempted. If only some were attempted, the flow goes on so the rest can still be
             // described or applied.
             if ((CurrentStep == ZenviraLiveUpdateStep.DownloadExistingUpdates || CurrentStep == ZenviraLiveUpdateStep.DownloadSelectedUpdates)
-                && updatesDownloaded.Count == 0 && updatesProcessed.Count == _availableUpdates.Count)
+                && updatesDownloaded.Count == 0 && (_availableUpdates == null || updatesProcessed.Count == _availableUpdates.Count))
                 {
                     _logger.Info("No updates downloaded successfully, completing process");
                     CompleteUpdateCheck();
