@@ -302,7 +302,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IBrandOwner GetBrandOwnerForId(Guid brandOwnerId)
         {
             var doc = CallWebService(ObjectTypes.BrandOwner);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.BrandOwnerFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.BrandOwnerFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetBrandOwnerForId(Guid brandOwnerID, Action<IBrandOwner> callBack)
@@ -467,7 +467,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IColorSpecification GetColorSpecificationForId(Guid colorSpecificationId)
         {
             var doc = CallWebService(ObjectTypes.ColorSpecification);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.ColorSpecificationFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.ColorSpecificationFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetColorSpecificationForId(Guid colorSpecificationId, Action<IColorSpecification> callBack)
@@ -503,7 +503,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IFinish GetFinishForId(Guid finishId)
         {
             var doc = CallWebService(ObjectTypes.Finish);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.FinishFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.FinishFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetFinishForId(Guid finishId, Action<IFinish> callBack)
@@ -540,7 +540,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IZenviraLivePalette GetPaletteForId(Guid paletteId)
         {
             var doc = CallWebService(ObjectTypes.Palette);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PaletteFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PaletteFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetPaletteForId(Guid brandOwnerID, Action<IZenviraLivePalette> callBack)
@@ -571,7 +571,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IPrintingCondition GetPrintingConditionForId(Guid printingConditionsId)
         {
             var doc = CallWebService(ObjectTypes.PrintingCondition);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PrintingConditionFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PrintingConditionFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetPrintingConditionForId(Guid printingConditionsId, Action<IPrintingCondition> callBack)
@@ -602,7 +602,7 @@ namespace PrilaRo.Core.ZenviraLive
         public ISubstrate GetSubstrateForId(Guid substrateId)
         {
             var doc = CallWebService(ObjectTypes.Substrate);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.SubstrateFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.SubstrateFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetSubstrateForId(Guid substrateId, Action<ISubstrate> callBack)
@@ -633,7 +633,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IWorkflow GetWorkFlowForId(Guid workFlowId)
         {
             var doc = CallWebService(ObjectTypes.Workflow);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkflowFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkflowFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetWorkFlowForId(Guid workFlowId, Action<IWorkflow> callBack)
@@ -664,7 +664,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IWorkingStandard GetWorkingStandardForId(Guid workingStandardId)
         {
             var doc = CallWebService(ObjectTypes.WorkingStandard);
-            return doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkingStandardFromElement(doc.Root.FirstNode as XElement) : null;
+            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkingStandardFromElement(doc.Root.FirstNode as XElement) : null;
         }
 
         public void BeginGetWorkingStandardForId(Guid workingStandardId, Action<IWorkingStandard> callBack)
