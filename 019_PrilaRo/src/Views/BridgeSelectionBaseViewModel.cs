@@ -90,7 +90,7 @@ namespace PrilaRo.Views
             // SafeDispatch runs the action synchronously on the calling thread.
             _dispatcherWrapper.SafeDispatch(() =>
             {
-                _bridgeToItems.Clear();
+                BridgeToItems.Clear();
                 _bridgeToItems.AddRange(_bridgeToItemListModel.BridgeToItems);
             });
             _setDisplaySelectedBridgeToItem = true;
@@ -143,7 +143,7 @@ namespace PrilaRo.Views
         public ObservableCollection<INamedBridgeItem> BridgeToItems
         {
             // Created lazily from the model's current items; later changes arrive through
-            // OnBridgeToItemsListChanged, which assumes this getter has already run.
+            // OnBridgeToItemsListChanged, which creates the collection through this getter if needed.
             get { return _bridgeToItems ?? (_bridgeToItems = new ObservableCollection<INamedBridgeItem>( _bridgeToItemListModel.BridgeToItems )); }
         }
 
