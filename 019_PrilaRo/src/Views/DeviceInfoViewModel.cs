@@ -92,6 +92,9 @@ namespace PrilaRo.Views
         {
             // Only a measurement started on the selected instrument counts; one on any other
             // instrument clears the flag.
+            if (_selectedDevice == null)
+                return;
+
             _isMeasuring = device.Name == _selectedDevice.Name;
             SetDeviceInfo();
         }
@@ -101,12 +104,18 @@ namespace PrilaRo.Views
             // A calibration request or received colours both end the measuring state shown on the
             // page.
             _isMeasuring = false;
+            if (_selectedDevice == null)
+                return;
+
             SetDeviceInfo();
         }
 
         private void OnMeasuredColorsReceived(IDevice device, IXRMeasurementSetWrapper measurements)
         {
             _isMeasuring = false;
+            if (_selectedDevice == null)
+                return;
+
             SetDeviceInfo();
         }
 
