@@ -95,6 +95,11 @@ namespace PrilaRo.Views
 
 		private void OnDevicesUpdated()
 		{
+			if (!HasSelectedDisplay)
+			{
+				return;
+			}
+
 			// Rebuilding the controls comes first so the notifications below report the new device
 			// and enabled state.
 			ResetProfileControls();
@@ -130,6 +135,7 @@ namespace PrilaRo.Views
 				SelectedProfileApp = null;
 
 				ShowAppSelection();
+				_commandHandler.RaiseCanExecuteChanged(GoToProfileStepCommand);
 
 				//There are cases where ShowAppSelection() will not notify when AreDeviceSelectionControlsVisible changes, so we do it here
 				NotifyAllPublicPropertiesChanged();
