@@ -58,6 +58,11 @@ namespace PrilaRo.Views
         /// close-and-go-back cannot interleave.
         /// </summary>
         private readonly object _lockObject = new object();
+        /// <summary>
+        /// Changed each time the page is left or disposed, so a session opened in the background
+        /// for an earlier activation is closed instead of kept.
+        /// </summary>
+        private int _sessionGeneration;
 
         #endregion
         #region Constructors, Destructors, and Factory Methods
@@ -112,7 +117,11 @@ namespace PrilaRo.Views
             _deviceCenter.MeasuredColorsReceived -= OnMeasuredColorsReceived;
             _mobileDisplayMeasurementWorker.MeasurementComplete -= OnMeasurementComplete;
             _mobileDisplayMeasurementWorker.MeasurementFailed -= OnMeasurementFailed;
-            CloseSessions();
+            lock (_lockObject)
+            {
+                _sessionGeneration++;
+                CloseSessions();
+            }
         }
 
         /// <summary>
@@ -317,7 +326,11 @@ namespace PrilaRo.Views
 
         protected override void OnLeftPage()
         {
-            CancelMeasurementAndCloseSessions();
+            lock (_lockObject)
+            {
+                _sessionGeneration++;
+                CancelMeasurementAndCloseSessions();
+            }
         }
 
         private void CancelMeasurementAndCloseSessions()
@@ -359,6 +372,7 @@ namespace PrilaRo.Views
         private void BeginOpenMobileServiceSession()
         {
             CurrentProfileStep = ProfileSteps.OpenMobileServiceSession;
+            int generation = _sessionGeneration;
 
             // Don't want to lock up the UI, so begin on a separate thread.
             _delegateHelper.BeginInvoke(() => {
@@ -368,10 +382,22 @@ namespace PrilaRo.Views
                 var serviceInfo = _selectedDisplay.MobileServiceInfo;
                 // The service session opens first because it is lightweight and the calibration
                 // session is created from it.
-                _mobileServiceSession = _zenviraMobileFactory.CreateMobileSession(serviceInfo.HostName, serviceInfo.Port);
+                var serviceSession = _zenviraMobileFactory.CreateMobileSession(serviceInfo.HostName, serviceInfo.Port);
                 // The computer name identifies this client to the mobile service; a refused open
                 // ends in failure with no retry.
-                if (_mobileServiceSession.Open(_processUtility.ComputerName))
+                bool isOpen = serviceSession.Open(_processUtility.ComputerName);
+                lock (_lockObject)
+                {
+                    if (generation != _sessionGeneration)
+                    {
+                        serviceSession.Close();
+                        return;
+                    }
+
+                    _mobileServiceSession = serviceSession;
+                }
+
+                if (isOpen)
                 {
                     BeginOpenMobileCalibrationSession();
                 }
@@ -388,10 +414,34 @@ namespace PrilaRo.Views
 
             // Don't want to lock up the UI, so begin on a separate thread.
             _delegateHelper.BeginInvoke(() => {
+                int generation;
+                MobileCommunications.IMobileZenviraServiceSession serviceSession;
+                lock (_lockObject)
+                {
+                    generation = _sessionGeneration;
+                    serviceSession = _mobileServiceSession;
+                }
+
+                if (serviceSession == null)
+                {
+                    return;
+                }
+
                 // A null result means the device declined calibration; the service session stays
                 // open until the page closes it.
-                _mobileCalibrationSession = _mobileServiceSession.CalibrateDisplay();
-                if (_mobileCalibrationSession == null)
+                var calibrationSession = serviceSession.CalibrateDisplay();
+                lock (_lockObject)
+                {
+                    if (generation != _sessionGeneration)
+                    {
+                        calibrationSession?.Close();
+                        return;
+                    }
+
+                    _mobileCalibrationSession = calibrationSession;
+                }
+
+                if (calibrationSession == null)
                 {
                     CurrentProfileStep = ProfileSteps.ProfileFailed;
                     return;
@@ -694,13 +744,14 @@ namespace PrilaRo.Views
                 if (profileData != null)
                 {
                     // Generated a profile, so try uploading it to the mobile device
-                    if (_mobileServiceSession.UploadProfile(profileData))
+                    var serviceSession = _mobileServiceSession;
+                    if (serviceSession != null && serviceSession.UploadProfile(profileData))
                     {
                         _logger.Info("Successfully uploaded mobile display profile.");
                         _selectedDisplay.MobileServiceInfo.DisplayProfileName = profileName;
                         // Convert to appropriate date
                         double profileSeconds = _dateConverter2001.ConvertToSeconds(_dateTimeUtility.Now);
-                        _selectedDisplay.MobileServiceInfo.DisplayProfileCreatedDate = profileSeconds.ToString();
+                        _selectedDisplay.MobileServiceInfo.DisplayProfileCreatedDate = profileSeconds.ToString(CultureInfo.InvariantCulture);
                         // On success the page backs out at once; the failure path below closes
                         // sessions but stays here to show the error.
                         CloseSessionsAndGoBack();
