@@ -415,7 +415,11 @@ namespace PrilaRo.Views
                 {
                     // Matched by DeviceId rather than by reference, so a device object that was
                     // recreated with the same id still counts as measuring.
-                    bool isMeasuring = _devicesInMeasuringState.Any(x => x.DeviceId == device.DeviceId);
+                    bool isMeasuring;
+                    lock (_lockObject)
+                    {
+                        isMeasuring = _devicesInMeasuringState.Any(x => x.DeviceId == device.DeviceId);
+                    }
                     var deviceInfoItem = _deviceItemFactory.GenerateDeviceInfoItem(device, _palette, isMeasuring);
                     newDeviceGroup.Items.Add(deviceInfoItem);
                 }
