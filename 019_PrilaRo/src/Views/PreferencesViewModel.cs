@@ -600,8 +600,9 @@ namespace PrilaRo.Views
 
         public void Configure(bool shouldStartOnExportTab)
         {
-            // The flag is not read; the export tab is always selected.
-            View.SelectExportTab();
+            // The export tab is selected only when the flag asks for it.
+            if (shouldStartOnExportTab)
+                View.SelectExportTab();
         }
 
         public bool ShouldShowZenviraLiveTab
@@ -628,10 +629,12 @@ namespace PrilaRo.Views
         public void RemoveDeltaETolerance(Object arg)
         {
             // The index is taken from a fresh copy of the model list, so it matches the model's
-            // positions. The entry above the removed one is then selected.
+            // positions. The entry above the removed one, or else the new first entry, is then selected.
             int index = Tolerances.IndexOf(SelectedTolerance);
             _deltaEToleranceListModel.Tolerances.Remove(SelectedTolerance);
-            SelectedTolerance = _deltaEToleranceListModel.Tolerances.ElementAt(index - 1);
+            SelectedTolerance = index > 0
+                ? _deltaEToleranceListModel.Tolerances.ElementAt(index - 1)
+                : _deltaEToleranceListModel.Tolerances.FirstOrDefault();
             NotifyPropertyChanged("SelectedTolerance");
             NotifyPropertyChanged("Tolerances");
         }
