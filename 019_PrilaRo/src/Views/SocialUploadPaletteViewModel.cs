@@ -32,6 +32,7 @@ namespace PrilaRo.Views
         private string _emailList;
         private ICommand _exportCommand;
         private Dictionary<IPalette, ISocialFileUploadActivityItem> _queuedItems;
+        private readonly Dictionary<IPalette, Queue<ISocialFileUploadActivityItem>> _waitingItems = new Dictionary<IPalette, Queue<ISocialFileUploadActivityItem>>();
         private ICommand _cancelCommand;
 
         public SocialUploadPaletteViewModel(
@@ -79,7 +80,19 @@ namespace PrilaRo.Views
                     return;
                 }
 
-                QueuedItems.Remove(palette);
+                Queue<ISocialFileUploadActivityItem> waiting;
+                if (_waitingItems.TryGetValue(palette, out waiting))
+                {
+                    QueuedItems[palette] = waiting.Dequeue();
+                    if (waiting.Count == 0)
+                    {
+                        _waitingItems.Remove(palette);
+                    }
+                }
+                else
+                {
+                    QueuedItems.Remove(palette);
+                }
             }
 
             // The upload uses the saved result, not the palette that was queued. Its file path and
@@ -157,8 +170,22 @@ namespace PrilaRo.Views
                 // never start.
                 lock (_syncRoot)
                 {
-                    // Dictionary.Add throws if this palette is already waiting for its save.
-                    QueuedItems.Add(palette, activityItem);
+                    // A palette already waiting for its save queues this item behind the earlier one.
+                    if (QueuedItems.ContainsKey(palette))
+                    {
+                        Queue<ISocialFileUploadActivityItem> waiting;
+                        if (!_waitingItems.TryGetValue(palette, out waiting))
+                        {
+                            waiting = new Queue<ISocialFileUploadActivityItem>();
+                            _waitingItems.Add(palette, waiting);
+                        }
+
+                        waiting.Enqueue(activityItem);
+                    }
+                    else
+                    {
+                        QueuedItems.Add(palette, activityItem);
+                    }
                 }
 
                 _eventAggregator.Publish(new PaletteSaveBridgeRequestedInContextEventPayload(palette, _modelContext, false));
