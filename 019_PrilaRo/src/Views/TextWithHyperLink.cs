@@ -59,9 +59,10 @@ namespace PrilaRo.Views
 
         private static void SplitFullStringIntoParts(string fullString)
         {
-            // Without '[', the whole string is shown as text, followed by an empty link.
+            // Without '[' or a ']' after it, the whole string is shown as text, followed by an empty link.
             var startIndex = fullString.IndexOf(StartDelimiter);
-            if (startIndex < 0)
+            var endIndex = fullString.IndexOf(EndDelimiter, startIndex + 1);
+            if (startIndex < 0 || endIndex < 0)
             {
                 _beforeText = fullString;
                 _linkText = string.Empty;
@@ -70,10 +71,9 @@ namespace PrilaRo.Views
             }
 
             _beforeText = fullString.Substring(0, startIndex);
-            // The link text runs from just after '[' up to the first ']'. If ']' is missing or
-            // comes before '[', the computed length is negative and Substring throws.
-            _linkText = fullString.Substring(_beforeText.Length + 1, fullString.IndexOf(EndDelimiter) - _beforeText.Length - 1);
-            _afterText = fullString.Substring(fullString.IndexOf(EndDelimiter) + 1);
+            // The link text runs from just after '[' up to the first ']' that follows it.
+            _linkText = fullString.Substring(_beforeText.Length + 1, endIndex - _beforeText.Length - 1);
+            _afterText = fullString.Substring(endIndex + 1);
         }
 
         private static void SetHyperLinkTextAndBinding()
