@@ -33,7 +33,7 @@ public class ColorSpaceAdobeRGBType : ColorSpaceType {
   public override void Dispose() {
     lock(this) {
       // Deletes only when this wrapper owns the memory; wrappers built with cMemoryOwn false, such
-      // as those returned by clone or getters, never free native memory.
+      // as those returned by getters, never free native memory.
       if(swigCPtr.Handle != IntPtr.Zero && swigCMemOwn) {
         // Ownership is cleared before the delete, so a repeated Dispose skips it.
         swigCMemOwn = false;
@@ -67,12 +67,12 @@ public class ColorSpaceAdobeRGBType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The returned wrapper does not own the native clone, so disposing it never frees that memory. A
+  /// The returned wrapper owns the native clone, so disposing it frees that memory. A
   /// zero pointer yields null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceAdobeRGBType_clone(swigCPtr);
-    ColorSpaceAdobeRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceAdobeRGBType(cPtr, false);
+    ColorSpaceAdobeRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceAdobeRGBType(cPtr, true);
     return ret;
   }
 

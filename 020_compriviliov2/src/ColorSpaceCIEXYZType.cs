@@ -30,7 +30,7 @@ public class ColorSpaceCIEXYZType : ColorSpaceType {
   public override void Dispose() {
     lock(this) {
       // Only an owning wrapper deletes native memory; wrappers built with ownership false, such as
-      // clone results, leave it alone.
+      // those returned by getters, leave it alone.
       if(swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn) {
         // The flag is cleared before the delete call so that a repeated or concurrent Dispose
         // cannot free the same memory twice.
@@ -58,9 +58,9 @@ public class ColorSpaceCIEXYZType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceCIEXYZType_clone(swigCPtr);
-    // The wrapper is created without ownership, so disposing it never frees the clone, and a zero
+    // The wrapper is created with ownership, so disposing it frees the clone, and a zero
     // pointer yields null.
-    ColorSpaceCIEXYZType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceCIEXYZType(cPtr, false);
+    ColorSpaceCIEXYZType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceCIEXYZType(cPtr, true);
     return ret;
   }
 

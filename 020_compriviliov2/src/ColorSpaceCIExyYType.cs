@@ -56,9 +56,9 @@ public class ColorSpaceCIExyYType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr tmp = CxFModulePINVOKE.ColorSpaceCIExyYType_clone(swigCPtr);
-    // The clone wrapper is created with ownership false, so disposing it never deletes the native
+    // The clone wrapper is created with ownership true, so disposing it deletes the native
     // clone.
-    ColorSpaceCIExyYType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIExyYType(tmp, false);
+    ColorSpaceCIExyYType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIExyYType(tmp, true);
     return ret;
   }
 

@@ -46,12 +46,12 @@ public class ColorSpaceEmissiveGenericType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The returned wrapper does not own the clone, so disposing it never frees the native object; a
+  /// The returned wrapper owns the clone, so disposing it frees the native object; a
   /// zero pointer comes back as null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceEmissiveGenericType_clone(swigCPtr);
-    ColorSpaceEmissiveGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveGenericType(cPtr, false);
+    ColorSpaceEmissiveGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveGenericType(cPtr, true);
     return ret;
   }
 

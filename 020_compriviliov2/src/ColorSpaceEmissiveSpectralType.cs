@@ -49,9 +49,9 @@ public class ColorSpaceEmissiveSpectralType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceEmissiveSpectralType_clone(swigCPtr);
-    // A zero pointer from the native side yields null; otherwise the result is a non-owning
+    // A zero pointer from the native side yields null; otherwise the result is an owning
     // wrapper.
-    ColorSpaceEmissiveSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveSpectralType(cPtr, false);
+    ColorSpaceEmissiveSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveSpectralType(cPtr, true);
     return ret;
   }
 

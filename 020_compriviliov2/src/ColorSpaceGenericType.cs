@@ -55,9 +55,9 @@ public class ColorSpaceGenericType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceGenericType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing the result does not free the native
+    // The clone is wrapped with ownership, so disposing the result frees the native
     // copy.
-    ColorSpaceGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceGenericType(cPtr, false);
+    ColorSpaceGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceGenericType(cPtr, true);
     return ret;
   }
 

@@ -41,12 +41,12 @@ public class ColorSpaceHSLType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone wrapper is created with cMemoryOwn false, so disposing it never frees the native
+  /// The clone wrapper is created with cMemoryOwn true, so disposing it frees the native
   /// copy; a zero pointer gives null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceHSLType_clone(swigCPtr);
-    ColorSpaceHSLType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceHSLType(cPtr, false);
+    ColorSpaceHSLType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceHSLType(cPtr, true);
     return ret;
   }
 

@@ -42,12 +42,12 @@ public class ColorSpaceHSVType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone is returned as a non-owning wrapper, or as null when the native call gives a zero
+  /// The clone is returned as an owning wrapper, or as null when the native call gives a zero
   /// pointer.
   /// </summary>
   public override ColorSpaceType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceHSVType_clone(swigCPtr);
-    ColorSpaceHSVType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceHSVType(cPtr, false);
+    ColorSpaceHSVType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceHSVType(cPtr, true);
     return ret;
   }
 

@@ -48,8 +48,8 @@ public class ColorSpaceNCSType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceNCSType_clone(swigCPtr);
-    // Non-owning wrapper; the clone's native lifetime is not tied to this object.
-    ColorSpaceNCSType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceNCSType(cPtr, false);
+    // Owning wrapper; the clone's native copy is freed with it.
+    ColorSpaceNCSType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceNCSType(cPtr, true);
     return ret;
   }
 

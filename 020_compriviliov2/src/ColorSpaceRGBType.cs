@@ -60,9 +60,9 @@ public class ColorSpaceRGBType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceRGBType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing this wrapper never deletes the native
+    // The clone is wrapped with ownership, so disposing this wrapper deletes the native
     // copy.
-    ColorSpaceRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceRGBType(cPtr, false);
+    ColorSpaceRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceRGBType(cPtr, true);
     return ret;
   }
 

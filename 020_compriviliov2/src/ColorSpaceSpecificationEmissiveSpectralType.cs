@@ -46,11 +46,11 @@ public class ColorSpaceSpecificationEmissiveSpectralType : ColorSpaceSpecificati
   }
 
   /// <summary>
-  /// The clone wrapper does not own its pointer (cMemoryOwn false); a zero pointer yields null.
+  /// The clone wrapper owns its pointer (cMemoryOwn true); a zero pointer yields null.
   /// </summary>
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationEmissiveSpectralType_clone(swigCPtr);
-    ColorSpaceSpecificationEmissiveSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveSpectralType(cPtr, false);
+    ColorSpaceSpecificationEmissiveSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveSpectralType(cPtr, true);
     return ret;
   }
 

@@ -48,11 +48,11 @@ public class ColorSpaceSpecificationEmissiveType : ColorSpaceSpecificationType {
   }
 
   /// <summary>
-  /// The returned clone is not owned by its wrapper, so dispose will not free it.
+  /// The returned clone is owned by its wrapper, so dispose frees it.
   /// </summary>
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationEmissiveType_clone(swigCPtr);
-    ColorSpaceSpecificationEmissiveType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveType(cPtr, false);
+    ColorSpaceSpecificationEmissiveType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveType(cPtr, true);
     return ret;
   }
 

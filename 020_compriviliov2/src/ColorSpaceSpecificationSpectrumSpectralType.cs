@@ -49,12 +49,12 @@ public class ColorSpaceSpecificationSpectrumSpectralType : ColorSpaceSpecificati
   }
 
   /// <summary>
-  /// The copy is wrapped with ownership false, so this wrapper never frees it; a zero pointer
+  /// The copy is wrapped with ownership true, so this wrapper frees it; a zero pointer
   /// yields null.
   /// </summary>
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationSpectrumSpectralType_clone(swigCPtr);
-    ColorSpaceSpecificationSpectrumSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumSpectralType(cPtr, false);
+    ColorSpaceSpecificationSpectrumSpectralType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumSpectralType(cPtr, true);
     return ret;
   }
 

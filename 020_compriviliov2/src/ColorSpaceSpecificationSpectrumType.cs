@@ -35,7 +35,7 @@ public class ColorSpaceSpecificationSpectrumType : ColorSpaceSpecificationType {
 
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationSpectrumType_clone(swigCPtr);
-    ColorSpaceSpecificationSpectrumType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumType(cPtr, false);
+    ColorSpaceSpecificationSpectrumType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumType(cPtr, true);
     return ret;
   }
 

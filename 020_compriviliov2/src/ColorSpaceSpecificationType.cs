@@ -38,7 +38,7 @@ public class ColorSpaceSpecificationType : IDisposable {
 
   public virtual ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationType_clone(swigCPtr);
-    ColorSpaceSpecificationType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationType(cPtr, false);
+    ColorSpaceSpecificationType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationType(cPtr, true);
     return ret;
   }
 

@@ -38,7 +38,7 @@ public class ColorSpaceType : IDisposable {
 
   public virtual ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceType_clone(swigCPtr);
-    ColorSpaceType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceType(cPtr, false);
+    ColorSpaceType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceType(cPtr, true);
     return ret;
   }
 

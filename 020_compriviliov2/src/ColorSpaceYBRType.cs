@@ -62,12 +62,12 @@ public class ColorSpaceYBRType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so this wrapper never frees it.
+  /// The clone is wrapped with ownership, so this wrapper frees it.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceYBRType_clone(swigCPtr);
     // A zero pointer from native code becomes null instead of a wrapper around nothing.
-    ColorSpaceYBRType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYBRType(cPtr, false);
+    ColorSpaceYBRType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYBRType(cPtr, true);
     return ret;
   }
 

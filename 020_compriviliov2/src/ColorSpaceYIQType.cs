@@ -61,8 +61,8 @@ public class ColorSpaceYIQType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceYIQType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing it never frees the native copy.
-    ColorSpaceYIQType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYIQType(cPtr, false);
+    // The clone is wrapped with ownership, so disposing it frees the native copy.
+    ColorSpaceYIQType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYIQType(cPtr, true);
     return ret;
   }
 

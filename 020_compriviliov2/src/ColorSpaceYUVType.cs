@@ -45,12 +45,12 @@ public class ColorSpaceYUVType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone's wrapper does not own its native copy, and a zero result becomes null, so callers
+  /// The clone's wrapper owns its native copy, and a zero result becomes null, so callers
   /// must test for null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceYUVType_clone(swigCPtr);
-    ColorSpaceYUVType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYUVType(cPtr, false);
+    ColorSpaceYUVType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceYUVType(cPtr, true);
     return ret;
   }
 

@@ -66,10 +66,10 @@ public class ColorSpaceZENVIRAHexachromeType : ColorSpaceType {
   /// clone method: virtual
   /// </summary>
   public override ColorSpaceType clone() {
-    // The clone is wrapped with ownership false, so disposing this wrapper never frees the native
+    // The clone is wrapped with ownership true, so disposing this wrapper frees the native
     // copy; a null native result yields null.
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceZENVIRAHexachromeType_clone(swigCPtr);
-    ColorSpaceZENVIRAHexachromeType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceZENVIRAHexachromeType(cPtr, false);
+    ColorSpaceZENVIRAHexachromeType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceZENVIRAHexachromeType(cPtr, true);
     return ret;
   }
 

@@ -44,10 +44,10 @@ public class ColorSpaceZENVIRAType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so it is not freed by Dispose; a zero pointer from
+  /// The clone is wrapped with ownership, so it is freed by Dispose; a zero pointer from
   /// native code returns null.
   /// </summary>
-  public override ColorSpaceType clone() { IntPtr cPtr = CxFModulePINVOKE.ColorSpaceZENVIRAType_clone(swigCPtr); ColorSpaceZENVIRAType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceZENVIRAType(cPtr, false); return ret; }
+  public override ColorSpaceType clone() { IntPtr cPtr = CxFModulePINVOKE.ColorSpaceZENVIRAType_clone(swigCPtr); ColorSpaceZENVIRAType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceZENVIRAType(cPtr, true); return ret; }
   public void swap(ColorSpaceZENVIRAType ar_rhs) {
     CxFModulePINVOKE.ColorSpaceZENVIRAType_swap(swigCPtr, ColorSpaceZENVIRAType.getCPtr(ar_rhs));if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPendingException.Retrieve();
   }

@@ -522,12 +522,12 @@ public class ColorSpaceCMYKType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The wrapper is created with ownership false even though it comes from a clone, so it never
-  /// frees the native clone; a zero pointer gives null.
+  /// The wrapper is created with ownership true, as it comes from a clone, so it frees
+  /// the native clone; a zero pointer gives null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceCMYKType_clone(swigCPtr);
-    ColorSpaceCMYKType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceCMYKType(cPtr, false);
+    ColorSpaceCMYKType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceCMYKType(cPtr, true);
     return ret;
   }
 

@@ -30,7 +30,7 @@ public class ColorSpaceSRGBType : ColorSpaceType {
   public override void Dispose() {
     lock(this) {
       // Native memory is freed only when this wrapper owns it. Wrappers made with cMemoryOwn false
-      // (clone results, child getters) only drop the handle, so disposing them never deletes
+      // (child getters) only drop the handle, so disposing them never deletes
       // memory held by a parent.
       if(swigCPtr.Handle != System.IntPtr.Zero && swigCMemOwn) {
         // Clearing ownership before the delete call means a second Dispose, or the finalizer
@@ -59,9 +59,9 @@ public class ColorSpaceSRGBType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSRGBType_clone(swigCPtr);
-    // The clone comes back with cMemoryOwn false, so disposing it never frees the native copy. A
+    // The clone comes back with cMemoryOwn true, so disposing it frees the native copy. A
     // zero pointer from the native side becomes null here instead of a wrapper around nothing.
-    ColorSpaceSRGBType ret = (cPtr == System.IntPtr.Zero) ? null : new ColorSpaceSRGBType(cPtr, false);
+    ColorSpaceSRGBType ret = (cPtr == System.IntPtr.Zero) ? null : new ColorSpaceSRGBType(cPtr, true);
     return ret;
   }
 
@@ -278,8 +278,8 @@ public class ColorSpaceEmissiveCIEXYZType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceEmissiveCIEXYZType_clone(swigCPtr);
-    // Returns a non-owning wrapper, or null when the native clone gives a zero pointer.
-    ColorSpaceEmissiveCIEXYZType ret = (cPtr == System.IntPtr.Zero) ? null : new ColorSpaceEmissiveCIEXYZType(cPtr, false);
+    // Returns an owning wrapper, or null when the native clone gives a zero pointer.
+    ColorSpaceEmissiveCIEXYZType ret = (cPtr == System.IntPtr.Zero) ? null : new ColorSpaceEmissiveCIEXYZType(cPtr, true);
     return ret;
   }
 

@@ -44,11 +44,11 @@ public class ColorSpaceDensityType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone wrapper does not own its pointer, so it never frees the copy.
+  /// The clone wrapper owns its pointer, so it frees the copy.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceDensityType_clone(swigCPtr);
-    ColorSpaceDensityType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceDensityType(cPtr, false);
+    ColorSpaceDensityType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceDensityType(cPtr, true);
     return ret;
   }
 

@@ -76,12 +76,12 @@ public class ColorSpaceSpecificationEmissiveTristimulusType : ColorSpaceSpecific
   }
 
   /// <summary>
-  /// The wrapper is built with ownership false, so the returned clone is never freed by this
+  /// The wrapper is built with ownership true, so the returned clone is freed by this
   /// wrapper. A zero pointer gives null.
   /// </summary>
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationEmissiveTristimulusType_clone(swigCPtr);
-    ColorSpaceSpecificationEmissiveTristimulusType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveTristimulusType(cPtr, false);
+    ColorSpaceSpecificationEmissiveTristimulusType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveTristimulusType(cPtr, true);
     return ret;
   }
 

@@ -624,13 +624,13 @@ namespace com
                 }
 
                 /// <summary>
-                /// The clone is returned as ColorSpaceType with cMemoryOwn false, so disposing it
-                /// leaves the native copy in place.
+                /// The clone is returned as ColorSpaceType with cMemoryOwn true, so disposing it
+                /// frees the native copy.
                 /// </summary>
                 public override ColorSpaceType clone()
                 {
                     global::System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceMunsellType_clone(swigCPtr);
-                    ColorSpaceMunsellType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceMunsellType(cPtr, false);
+                    ColorSpaceMunsellType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceMunsellType(cPtr, true);
                     return ret;
                 }
 
