@@ -52,12 +52,12 @@ public class ColorSpaceAdobeWideGamutRGBType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so disposing the returned wrapper never deletes the
+  /// The clone is wrapped with ownership, so disposing the returned wrapper deletes the
   /// native clone. A zero pointer gives null.
   /// </summary>
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceAdobeWideGamutRGBType_clone(swigCPtr);
-    ColorSpaceAdobeWideGamutRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceAdobeWideGamutRGBType(cPtr, false);
+    ColorSpaceAdobeWideGamutRGBType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceAdobeWideGamutRGBType(cPtr, true);
     return ret;
   }
 
