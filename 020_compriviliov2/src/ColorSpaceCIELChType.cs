@@ -48,8 +48,8 @@ public class ColorSpaceCIELChType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceCIELChType_clone(swigCPtr);
-    // The clone is not owned, so the managed side never frees it.
-    ColorSpaceCIELChType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceCIELChType(cPtr, false);
+    // The clone is owned, so the managed side frees it on Dispose.
+    ColorSpaceCIELChType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceCIELChType(cPtr, true);
     return ret;
   }
 
