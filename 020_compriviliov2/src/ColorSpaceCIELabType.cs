@@ -53,8 +53,8 @@ public class ColorSpaceCIELabType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr tmp = CxFModulePINVOKE.ColorSpaceCIELabType_clone(swigCPtr);
-    // Non-owning clone wrapper; disposing it leaves the native clone in place.
-    ColorSpaceCIELabType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIELabType(tmp, false);
+    // Owning clone wrapper; disposing it deletes the native clone.
+    ColorSpaceCIELabType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIELabType(tmp, true);
     return ret;
   }
 
