@@ -53,8 +53,8 @@ public class ColorSpaceCIELuvType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr tmp = CxFModulePINVOKE.ColorSpaceCIELuvType_clone(swigCPtr);
-    // Non-owning clone wrapper; disposing it leaves the native clone in place.
-    ColorSpaceCIELuvType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIELuvType(tmp, false);
+    // Owning clone wrapper; disposing it deletes the native clone.
+    ColorSpaceCIELuvType ret = (tmp == IntPtr.Zero) ? null : new ColorSpaceCIELuvType(tmp, true);
     return ret;
   }
 
