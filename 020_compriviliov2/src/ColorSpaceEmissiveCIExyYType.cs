@@ -60,9 +60,9 @@ public class ColorSpaceEmissiveCIExyYType : ColorSpaceType {
 
   public override ColorSpaceType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceEmissiveCIExyYType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing of the returned wrapper never frees the
-    // native copy.
-    ColorSpaceEmissiveCIExyYType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveCIExyYType(cPtr, false);
+    // The clone is wrapped with ownership, so disposing of the returned wrapper frees the native
+    // copy.
+    ColorSpaceEmissiveCIExyYType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceEmissiveCIExyYType(cPtr, true);
     return ret;
   }
 
