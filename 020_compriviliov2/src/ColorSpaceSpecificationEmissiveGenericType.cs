@@ -89,12 +89,12 @@ public class ColorSpaceSpecificationEmissiveGenericType : ColorSpaceSpecificatio
   }
 
   /// <summary>
-  /// The returned wrapper is created with ownership false, so disposing it never frees the native
+  /// The returned wrapper is created with ownership true, so disposing it frees the native
   /// clone. A zero pointer comes back as null.
   /// </summary>
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationEmissiveGenericType_clone(swigCPtr);
-    ColorSpaceSpecificationEmissiveGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveGenericType(cPtr, false);
+    ColorSpaceSpecificationEmissiveGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationEmissiveGenericType(cPtr, true);
     return ret;
   }
 
