@@ -54,9 +54,9 @@ public class ColorSpaceSpecificationSpectrumGenericType : ColorSpaceSpecificatio
 
   public override ColorSpaceSpecificationType clone() {
     IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpecificationSpectrumGenericType_clone(swigCPtr);
-    // A zero pointer from native clone yields null; the clone is wrapped with ownership false, so
-    // this wrapper never deletes it.
-    ColorSpaceSpecificationSpectrumGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumGenericType(cPtr, false);
+    // A zero pointer from native clone yields null; the clone is wrapped with ownership true, so
+    // this wrapper deletes it on dispose.
+    ColorSpaceSpecificationSpectrumGenericType ret = (cPtr == IntPtr.Zero) ? null : new ColorSpaceSpecificationSpectrumGenericType(cPtr, true);
     return ret;
   }
 
