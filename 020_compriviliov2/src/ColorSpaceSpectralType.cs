@@ -44,12 +44,12 @@ public class ColorSpaceSpectralType : ColorSpaceType {
   }
 
   /// <summary>
-  /// The clone is wrapped as non-owning, so this wrapper does not free it. A zero pointer gives
+  /// The clone is wrapped as owning, so this wrapper frees it on Dispose. A zero pointer gives
   /// null.
   /// </summary>
   public override ColorSpaceType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.ColorSpaceSpectralType_clone(swigCPtr);
-    ColorSpaceSpectralType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceSpectralType(cPtr, false);
+    ColorSpaceSpectralType ret = (cPtr == global::System.IntPtr.Zero) ? null : new ColorSpaceSpectralType(cPtr, true);
     return ret;
   }
 
