@@ -706,7 +706,7 @@ public class FunctionStdDevZType : FunctionType {
 /// </summary>
   public override FunctionType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevZType_clone(swigCPtr);
-    FunctionStdDevZType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevZType(cPtr, false);
+    FunctionStdDevZType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevZType(cPtr, true);
     return ret;
   }
 
@@ -798,7 +798,7 @@ public class FunctionStdDevLType : FunctionType {
 /// </summary>
   public override FunctionType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevLType_clone(swigCPtr);
-    FunctionStdDevLType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevLType(cPtr, false);
+    FunctionStdDevLType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevLType(cPtr, true);
     return ret;
   }
 

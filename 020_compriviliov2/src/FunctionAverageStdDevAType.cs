@@ -42,12 +42,12 @@ public class FunctionAverageStdDevAType : FunctionType {
   }
 
   /// <summary>
-  /// The returned clone does not own its native object; a zero result becomes null rather than a
+  /// The returned clone owns its native object; a zero result becomes null rather than a
   /// wrapper over a zero handle.
   /// </summary>
   public override FunctionType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionAverageStdDevAType_clone(swigCPtr);
-    FunctionAverageStdDevAType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionAverageStdDevAType(cPtr, false);
+    FunctionAverageStdDevAType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionAverageStdDevAType(cPtr, true);
     return ret;
   }
 

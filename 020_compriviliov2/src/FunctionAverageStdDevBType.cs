@@ -52,9 +52,9 @@ public class FunctionAverageStdDevBType : FunctionType {
 
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionAverageStdDevBType_clone(swigCPtr);
-    // The clone is wrapped with ownership false, so disposing the returned wrapper never frees the
+    // The clone is wrapped with ownership true, so disposing the returned wrapper frees the
     // native copy.
-    FunctionAverageStdDevBType ret = (cPtr == IntPtr.Zero) ? null : new FunctionAverageStdDevBType(cPtr, false);
+    FunctionAverageStdDevBType ret = (cPtr == IntPtr.Zero) ? null : new FunctionAverageStdDevBType(cPtr, true);
     return ret;
   }
 

@@ -48,11 +48,11 @@ public class FunctionAverageStdDevLType : FunctionType {
   }
 
   /// <summary>
-  /// The clone is returned as FunctionType but built as the derived wrapper, and it is not owned.
+  /// The clone is returned as FunctionType but built as the derived wrapper, and it is owned.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionAverageStdDevLType_clone(swigCPtr);
-    FunctionAverageStdDevLType ret = (cPtr == IntPtr.Zero) ? null : new FunctionAverageStdDevLType(cPtr, false);
+    FunctionAverageStdDevLType ret = (cPtr == IntPtr.Zero) ? null : new FunctionAverageStdDevLType(cPtr, true);
     return ret;
   }
 

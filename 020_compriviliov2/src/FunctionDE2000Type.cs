@@ -45,12 +45,12 @@ public class FunctionDE2000Type : FunctionType {
   }
 
   /// <summary>
-  /// The clone is wrapped as non-owning, so its native copy is not freed when this wrapper is
+  /// The clone is wrapped as owning, so its native copy is freed when this wrapper is
   /// disposed. A zero pointer returns null.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionDE2000Type_clone(swigCPtr);
-    FunctionDE2000Type ret = (cPtr == IntPtr.Zero) ? null : new FunctionDE2000Type(cPtr, false);
+    FunctionDE2000Type ret = (cPtr == IntPtr.Zero) ? null : new FunctionDE2000Type(cPtr, true);
     return ret;
   }
 

@@ -48,11 +48,11 @@ public class FunctionDE94Type : FunctionType {
  
   /// <summary>
   /// Returns a copy typed as FunctionType; the caller can cast it back to FunctionDE94Type. The
-  /// returned wrapper does not own the copy, and a zero pointer gives null.
+  /// returned wrapper owns the copy, and a zero pointer gives null.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionDE94Type_clone(swigCPtr);
-    FunctionDE94Type ret = (cPtr == IntPtr.Zero) ? null : new FunctionDE94Type(cPtr, false);
+    FunctionDE94Type ret = (cPtr == IntPtr.Zero) ? null : new FunctionDE94Type(cPtr, true);
     return ret;
   }
 

@@ -50,11 +50,11 @@ public class FunctionDEType : FunctionType {
   }
 
   /// <summary>
-  /// The cloned wrapper does not own its native object.
+  /// The cloned wrapper owns its native object.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionDEType_clone(swigCPtr);
-    FunctionDEType ret = (cPtr == IntPtr.Zero) ? null : new FunctionDEType(cPtr, false);
+    FunctionDEType ret = (cPtr == IntPtr.Zero) ? null : new FunctionDEType(cPtr, true);
     return ret;
   }
 

@@ -46,12 +46,12 @@ public class FunctionDEcmcType : FunctionType {
   }
 
   /// <summary>
-  /// The clone wrapper is made with cMemoryOwn false, so disposing it never frees the native copy;
+  /// The clone wrapper is made with cMemoryOwn true, so disposing it frees the native copy;
   /// a zero pointer gives null.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionDEcmcType_clone(swigCPtr);
-    FunctionDEcmcType ret = (cPtr == IntPtr.Zero) ? null : new FunctionDEcmcType(cPtr, false);
+    FunctionDEcmcType ret = (cPtr == IntPtr.Zero) ? null : new FunctionDEcmcType(cPtr, true);
     return ret;
   }
 

@@ -44,12 +44,12 @@ public class FunctionGenericType : FunctionType {
   }
 
   /// <summary>
-  /// The clone is wrapped with ownership false, so this wrapper never frees it. A zero pointer from
+  /// The clone is wrapped with ownership true, so this wrapper frees it. A zero pointer from
   /// the native side yields null.
   /// </summary>
   public override FunctionType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionGenericType_clone(swigCPtr);
-    FunctionGenericType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionGenericType(cPtr, false);
+    FunctionGenericType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionGenericType(cPtr, true);
     return ret;
   }
 

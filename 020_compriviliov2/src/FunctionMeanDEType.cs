@@ -38,12 +38,12 @@ public class FunctionMeanDEType : FunctionType {
   }
 
   /// <summary>
-  /// The clone is wrapped without ownership, so this wrapper never frees it; a zero pointer yields
+  /// The clone is wrapped with ownership, so this wrapper frees it; a zero pointer yields
   /// null.
   /// </summary>
   public override FunctionType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionMeanDEType_clone(swigCPtr);
-    FunctionMeanDEType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionMeanDEType(cPtr, false);
+    FunctionMeanDEType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionMeanDEType(cPtr, true);
     return ret;
   }
 

@@ -47,12 +47,12 @@ public class FunctionStdDevAType : FunctionType {
 
  
   /// <summary>
-  /// The clone's wrapper does not own the copy (false), so disposing it never frees the native
+  /// The clone's wrapper owns the copy (true), so disposing it frees the native
   /// clone. A zero pointer yields null.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevAType_clone(swigCPtr);
-    FunctionStdDevAType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevAType(cPtr, false);
+    FunctionStdDevAType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevAType(cPtr, true);
     return ret;
   }
 

@@ -47,9 +47,9 @@ public class FunctionStdDevBType : FunctionType {
 
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevBType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing the returned wrapper never frees the
+    // The clone is wrapped with ownership, so disposing the returned wrapper frees the
     // native copy.
-    FunctionStdDevBType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevBType(cPtr, false);
+    FunctionStdDevBType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevBType(cPtr, true);
     return ret;
   }
 

@@ -50,11 +50,11 @@ public class FunctionStdDevHType : FunctionType {
   }
 
   /// <summary>
-  /// The clone is typed as the derived class and is not owned by the wrapper.
+  /// The clone is typed as the derived class and is owned by the wrapper.
   /// </summary>
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevHType_clone(swigCPtr);
-    FunctionStdDevHType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevHType(cPtr, false);
+    FunctionStdDevHType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevHType(cPtr, true);
     return ret;
   }
 

@@ -55,9 +55,9 @@ public class FunctionStdDevXType : FunctionType {
 
   public override FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevXType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so this wrapper never frees it; a null native result
+    // The clone is wrapped with ownership, so this wrapper frees it; a null native result
     // becomes null.
-    FunctionStdDevXType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevXType(cPtr, false);
+    FunctionStdDevXType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevXType(cPtr, true);
     return ret;
   }
 

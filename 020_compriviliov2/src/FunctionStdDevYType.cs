@@ -45,10 +45,10 @@ public class FunctionStdDevYType : FunctionType {
   }
 
   /// <summary>
-  /// The clone wrapper is created with ownership false, so Dispose never frees the cloned native
+  /// The clone wrapper is created with ownership true, so Dispose frees the cloned native
   /// object; a zero pointer yields null.
   /// </summary>
-  public override FunctionType clone() { IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevYType_clone(swigCPtr); FunctionStdDevYType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevYType(cPtr, false); return ret; }
+  public override FunctionType clone() { IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevYType_clone(swigCPtr); FunctionStdDevYType ret = (cPtr == IntPtr.Zero) ? null : new FunctionStdDevYType(cPtr, true); return ret; }
   public void swap(FunctionStdDevYType ar_rhs) {
     CxFModulePINVOKE.FunctionStdDevYType_swap(swigCPtr, FunctionStdDevYType.getCPtr(ar_rhs));if (CxFModulePINVOKE.SWIGPendingException.Pending) throw CxFModulePINVOKE.SWIGPendingException.Retrieve();
   }

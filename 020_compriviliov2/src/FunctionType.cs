@@ -57,11 +57,11 @@ public class FunctionType : IDisposable {
   }
 
   /// <summary>
-  /// The returned wrapper does not own the clone, so disposing it never frees the native copy.
+  /// The returned wrapper owns the clone, so disposing it frees the native copy.
   /// </summary>
   public virtual FunctionType clone() {
     IntPtr cPtr = CxFModulePINVOKE.FunctionType_clone(swigCPtr);
-    FunctionType ret = (cPtr == IntPtr.Zero) ? null : new FunctionType(cPtr, false);
+    FunctionType ret = (cPtr == IntPtr.Zero) ? null : new FunctionType(cPtr, true);
     return ret;
   }
 

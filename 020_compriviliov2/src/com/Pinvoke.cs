@@ -42,7 +42,7 @@ namespace com
                     lock (this)
                     {
                         // The native object is deleted only when this wrapper owns it. Wrappers
-                        // built with cMemoryOwn false, such as clone results, leave it alive.
+                        // built with cMemoryOwn false, such as those returned by getters, leave it alive.
                         if (swigCPtr.Handle != global::System.IntPtr.Zero && swigCMemOwn)
                         {
                             // Ownership is cleared before the delete so that a second Dispose sees
@@ -79,7 +79,7 @@ namespace com
 
                 /// <summary>
                 /// The result is returned as the base type, but it is created as
-                /// FunctionStdDevCType. Because cMemoryOwn is false, disposing it never deletes the
+                /// FunctionStdDevCType. Because cMemoryOwn is true, disposing it deletes the
                 /// native copy.
                 /// </summary>
                 public override FunctionType clone()
@@ -87,7 +87,7 @@ namespace com
                     global::System.IntPtr cPtr = CxFModulePINVOKE.FunctionStdDevCType_clone(swigCPtr);
                     // A zero pointer from native code becomes null, not a wrapper around address
                     // zero.
-                    FunctionStdDevCType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevCType(cPtr, false);
+                    FunctionStdDevCType ret = (cPtr == global::System.IntPtr.Zero) ? null : new FunctionStdDevCType(cPtr, true);
                     return ret;
                 }
 
