@@ -44,11 +44,11 @@ public class SampleSpotType : SampleType {
   }
 
   /// <summary>
-  /// Returned as SampleType but backed by a SampleSpotType that this wrapper does not own.
+  /// Returned as SampleType but backed by a SampleSpotType that this wrapper owns.
   /// </summary>
   public override SampleType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SampleSpotType_clone(swigCPtr);
-    SampleSpotType ret = (cPtr == IntPtr.Zero) ? null : new SampleSpotType(cPtr, false);
+    SampleSpotType ret = (cPtr == IntPtr.Zero) ? null : new SampleSpotType(cPtr, true);
     return ret;
   }
 

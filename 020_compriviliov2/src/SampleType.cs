@@ -50,12 +50,12 @@ public class SampleType : IDisposable {
   }
 
   /// <summary>
-  /// Clone is wrapped with cMemoryOwn false, so disposing the returned wrapper leaves the native
-  /// copy allocated.
+  /// Clone is wrapped with cMemoryOwn true, so disposing the returned wrapper frees the native
+  /// copy.
   /// </summary>
   public virtual SampleType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SampleType_clone(swigCPtr);
-    SampleType ret = (cPtr == IntPtr.Zero) ? null : new SampleType(cPtr, false);
+    SampleType ret = (cPtr == IntPtr.Zero) ? null : new SampleType(cPtr, true);
     return ret;
   }
 

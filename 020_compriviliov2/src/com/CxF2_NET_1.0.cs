@@ -406,12 +406,12 @@ public class SampleTargetType : SampleType {
   }
 
   /// <summary>
-  /// The clone is wrapped with ownership false, so disposing it never frees the native copy. A zero
+  /// The clone is wrapped with ownership true, so disposing it frees the native copy. A zero
   /// pointer from native code yields null.
   /// </summary>
   public override SampleType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SampleTargetType_clone(swigCPtr);
-    SampleTargetType ret = (cPtr == IntPtr.Zero) ? null : new SampleTargetType(cPtr, false);
+    SampleTargetType ret = (cPtr == IntPtr.Zero) ? null : new SampleTargetType(cPtr, true);
     return ret;
   }
 
