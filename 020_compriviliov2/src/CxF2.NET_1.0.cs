@@ -73,9 +73,9 @@ public class SubstrateGenericType : SubstrateType {
 /// </summary>
   public override SubstrateType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.SubstrateGenericType_clone(swigCPtr);
-    // The clone is wrapped with cMemoryOwn false, so disposing or finalizing the returned object
-    // never deletes the native copy; a zero pointer becomes null rather than an empty wrapper.
-    SubstrateGenericType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SubstrateGenericType(cPtr, false);
+    // The clone is wrapped with cMemoryOwn true, so disposing or finalizing the returned object
+    // deletes the native copy; a zero pointer becomes null rather than an empty wrapper.
+    SubstrateGenericType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SubstrateGenericType(cPtr, true);
     return ret;
   }
 

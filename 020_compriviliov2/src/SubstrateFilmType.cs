@@ -48,11 +48,11 @@ public class SubstrateFilmType : SubstrateType {
   }
 
   /// <summary>
-  /// Clone result is wrapped without ownership; a null native pointer yields null.
+  /// Clone result is wrapped with ownership; a null native pointer yields null.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateFilmType_clone(swigCPtr);
-    SubstrateFilmType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateFilmType(cPtr, false);
+    SubstrateFilmType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateFilmType(cPtr, true);
     return ret;
   }
 

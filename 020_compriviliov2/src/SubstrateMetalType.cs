@@ -58,11 +58,11 @@ public class SubstrateMetalType : SubstrateType {
   }
 
   /// <summary>
-  /// The returned wrapper does not own its native object, so disposing it never frees that memory.
+  /// The returned wrapper owns its native object, so disposing it frees that memory.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateMetalType_clone(swigCPtr);
-    SubstrateMetalType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateMetalType(cPtr, false);
+    SubstrateMetalType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateMetalType(cPtr, true);
     return ret;
   }
 

@@ -44,8 +44,8 @@ public class SubstratePlasticType : SubstrateType {
 
   public override SubstrateType clone() {
     global::System.IntPtr cPtr = CxFModulePINVOKE.SubstratePlasticType_clone(swigCPtr);
-    // The clone is wrapped without ownership, so disposing the returned object does not free it.
-    SubstratePlasticType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SubstratePlasticType(cPtr, false);
+    // The clone is wrapped with ownership, so disposing the returned object frees it.
+    SubstratePlasticType ret = (cPtr == global::System.IntPtr.Zero) ? null : new SubstratePlasticType(cPtr, true);
     return ret;
   }
 

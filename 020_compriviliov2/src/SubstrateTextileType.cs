@@ -49,11 +49,11 @@ public class SubstrateTextileType : SubstrateType {
 
   /// <summary>
   /// Returns the base type, so cast the result to reach the textile members; the returned wrapper
-  /// does not own its native object.
+  /// owns its native object.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateTextileType_clone(swigCPtr);
-    SubstrateTextileType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateTextileType(cPtr, false);
+    SubstrateTextileType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateTextileType(cPtr, true);
     return ret;
   }
 

@@ -44,12 +44,12 @@ public class SubstrateTileType : SubstrateType {
   }
 
   /// <summary>
-  /// Returned without ownership, so disposing it never frees the native clone; a zero pointer gives
+  /// Returned with ownership, so disposing it frees the native clone; a zero pointer gives
   /// null.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateTileType_clone(swigCPtr);
-    SubstrateTileType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateTileType(cPtr, false);
+    SubstrateTileType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateTileType(cPtr, true);
     return ret;
   }
 

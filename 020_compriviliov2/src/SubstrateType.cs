@@ -42,12 +42,12 @@ public class SubstrateType : IDisposable {
   }
 
   /// <summary>
-  /// Virtual, so derived substrates return their own type; the result does not own its native
+  /// Virtual, so derived substrates return their own type; the result owns its native
   /// object.
   /// </summary>
   public virtual SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateType_clone(swigCPtr);
-    SubstrateType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateType(cPtr, false);
+    SubstrateType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateType(cPtr, true);
     return ret;
   }
 

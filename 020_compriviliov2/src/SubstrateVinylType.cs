@@ -47,8 +47,8 @@ public class SubstrateVinylType : SubstrateType {
 
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateVinylType_clone(swigCPtr);
-    // The clone wrapper does not own the native copy, so disposing it leaves that memory alone.
-    SubstrateVinylType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateVinylType(cPtr, false);
+    // The clone wrapper owns the native copy, so disposing it frees that memory.
+    SubstrateVinylType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateVinylType(cPtr, true);
     return ret;
   }
 

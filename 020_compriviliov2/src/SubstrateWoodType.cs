@@ -44,12 +44,12 @@ public class SubstrateWoodType : SubstrateType {
   }
 
   /// <summary>
-  /// The clone wrapper has no ownership, so disposing it never frees the native clone; zero gives
+  /// The clone wrapper has ownership, so disposing it frees the native clone; zero gives
   /// null.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstrateWoodType_clone(swigCPtr);
-    SubstrateWoodType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateWoodType(cPtr, false);
+    SubstrateWoodType ret = (cPtr == IntPtr.Zero) ? null : new SubstrateWoodType(cPtr, true);
     return ret;
   }
 

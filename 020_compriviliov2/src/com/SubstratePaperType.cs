@@ -48,11 +48,11 @@ public class SubstratePaperType : SubstrateType {
   }
 
   /// <summary>
-  /// Returns a non-owning wrapper, or null when the native pointer is zero.
+  /// Returns an owning wrapper, or null when the native pointer is zero.
   /// </summary>
   public override SubstrateType clone() {
     IntPtr cPtr = CxFModulePINVOKE.SubstratePaperType_clone(swigCPtr);
-    SubstratePaperType ret = (cPtr == IntPtr.Zero) ? null : new SubstratePaperType(cPtr, false);
+    SubstratePaperType ret = (cPtr == IntPtr.Zero) ? null : new SubstratePaperType(cPtr, true);
     return ret;
   }
 
