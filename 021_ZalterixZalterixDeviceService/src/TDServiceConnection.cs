@@ -21,6 +21,7 @@ namespace Zalterix.ZalterixDeviceService
 		private EventLog m_eventLog;
 
 		private string m_buffer = "";
+		private System.Text.Decoder m_decoder = Encoding.UTF8.GetDecoder();
 		private string m_waitForType = "";
 		private string m_waitForName = "";
 		private string m_waitForData = "";
@@ -234,12 +235,14 @@ namespace Zalterix.ZalterixDeviceService
 				while(m_netStream.DataAvailable)
 				{
 					length = m_netStream.Read(buffer, 0, buffer.Length);
-					received.Append(System.Text.Encoding.UTF8.GetString(buffer, 0, length));
+					char[] chars = new char[m_decoder.GetCharCount(buffer, 0, length)];
+					m_decoder.GetChars(buffer, 0, length, chars, 0);
+					received.Append(chars);
 				}
 				m_buffer += received.ToString();
 				// Trimming keeps whitespace between frames from ever counting as data before the
 				// next BEGIN_MESSAGE.
-				m_buffer = m_buffer.Trim();
+				m_buffer = m_buffer.TrimStart();
 				ZalterixFramer framer = new ZalterixFramer();
 				string token;
 
@@ -351,12 +354,11 @@ namespace Zalterix.ZalterixDeviceService
 		/// <param name="msg">ZalterixMessage object.</param>
 		private void RaiseMessage(ZalterixMessage msg)
 		{
-			// Every message becomes m_lastMessage, which is what ReceivedAnswer compares against.
-			m_lastMessage = msg;
-
+			// Only a matching message becomes m_lastMessage, which is what ReceivedAnswer compares against.
 			if(m_waitForType.ToUpper() == msg.MessageType.ToUpper() &&
 				m_waitForName.ToUpper() == msg.MessageName.ToUpper())
 			{
+				m_lastMessage = msg;
 				// Matching ignores case on type and name. The reply data is kept for
 				// WaitForMessage to return.
 				m_waitForData = msg.Data;

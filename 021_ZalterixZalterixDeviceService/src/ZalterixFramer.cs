@@ -41,7 +41,7 @@ namespace Zalterix.ZalterixDeviceService
 			byte[] token = nextTokenDelimiter(mem);
 			// Whatever follows the consumed token stays in the caller's string. On no match the
 			// position is reset to 0, so the whole string is kept for a later call.
-			input = input.Substring((int)mem.Position).Trim();
+			input = input.Substring((int)mem.Position).TrimStart();
 			if(token == null)
 			{
 				return "";
