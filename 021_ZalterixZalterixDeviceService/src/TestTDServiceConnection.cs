@@ -64,5 +64,14 @@ namespace Zalterix.ZalterixDeviceService
 				}
 			}
 		}
+
+		[Test]
+		public void FramerCutsFramesWithMultiByteData()
+		{
+			string buffer = "BEGIN_MESSAGE <Name>Gr\u00fcn</Name> END_MESSAGE BEGIN_MESSAGE <Name>Blau</Name> END_MESSAGE";
+			ZalterixFramer framer = new ZalterixFramer();
+			Assert.AreEqual("BEGIN_MESSAGE <Name>Gr\u00fcn</Name> END_MESSAGE", framer.nextToken(ref buffer));
+			Assert.AreEqual("BEGIN_MESSAGE <Name>Blau</Name> END_MESSAGE", framer.nextToken(ref buffer));
+		}
 	}
 }

@@ -33,15 +33,12 @@ namespace Zalterix.ZalterixDeviceService
 		/// <returns>The next token as string.</returns>
 		public string nextToken(ref string input)
 		{
-			// The string is turned into UTF-8 bytes, but the stream position is later used as a
-			// character index into the string. This only lines up while every character before the
-			// token is single-byte.
 			byte[] str = Encoding.UTF8.GetBytes(input);
 			MemoryStream mem = new MemoryStream(str);
 			byte[] token = nextTokenDelimiter(mem);
 			// Whatever follows the consumed token stays in the caller's string. On no match the
 			// position is reset to 0, so the whole string is kept for a later call.
-			input = input.Substring((int)mem.Position).TrimStart();
+			input = Encoding.UTF8.GetString(str, (int)mem.Position, str.Length - (int)mem.Position).TrimStart();
 			if(token == null)
 			{
 				return "";
@@ -70,21 +67,23 @@ namespace Zalterix.ZalterixDeviceService
 			Regex m = new Regex(pattern, RegexOptions.Singleline);      
 			// Reads from the current position, but the array is sized by the full length. Match
 			// indices therefore count from that position, not from the start of the stream.
+			long start = input.Position;
 			byte[] b = new Byte[input.Length];
 			input.Read(b, 0, (int)input.Length);
 			string s = Encoding.UTF8.GetString(b);
 			Match m1 = m.Match(s);
 			if(m1.Success)
 			{
-				int len = m1.Length;
+				int idx = Encoding.UTF8.GetByteCount(s.Substring(0, m1.Index));
+				int len = Encoding.UTF8.GetByteCount(m1.Value);
 				byte[] pack = new Byte[len];
-				Array.Copy(b, m1.Index, pack, 0, len);
-				input.Position = (m1.Index + m1.Length);
+				Array.Copy(b, idx, pack, 0, len);
+				input.Position = start + idx + len;
 				return pack;
 			}
 			// No complete frame yet, so the stream is rewound and the partial data waits for more
 			// bytes.
-			input.Position = 0;
+			input.Position = start;
 			return null;
 		}
 	}
