@@ -188,16 +188,16 @@ namespace SpectroEyeLib
 
 		private void OnSerialDataReceived(Object sender, SerialDataReceivedEventArgs e)
 		{
-			// Data arriving while nobody is listening is dropped unread, so the next ReadExisting
+			// Data arriving while nobody is listening is dropped unread, so the next read
 			// picks it up.
 			if (!IsListeningForData)
 			{
 				return;
 			}
 
-			// ReadExisting decodes using the port encoding and the result is encoded back with
-			// that same encoding, so bytes the encoding cannot represent arrive changed.
-			Byte[] buffer = Port.Encoding.GetBytes(Port.ReadExisting());
+			// The waiting bytes are read as they are, so no encoding changes them.
+			Byte[] buffer = new Byte[Port.BytesToRead];
+			Array.Resize(ref buffer, Port.Read(buffer, 0, buffer.Length));
 
 			if (buffer.Length > 0)
 			{
