@@ -52,6 +52,8 @@ namespace SpectroEyeLib
                     return false;
                 case DeviceUploadResults.Cancelled:
                     return null;
+                case DeviceUploadResults.DeviceAllSlotsFull:
+                    return false;
                 default:
                     throw new ArgumentOutOfRangeException("result");
             }
@@ -89,7 +91,7 @@ namespace SpectroEyeLib
 
             DeviceUploadResults uploadResult;
             // When space is short this returns false and the result of the format prompt is the
-            // final result, so slot selection is skipped entirely on that path.
+            // final result; the retry after a format picks its slot on the formatted drive.
             if (!CheckDeviceFreeSpace(cxfFilePath, logBuilder, connection, formatDrivePromptAction, libraryTypeSelector,
                 slotSelector, out uploadResult))
             {
@@ -239,6 +241,11 @@ namespace SpectroEyeLib
                 logBuilder.AppendFormat("{0}: Formatting drive after confirmed with user", DebugPrefix);
                 var colorGuideDriveFormatter = new SpectroEyeDriveFormatter();
                 colorGuideDriveFormatter.FormatColorGuideDrive(connection);
+                // The formatted drive holds no colour guide, so the first free slot is taken.
+                if (slotSelector != null)
+                {
+                    slotSelector.SelectNextFreeSlot(null, connection);
+                }
                 // The retry passes a null format prompt, so a second out-of-space error gives
                 // DeviceAllSlotsFull instead of prompting to format again.
                 return InstallColorLibrary(cxfFilePath, connection, logBuilder, libraryTypeSelector, slotSelector, null);

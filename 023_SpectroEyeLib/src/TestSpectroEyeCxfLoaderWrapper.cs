@@ -63,6 +63,22 @@ namespace SpectroEyeLib
         }
 
         [Test]
+        public void FormatsFullDeviceAndUploadsIntoFirstSlot()
+        {
+            SpectroEyeInstrument.DeviceFile other = new SpectroEyeInstrument.DeviceFile { CreatedSize = 2000000 };
+            other.Data.AddRange(new byte[] { 0, 1, 0, 17, 0, 10, 0, 0, 0, 0, 0, 0 });
+            other.Data.AddRange(Encoding.ASCII.GetBytes("Other17".PadRight(32, '\0')));
+            instrument.Files("B:")["OTHER17.CGD"] = other;
+            instrument.FreeSpace = 0;
+            StringBuilder log = new StringBuilder();
+            DeviceUploadResults result = new SpectroEyeCxfLoaderWrapper(new StringUtility())
+                .UploadCxfToDevice(cxf, pty.SlavePath, 57600, palette, log, null, isCustomLanguage => true);
+            Assert.AreEqual(DeviceUploadResults.Succeeded, result, log.ToString());
+            List<byte> guide = instrument.Files("B:")["SEGUIDE.CGD"].Data;
+            Assert.AreEqual(16, guide[2] * 256 + guide[3]);
+        }
+
+        [Test]
         public void CancelsWhenAllSlotsAreFullAndUserDeclines()
         {
             for (int slot = 16; slot <= 20; slot++)
