@@ -304,7 +304,7 @@ namespace SpectroEyeLib
 					// is not successfully sent the first-time via SendLine()
 					if (_isDoneCollectingMessage == false && iterationsOfWaitingPeriod > 0 && iterationsOfWaitingPeriod % 10 == 0 && command == Commands.CMD_QUERY_MEASUREMENT_PERFORMED && IsRecMessageEmpty())
 					{
-						_serialConnection.SendLine(command);
+						_serialConnection.SendLine(string.Format("{0}{1}", CommandStart, command));
 						if (IsCommandLoggingEnabled)
 						{
 							_logger.DebugFormat("Resent: {0}{1}", command, Environment.NewLine);
