@@ -104,7 +104,7 @@ namespace SpectroEyeLib
                 int slotCurrentNameLength = string.IsNullOrEmpty(slotCurrentName) ? 0 : slotCurrentName.Length;
                 // An empty stored name never matches because its length 0 is not greater than
                 // matchNameLength. When two names have equal length, the first match is kept.
-                if (!string.IsNullOrEmpty(paletteName) && paletteName.StartsWith(slotCurrentName)
+                if (!string.IsNullOrEmpty(paletteName) && !string.IsNullOrEmpty(slotCurrentName) && paletteName.StartsWith(slotCurrentName)
                     && slotCurrentNameLength > matchNameLength)
                 {
                     selectedSlot = slot;
