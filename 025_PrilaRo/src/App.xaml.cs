@@ -94,9 +94,8 @@ namespace PrilaRo
       }
       catch (ApplicationShutdownException)
       {
-        // Do nothing for this exception because
-        // it is basically used to shutdown the app
-        // when needed
+        // This exception is basically used to shutdown
+        // the app when needed, so shut down quietly
         Shutdown();
       }
       catch (Exception exc)
