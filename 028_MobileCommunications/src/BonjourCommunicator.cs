@@ -69,12 +69,12 @@ namespace MobileCommunications
             // Only services seen through browsing can be resolved. Unknown data is ignored
             // silently.
             DNSSDService browseService;
-            if (_browseList.TryGetValue(data, out browseService))
+            if (_browseList.TryGetValue(data, out browseService) && !_resolveList.ContainsKey(data))
             {
                 var resolveService = browseService.Resolve(DNSSDFlags.kDNSSDFlagsDefault, data.InterfaceIndex,
                     data.Name, data.Type, data.Domain, _eventManager);
-                // Add throws if a resolve for the same name is already pending. Dictionary keys
-                // match by Name only.
+                // A resolve already pending for the same name is left to report on its own.
+                // Dictionary keys match by Name only.
                 _resolveList.Add(data, resolveService);
             }
         }
@@ -205,6 +205,12 @@ namespace MobileCommunications
         /// <param name="error"></param>
         private void OperationFailed(DNSSDService service, DNSSDError error)
         {
+            var failed = _resolveList.Where(item => item.Value == service).FirstOrDefault();
+            if (failed.Key != null)
+            {
+                failed.Value.Stop();
+                _resolveList.Remove(failed.Key);
+            }
         }
     }
 }
