@@ -14,7 +14,7 @@ namespace MobileCommunications
         private readonly IntPtr _connectionHandle;
         private IntPtr _requestHandle;
         /// <summary>
-        /// Counts live responses. Each response's Dispose and the request's own Dispose lower this
+        /// Counts live holders: the request itself and each live response. Each response's Dispose and the request's own Dispose lower this
         /// count, so the handle is closed by whichever comes last.
         /// </summary>
         private int _responseCount;
@@ -25,7 +25,7 @@ namespace MobileCommunications
             Request = request;
             Verb = verb;
             Headers = new Dictionary<string, string>();
-            _responseCount = 0;
+            _responseCount = 1;
         }
 
         public void Dispose()

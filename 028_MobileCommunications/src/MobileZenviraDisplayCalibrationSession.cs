@@ -72,7 +72,7 @@ namespace MobileCommunications
             {
                 request.Headers.Add("x-myzenvira-src-device-name", _session.DeviceName);
                 request.Headers.Add("Cookie", _session.Cookie);
-                request.GetResponse();
+                request.GetResponse()?.Dispose();
             }
             // The parent reference is dropped, so this object cannot send requests after Close.
             _session = null;

@@ -64,7 +64,7 @@ namespace MobileCommunications
                 {
                     request.Headers.Add("x-myzenvira-src-device-name", DeviceName);
                     request.Headers.Add("Cookie", Cookie);
-                    request.GetResponse();
+                    request.GetResponse()?.Dispose();
                 }
             }
             _session.Close();
