@@ -93,6 +93,27 @@ namespace AlraLio.Utility
 		}
 
 		/// <summary>
+		/// Hashes a double array by its contents (zero and negative zero alike), so arrays that
+		/// ArrayOneDimension finds equal hash alike. A null array hashes to 0.
+		/// </summary>
+		public static int ArrayHash(double[] values)
+		{
+			if (values == null)
+			{
+				return 0;
+			}
+			unchecked
+			{
+				int hash = values.Length;
+				foreach (double value in values)
+				{
+					hash = (hash*397) ^ (value == 0 ? 0 : value.GetHashCode());
+				}
+				return hash;
+			}
+		}
+
+		/// <summary>
 		/// Compares jagged arrays row by row, each row with ArrayOneDimension.
 		/// </summary>
 		public static bool ArrayTwoDimension(System.Array[] Array1, System.Array[] Array2)

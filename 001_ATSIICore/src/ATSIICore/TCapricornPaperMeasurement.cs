@@ -55,20 +55,12 @@ namespace ATSIICore
         {
             int result = PaperInfo.GetHashCode();
             // Arrays are hashed by contents, so structs that are equal by value hash alike.
-            result = (result*397) ^ ArrayHash(PaperUVIncludedRefls);
-            result = (result*397) ^ ArrayHash(PaperPolarizedRefls);
+            result = (result*397) ^ Compare.ArrayHash(PaperUVIncludedRefls);
+            result = (result*397) ^ Compare.ArrayHash(PaperPolarizedRefls);
             result = (result*397) ^ DensityUVIncluded.GetHashCode();
             result = (result*397) ^ DensityPolarized.GetHashCode();
             result = (result*397) ^ MeasuredCalSpaceType.GetHashCode();
             return result;
-        }
-
-        private static int ArrayHash(double[] values)
-        {
-            if (values == null) return 0;
-            int hash = 0;
-            foreach (double value in values) hash = (hash*397) ^ value.GetHashCode();
-            return hash;
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using AlraLio.ColorEnumerations;
 using static AlraLio.ColorEnumerations.ColorStructs;
+using AlraLio.Utility;
 
 namespace Handheld
 {
@@ -160,28 +161,11 @@ namespace Handheld
         {
             unchecked
             {
-                int result = ArrayHash(_arrRefls);
-                result = (result*397) ^ ArrayHash(_arrPolarizedRefls);
-                result = (result*397) ^ ArrayHash(_arrD65Refls);
+                int result = Compare.ArrayHash(_arrRefls);
+                result = (result*397) ^ Compare.ArrayHash(_arrPolarizedRefls);
+                result = (result*397) ^ Compare.ArrayHash(_arrD65Refls);
                 result = (result*397) ^ _calSpaceType.GetHashCode();
                 return result;
-            }
-        }
-
-        private static int ArrayHash(double[] arr)
-        {
-            if (arr == null)
-            {
-                return 0;
-            }
-            unchecked
-            {
-                int hash = arr.Length;
-                foreach (double d in arr)
-                {
-                    hash = (hash*397) ^ (d == 0 ? 0 : d.GetHashCode());
-                }
-                return hash;
             }
         }
     }
