@@ -151,12 +151,12 @@ namespace MobileCommunications
                 {
                     return false;
                 }
-                SQLite3Wrapper.sqlite3_exec(db, "CREATE TABLE cmyk (number TEXT PRIMARY KEY, c INTEGER, m INTEGER, y INTEGER, k INTEGER );", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                var result = SQLite3Wrapper.sqlite3_exec(db, "CREATE TABLE cmyk (number TEXT PRIMARY KEY, c INTEGER, m INTEGER, y INTEGER, k INTEGER );", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
                 // The PRIMARY KEY already makes number unique, so this index duplicates that rule.
-                SQLite3Wrapper.sqlite3_exec(db, @"CREATE UNIQUE INDEX ""number_index"" ON ""cmyk""(""number"")", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                result |= SQLite3Wrapper.sqlite3_exec(db, @"CREATE UNIQUE INDEX ""number_index"" ON ""cmyk""(""number"")", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
 
                 // Start the transaction
-                SQLite3Wrapper.sqlite3_exec(db, "BEGIN TRANSACTION;", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                result |= SQLite3Wrapper.sqlite3_exec(db, "BEGIN TRANSACTION;", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
                 // This loops through and injects all the new colors into the sql database
                 var count = provider.GetColorCount(userState);
                 for (uint i = 0; i < count; i++)
@@ -165,13 +165,19 @@ namespace MobileCommunications
                     byte c, m, y, k;
                     provider.GetColorCmyk(i, out c, out m, out y, out k, userState);
                     // Single quotes in the name are doubled so the name stays a valid literal.
-                    // Return codes are not checked, so a duplicate name fails its insert and the
-                    // loop carries on. A null name is stored as an empty string.
+                    // The insert's return code is not checked, so a duplicate name fails its insert
+                    // and the loop carries on. A null name is stored as an empty string.
                     SQLite3Wrapper.sqlite3_exec(db, String.Format(@"INSERT INTO cmyk (number, c, m, y, k) VALUES ( '{0}', ""{1}"", ""{2}"", ""{3}"", ""{4}"" ); ", (colorName ?? "").Replace("'", "''"), c, m, y, k), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
                 }
                 // End the transaction and closes the database
-                SQLite3Wrapper.sqlite3_exec(db, "COMMIT TRANSACTION;", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
+                result |= SQLite3Wrapper.sqlite3_exec(db, "COMMIT TRANSACTION;", IntPtr.Zero, IntPtr.Zero, IntPtr.Zero);
                 SQLite3Wrapper.sqlite3_close(db);
+                // A failed table set-up or commit leaves an incomplete database, so nothing is uploaded.
+                if (result != 0)
+                {
+                    File.Delete(tempPath);
+                    return false;
+                }
             }
 
             byte[] data;

@@ -17,11 +17,10 @@ namespace MobileCommunications
         public static extern void sqlite3_close(IntPtr db);
 
         /// <summary>
-        /// Any return code is discarded because the method is declared void, so callers cannot
-        /// detect a failed statement.
+        /// Returns SQLite's result code (0 is SQLITE_OK), so callers can detect a failed statement.
         /// </summary>
         [DllImport("sqlite3.dll", CallingConvention = CallingConvention.Cdecl)]
-        public static extern void sqlite3_exec(IntPtr db,
+        public static extern int sqlite3_exec(IntPtr db,
             [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "MobileCommunications.UTF8Marshaler")]
             string cmd,
              IntPtr callback, IntPtr userState,
