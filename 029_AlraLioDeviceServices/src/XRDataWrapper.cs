@@ -63,7 +63,6 @@ namespace AlraLio.DeviceServices
                 if (pointer != IntPtr.Zero)
                 {
                     Marshal.Copy(pointer, bytes, 0, length);
-                    XRRelease(pointer);
                 }
             }
 
