@@ -417,12 +417,22 @@ namespace AlraLio.ColorMath
 			);
 
 		[DllImport(m_strDllFileName)]
-		public static extern void GetHiFiConstants(
+		private static extern void GetHiFiConstants(
+			[In, Out] double[] dCenterWavelen,
+			[In, Out] double[] dRedWeights,
+			[In, Out] double[] dGreenWeights,
+			[In, Out] double[] dBlueWeights
+			);
+
+		public static void GetHiFiConstants(
 			ref double[] dCenterWavelen,
 			ref double[] dRedWeights,
 			ref double[] dGreenWeights,
 			ref double[] dBlueWeights
-			);
+			)
+		{
+			GetHiFiConstants(dCenterWavelen, dRedWeights, dGreenWeights, dBlueWeights);
+		}
 
 		[DllImport(m_strDllFileName)]
 		public static extern void SetHexachromeConstants(
@@ -432,21 +442,39 @@ namespace AlraLio.ColorMath
 			);
 
 		[DllImport(m_strDllFileName)]
-		public static extern void GetHexachromeConstants(
+		private static extern void GetHexachromeConstants(
+			[In, Out] double[] dCenterWavelen,
+			[In, Out] double[] dWeight1,
+			[In, Out] double[] dWeight2
+			);
+
+		public static void GetHexachromeConstants(
 			ref double[] dCenterWavelen,
 			ref double[] dWeight1,
 			ref double[] dWeight2
-			);
+			)
+		{
+			GetHexachromeConstants(dCenterWavelen, dWeight1, dWeight2);
+		}
 
 		/// <summary>
 		/// The caller must size tMaxInfos to match iNum.
 		/// </summary>
 		[DllImport(m_strDllFileName)]
-		public static extern bool FindMaxDensityPoints(
+		private static extern bool FindMaxDensityPoints(
 			double[/*31*/] dRefls,
-			ref MAXDENINFO[] tMaxInfos,
+			[In, Out] MAXDENINFO[] tMaxInfos,
 			[Out] int iNum
 			);
+
+		public static bool FindMaxDensityPoints(
+			double[/*31*/] dRefls,
+			ref MAXDENINFO[] tMaxInfos,
+			int iNum
+			)
+		{
+			return FindMaxDensityPoints(dRefls, tMaxInfos, iNum);
+		}
 
 		[DllImport(m_strDllFileName)]
 		public static extern int ChooseBPWavelen(
