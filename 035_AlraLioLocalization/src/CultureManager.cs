@@ -43,10 +43,10 @@ namespace AlraLio.Localization
         {
 
             // set the thread culture
-            if (!Culture.IsNeutralCulture)
-                thread.CurrentCulture = Culture;
+            if (!ci.IsNeutralCulture)
+                thread.CurrentCulture = ci;
 
-            thread.CurrentUICulture = Culture;
+            thread.CurrentUICulture = ci;
         }
 
         #endregion
