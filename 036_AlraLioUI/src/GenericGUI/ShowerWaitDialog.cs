@@ -72,9 +72,10 @@ namespace GenericGUI
 
         private void OnTimerCallback(object state)
         {
-            if (this.m_DlgWait != null)
+            DlgWait dlgWait = this.m_DlgWait;
+            if (dlgWait != null)
             {
-                this.m_DlgWait.IncrementProgressBar();
+                dlgWait.IncrementProgressBar();
             }
         }
 
