@@ -314,8 +314,11 @@ namespace AlraLio.UI.Logic
             
             if (strValue.Length == 0) 
             {
-                // Empty text takes the step itself as its value, "1" or "-1".
-                strbuildValue.Append(iValue.ToString());
+                // Empty text takes the step itself as its value, "1" or "-1", when that is in range.
+                if (IsValidValue(iValue))
+                {
+                    strbuildValue.Append(iValue.ToString());
+                }
             } 
             else 
             {
