@@ -388,9 +388,8 @@ namespace AlraLio.UI.Scalable.Control
 
             if (db != null)
             {
-                // Subscribers receive the keypad value as entered, which may lie outside the
-                // limits; GetValue returns the clamped value.
-                db(fKeyPadValue);
+                // Subscribers receive the stored value, clamped to the limits, as GetValue returns it.
+                db(GetValue());
             }
         }
     }
