@@ -108,6 +108,7 @@ namespace AlraLio.UI.Scalable.Control
         {
             base.SetControlLocationsFromMemberLocationVariables();
             m_btnDefault.Location = m_locDefaultButton;
+            m_ListBox.Location = m_locListBox;
         }
 
         /// <summary>
@@ -116,6 +117,7 @@ namespace AlraLio.UI.Scalable.Control
         override protected void SaveControlLocationsToMemberLocationVariables()
         {
             base.SaveControlLocationsToMemberLocationVariables();
+            m_locDefaultButton = new Point(m_btnDefault.Location.X, m_lblTitle.Location.Y + m_lblTitle.Height + m_btnDefaultPadding);
             m_locListBox = new Point(m_ListBox.Location.X, m_lblTitle.Location.Y + m_lblTitle.Height + AdditionalHeightOfDefaultButton());
         }
 

@@ -49,5 +49,16 @@ namespace AlraLio.UI.Scalable.Control
 			Assert.IsTrue(m_listBox.SearchAndDisplayBasedOnPartialFind("mm", true, true, true));
 			Assert.AreEqual("Gamma", m_listBox.GetSelectedItem());
 		}
+
+		[Test]
+		public void PutsTheDefaultButtonBetweenTitleAndList()
+		{
+			using (CtrlScalableListBoxWithDefaultButton ctrl = new CtrlScalableListBoxWithDefaultButton())
+			{
+				System.Windows.Forms.Control button = ctrl.Controls["m_btnDefault"];
+				Assert.GreaterOrEqual(button.Top, ctrl.Controls["m_lblTitle"].Bottom);
+				Assert.LessOrEqual(button.Bottom, ctrl.Controls["m_ListBox"].Top);
+			}
+		}
 	}
 }
