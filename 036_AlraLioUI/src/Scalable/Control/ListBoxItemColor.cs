@@ -73,8 +73,8 @@ namespace AlraLio.UI.Scalable.Control
 
         protected void InitDrawingItems()
         {
-            // The swatch covers x 5 to 50, so the text starts at 50.
-            m_ptTextBoxLocation = new Point(50, 0); 
+            // The swatch covers x 5 to 50 before scaling, so the text starts where the swatch ends.
+            m_ptTextBoxLocation = new Point(m_ptColorLoc.X + m_sizeColor.Width, 0); 
             m_rectColorLoc = new Rectangle(m_ptColorLoc, m_sizeColor);
             // The pen is built from m_brush each time the drawing items are rebuilt.
             m_Pen = new Pen(m_brush, m_fColorBoxPenWidth);
