@@ -110,10 +110,10 @@ namespace AlraLio.UI.Scalable.Control
 				
 				// Integer division drops the remainder. For example, a 400 wide panel with four 72
 				// wide wells gives (400 - 288) / 5 = 22, so the wells sit at 22, 116, 210 and 304.
-				// A 100 high panel gives (100 - 90) / 2 = 5. Both are offset by the panel's own
-				// Location.
-				iXPos = iSpacingWidth * (i + 1) + this.Location.X + (i * iButtonWidth);
-				iYPos = iSpacingHeight + this.Location.Y;
+				// A 100 high panel gives (100 - 90) / 2 = 5. Both are in the panel's client
+				// coordinates, so the panel's own Location is not added.
+				iXPos = iSpacingWidth * (i + 1) + (i * iButtonWidth);
+				iYPos = iSpacingHeight;
 				ctl.Location = new Point(iXPos, iYPos);
 				
 				// Add it to the control collection
