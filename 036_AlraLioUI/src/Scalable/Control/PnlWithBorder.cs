@@ -63,10 +63,10 @@ namespace AlraLio.UI.Scalable.Control
 			e.Graphics.DrawLine(pen, 0 , 0, 0, Size.Height);
 			
 			//draw bottom border
-			e.Graphics.DrawLine(pen, 0 , Size.Height, 200, Size.Height);
+			e.Graphics.DrawLine(pen, 0 , Size.Height - 1, Size.Width - 1, Size.Height - 1);
 	
 			//draw right border
-			e.Graphics.DrawLine(pen, 200 , 0, 200, Size.Height);
+			e.Graphics.DrawLine(pen, Size.Width - 1 , 0, Size.Width - 1, Size.Height);
 		}
 		#endregion
 	}
