@@ -80,7 +80,7 @@ namespace AlraLio.UI.Scalable.Control
 			set
 			{
 				m_ptLabelLocation = value;
-				// The label moves at once; the value stays unscaled until Scale runs.
+				// The label moves at once; the value stays unscaled and Scale scales the label from it.
 				SetLabelPosition();
 			}
 		}
@@ -105,11 +105,9 @@ namespace AlraLio.UI.Scalable.Control
 		    
 		    // Scale our label size and location
 		    m_lblTitle.Size = ScreenResolution.GetAdjustedSize(m_szLabelSize.Width, m_szLabelSize.Height);
-		    // Unlike the size, this starts from the current location rather than a saved original.
-		    m_ptLabelLocation = ScreenResolution.GetAdjustedLocation(m_ptLabelLocation);
-		    
+		    // Like the size, this starts from the unscaled location kept in m_ptLabelLocation.
 		    // Reposition the label
-		    SetLabelPosition();
+		    m_lblTitle.Location = ScreenResolution.GetAdjustedLocation(m_ptLabelLocation);
 	    }
 
 		public override void SaveCurrentLocationAsOriginal()
