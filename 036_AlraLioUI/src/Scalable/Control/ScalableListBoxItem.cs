@@ -303,7 +303,7 @@ namespace AlraLio.UI.Scalable.Control
         {
             // Returning early when the mode is unchanged keeps the saved selection from being
             // overwritten.
-            if (bEditable == m_editableState.Editable)
+            if (m_editableState.IsSet && bEditable == m_editableState.Editable)
             {
                 return;
             }
@@ -330,6 +330,15 @@ namespace AlraLio.UI.Scalable.Control
         {
             private bool bEditabled = false;
             private bool bSelectedState = false;
+            private bool bStateSet = false;
+
+            public bool IsSet
+            {
+                get
+                {
+                    return bStateSet;
+                }
+            }
 
             public bool Editable
             {
@@ -351,6 +360,7 @@ namespace AlraLio.UI.Scalable.Control
             {
                 this.bEditabled = bEditabled;
                 this.bSelectedState = bSelectedState;
+                this.bStateSet = true;
             }
 
         }
