@@ -144,9 +144,9 @@ namespace AlraLio.UI.Scalable.Control
                     throw new ArgumentException( String.Format("Index out of bounds [{0}]", iCurrentLocation) );
 
                 // Make sure that we are not out of bounds.
-                if( iCurrentLocation > GetNumberOfControls() )
+                if( iCurrentLocation > controls.Length )
                 {
-                    iCurrentLocation = GetNumberOfControls() - 1;
+                    iCurrentLocation = controls.Length - 1;
                 }
 
                 // The old children are removed before the new array replaces them, so only the new
@@ -192,6 +192,8 @@ namespace AlraLio.UI.Scalable.Control
         {
             // Scrolling up by the current index lands on index 0.
             ScrollUp( m_iCurrentLocation );
+
+            OnPageButtonsEnabledStatusChanged();
         }
 
         public virtual void OnScrollUp()
