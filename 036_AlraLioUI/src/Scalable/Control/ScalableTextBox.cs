@@ -57,6 +57,7 @@ public class ScalableTextBox : TextBox, IScalable
 			{
 				this.Text = str;
 			}
+			base.OnClick(e);
 		}
 	}
 
