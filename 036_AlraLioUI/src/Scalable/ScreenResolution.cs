@@ -133,6 +133,8 @@ namespace AlraLio.UI.Scalable
 			// The screen size passed in is not used; the result comes from the cached scale
 			// factors.
 			CalculateScaledValues(GetScreenResolution(), imgOriginal.Size, ref iScaledSizeX, ref iScaledSizeY);
+			iScaledSizeX = Math.Max(1, iScaledSizeX);
+			iScaledSizeY = Math.Max(1, iScaledSizeY);
 
             // create the new bitmap and associated graphics object
             Bitmap newImage = new Bitmap(iScaledSizeX, iScaledSizeY);
