@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using NUnit.Framework;
 using AlraLio.UI.SeriesHolder.Data;
 using AlraLio.UI.SeriesHolder.UI;
@@ -42,6 +43,17 @@ namespace AlraLio.UI.SeriesHolder
 		{
 			Assert.AreEqual(1, new TickMarkLogic(8, 10, 5).GetTickMarkInterval());
 			Assert.AreEqual(10, new TickMarkLogic(72, 10, 5).GetTickMarkInterval());
+		}
+
+		[Test]
+		public void ControlShowsARangePastTheListAndThenALongerRange()
+		{
+			SeriesHolderUserControl control = new SeriesHolderUserControl();
+			control.InitializeMembers(new WeightedList(1, 1, 1, 1, 1, 1, 1), new PainterColor(Color.Red), new SeriesSelectorPainterNone(),
+				new TickPainterNone(), new SelectorBusinessLogic(7), 5, 9);
+			control.ShowSelection(0, 6);
+			// Seven element panels and the selector panel.
+			Assert.AreEqual(8, control.Controls.Count);
 		}
 	}
 }

@@ -142,7 +142,7 @@ namespace AlraLio.UI.SeriesHolder.UI
 			// The filler list is rebuilt on every call, so fillers from an earlier range are never
 			// kept.
 			m_alExtraWeightedObject = new ArrayList();
-			int iElementsRequired = iEndIndex - iStartIndex + 1;
+			int iElementsRequired = iEndIndex + 1;
 			if( iElementsRequired > weightedObjectArrayList.GetArrayList().Count + m_alExtraWeightedObject.Count)
 			{
 				// The average is computed only when fillers are needed, so a list long enough to
@@ -177,6 +177,10 @@ namespace AlraLio.UI.SeriesHolder.UI
 			{
 				return;
 			}
+			if( iEndDisplayIndex - iStartDisplayIndex + 1 != m_panelObjects.Count)
+			{
+				bFullReloadNeeded = true;
+			}
 			if( bFullReloadNeeded)
 			{
 				// A full reload discards every child control, including the selector panel, which
@@ -204,8 +208,8 @@ namespace AlraLio.UI.SeriesHolder.UI
 			}
 			else
 			{
-				// Reuses the existing panels; this assumes the range has no more elements than the
-				// panels created by the last full reload.
+				// Reuses the existing panels; the check above makes sure there is one for each
+				// element of the range.
 				UpdateElementControls( m_iSeriesYPos, m_iSeriesHeight, iStartDisplayIndex, iEndDisplayIndex);				
 			}
 		}
@@ -381,8 +385,8 @@ namespace AlraLio.UI.SeriesHolder.UI
 
 		public void ShowSelection(int iStartSelection, int iEndSelection)
 		{
-			// Moves the displayed range to the selection without rebuilding the panels, then
-			// places the selector.
+			// Moves the displayed range to the selection, rebuilding the panels only when the
+			// range has another size, then places the selector.
 			Init( iStartSelection, iEndSelection, false);
 			PaintSelector();
 		}
