@@ -191,7 +191,7 @@ namespace AlraLio.UI.VirtualKeyboard
                 }
                 else
                 {
-                    SendKeys.Send(char.ToString(c));
+                    SendKeys.Send("+^%~(){}[]".IndexOf(c) >= 0 ? "{" + c + "}" : char.ToString(c));
                 }
             }
         }
@@ -202,6 +202,7 @@ namespace AlraLio.UI.VirtualKeyboard
             {
                 // Deletion goes through a simulated backspace so the text box handles the caret
                 // and the modified event itself.
+                m_pnlVK.EnsureFocus();
                 SendKeys.Send("{BACKSPACE}");
             }
         }
