@@ -446,10 +446,9 @@ namespace AlraLio.Utility
 			ECalSpaceType calSpaceType = GetCalSpaceTypeForColorSpecification(measurementSpec);
 
 			ushort startWaveLength;
-			// The increment defaults to 10 and is taken from the measurement spec only when the
-			// spectrum itself has no StartWL. A spectrum with its own StartWL is always read at 10
-			// nm steps.
-			short increment = 10;
+			// The increment defaults to 10 and is taken from the measurement spec whenever the
+			// spec declares a wavelength range.
+			short increment = (measurementSpec != null && measurementSpec.WavelengthRangeValue != null) ? measurementSpec.WavelengthRangeValue.Increment : (short)10;
 			if (reflectanceSpectrum.isset_StartWL())
 			{
 				startWaveLength = reflectanceSpectrum.get_StartWL();
@@ -475,11 +474,12 @@ namespace AlraLio.Utility
 			int wavelength = startWaveLength;
 			uint count = 0;
 			// Each entry's wavelength is StartWL + index × increment. Only entries from 400 to 700
-			// nm inclusive are kept, and at most 31. For example, StartWL 380 at 10 nm skips the
-			// first two entries and keeps 400..700. Slots not reached stay 0.
+			// nm inclusive on the 10 nm grid are kept, and at most 31. For example, StartWL 380 at
+			// 10 nm skips the first two entries and keeps 400..700, and at 5 nm every other entry
+			// is skipped. Slots not reached stay 0.
 			for (uint sampleIndex = 0; sampleIndex < spectrumSize; ++sampleIndex)
 			{
-				if (wavelength >= 400 && wavelength <= 700 && count < 31)
+				if (wavelength >= 400 && wavelength <= 700 && (wavelength - 400) % 10 == 0 && count < 31)
 				{
 					// Reflectance is scaled to percent and rounded to 5 decimals, so 0.452317
 					// becomes 45.2317.
@@ -615,7 +615,9 @@ namespace AlraLio.Utility
 		}
 		public IXmlAttribute CreateAttribute(string name, string value)
 		{
-			return new TestableXmlAttribute(document.CreateAttribute(name, value));
+			XmlAttribute attribute = document.CreateAttribute(name);
+			attribute.Value = value;
+			return new TestableXmlAttribute(attribute);
 		}
 		/// <summary>
 		/// Only TestableXmlWriter is supported. Other writers get nothing written and no error.

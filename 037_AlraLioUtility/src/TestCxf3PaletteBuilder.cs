@@ -800,6 +800,33 @@ namespace AlraLio.Utility
         }
 
         [Test]
+        public void TestReadSpectralCxFFile5nmIncrement()
+        {
+            _promptForUnknownCalStandard.Initialize();
+
+            // 61 values at 5 nm from 400 nm, each being its wavelength / 1000; only the 10 nm ones
+            // belong in the 31 slots.
+            string values = "";
+            for (int wavelength = 400; wavelength <= 700; wavelength += 5)
+            {
+                values += " " + (wavelength / 1000.0).ToString(System.Globalization.CultureInfo.InvariantCulture);
+            }
+            string fileName = Path.GetTempFileName();
+            File.WriteAllText(fileName, "<?xml version=\"1.0\" encoding=\"UTF-8\"?><cc:CxF xmlns:cc=\"http://colorexchangeformat.com/CxF3-core\"><cc:Resources><cc:ObjectCollection>" +
+                "<cc:Object ObjectType=\"Standard\" Name=\"grey\" Id=\"1\"><cc:ColorValues><cc:ReflectanceSpectrum ColorSpecification=\"1\" StartWL=\"400\">" + values.Trim() +
+                "</cc:ReflectanceSpectrum></cc:ColorValues></cc:Object></cc:ObjectCollection><cc:ColorSpecificationCollection><cc:ColorSpecification Id=\"1\"><cc:MeasurementSpec>" +
+                "<cc:MeasurementType>Spectrum_Reflectance</cc:MeasurementType><cc:GeometryChoice><cc:SingleAngle><cc:IlluminationAngle>45</cc:IlluminationAngle><cc:MeasurementAngle>0</cc:MeasurementAngle></cc:SingleAngle></cc:GeometryChoice>" +
+                "<cc:WavelengthRange StartWL=\"400\" Increment=\"5\" /><cc:CalibrationStandard>XRGA</cc:CalibrationStandard></cc:MeasurementSpec></cc:ColorSpecification></cc:ColorSpecificationCollection></cc:Resources></cc:CxF>");
+
+            ReplayAndVerify(delegate
+            {
+                CxfSample sample = _cxfPaletteBuilder.Read(fileName, "Otter")[0].Samples[0];
+                Assert.AreEqual(41.0, sample.ReflValues[1]);
+                Assert.AreEqual(70.0, sample.ReflValues[30]);
+            });
+        }
+
+        [Test]
         public void TestReadCxFFileUnsupportedIlluminant()
         {
             _promptForUnknownCalStandard.Initialize();
