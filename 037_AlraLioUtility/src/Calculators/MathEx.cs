@@ -73,9 +73,9 @@ namespace AlraLio.Utility.Calculators
         public static double FindSmallestCircleDifferenceSigned(double d1, double d2)
         {
             double returnVal = MathEx.FindSmallestCircleDifference(d1, d2);
-            // The result is negative when d1 is below d2, e.g. (10, 350) gives -20 and (350, 10)
-            // gives 20.
-            if (d1 < d2) returnVal *= -1;
+            // The result is negative when d1 lies behind d2 along the shorter way round, e.g.
+            // (10, 20) gives -10, (10, 350) gives 20 and (350, 10) gives -20.
+            if ((d1 < d2) != (Math.Abs(d1 - d2) > 180.0)) returnVal *= -1;
 
             return returnVal;
         }
