@@ -110,6 +110,24 @@ namespace AlraLio.Utility.Capricorn
             Assert.AreEqual(99.99, xrcValues.WhitePolarizedRefls[32]);
         }
 
+        [Test]
+        public void test_upperCaseTagsUnderTurkishCulture()
+        {
+            // Turkish lowers "I" to a dotless i, so the upper-case tags must still be found.
+            System.Globalization.CultureInfo oldCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("tr-TR");
+            try
+            {
+                TCapricornCalibrationTileValues xrcValues = new XRCFileParser().ParseCapricornCalTileFile(CreateTempTestFile());
+                Assert.AreEqual(450, xrcValues.CalPlaqueSerialNumber);
+                Assert.AreEqual(33, xrcValues.WhitePolarizedRefls.Length);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = oldCulture;
+            }
+        }
+
         private static string CreateTempTestFile()
         {
             string fpath = Path.GetTempFileName ();

@@ -24,7 +24,7 @@ namespace AlraLio.Utility.Capricorn
             using (FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read))
             using (StreamReader reader = new StreamReader(fileStream))
             {
-                fileContents = reader.ReadToEnd().ToLower();
+                fileContents = reader.ReadToEnd().ToLowerInvariant();
             }
 
             // IndexOf returns -1 when a tag is absent, so adding the tag length makes the start
