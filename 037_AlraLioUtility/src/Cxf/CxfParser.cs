@@ -25,7 +25,7 @@ namespace AlraLio.Utility.Cxf
         {
             // FileMode.Open throws if the file does not exist. The stream is closed once loading
             // ends.
-            using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open))
+            using (System.IO.FileStream fs = new System.IO.FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read))
             {
                 Load(fs);
             }
