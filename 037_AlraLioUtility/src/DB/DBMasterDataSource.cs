@@ -138,19 +138,24 @@ namespace AlraLio.Utility.DB
 
 		public virtual void DeleteRemoteFile(string strRemoteFilename)
 		{
-			// xp_cmdshell is switched on only for this one delete and switched off afterwards; if
-			// the delete throws, the disable step is not reached.
-			this.EnableXPCmdShellInSQLServer();
-
-			using (SqlCommand command = new SqlCommand(@"exec master..xp_cmdshell @command", m_connection))
+			// xp_cmdshell is switched on only for this one delete and switched off afterwards,
+			// even if the delete throws.
+			try
 			{
-				// Double quotes are stripped so the file name stays inside the quoted del
-				// argument; a null name becomes an empty path.
-				command.Parameters.AddWithValue("@command", "del \"" + (strRemoteFilename == null ? "" : strRemoteFilename.Replace("\"", "")) + "\"");
-				command.ExecuteNonQuery();
+				this.EnableXPCmdShellInSQLServer();
+
+				using (SqlCommand command = new SqlCommand(@"exec master..xp_cmdshell @command", m_connection))
+				{
+					// Double quotes are stripped so the file name stays inside the quoted del
+					// argument; a null name becomes an empty path.
+					command.Parameters.AddWithValue("@command", "del \"" + (strRemoteFilename == null ? "" : strRemoteFilename.Replace("\"", "")) + "\"");
+					command.ExecuteNonQuery();
+				}
 			}
-		
-			this.DisableXPCmdShellInSQLServer();
+			finally
+			{
+				this.DisableXPCmdShellInSQLServer();
+			}
 		}
 
 		private void EnableXPCmdShellInSQLServer()
