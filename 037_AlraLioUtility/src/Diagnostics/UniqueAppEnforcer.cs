@@ -25,7 +25,7 @@ namespace AlraLio.Utility.Diagnostics
             {
                 if (process.ProcessName == strMyProcessName &&
                     process.Id != myProcess.Id &&
-                    process.MainModule.FileName == myProcess.MainModule.FileName)
+                    IsSameExecutable(process, myProcess))
                 {
                     //attempt to bring the other process to the front.
                     ProcessUtility prcUlti = new ProcessUtility();
@@ -35,6 +35,22 @@ namespace AlraLio.Utility.Diagnostics
                     // remaining processes are not examined.
                     Environment.Exit(0);
                 }
+            }
+        }
+
+        private static bool IsSameExecutable(Process process, Process myProcess)
+        {
+            try
+            {
+                return process.MainModule.FileName == myProcess.MainModule.FileName;
+            }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                return false;
+            }
+            catch (InvalidOperationException)
+            {
+                return false;
             }
         }
     }
