@@ -73,7 +73,7 @@ namespace AlraLio.Utility.IniFile
         /// <param name="fileLocationHelper">A file locator that knows where the standard AlraLio ini directory is</param>
         /// <param name="fileName">name of the ini file</param>
         protected internal INIFile(FileLocationHelper fileLocationHelper, string fileName)
-            : this(fileLocationHelper, fileName, Encoding.UTF8)
+            : this(fileLocationHelper, fileName, new UTF8Encoding(false))
         {
         }
 
@@ -83,7 +83,7 @@ namespace AlraLio.Utility.IniFile
         /// <param name="directory">directory of the ini file</param>
         /// <param name="fileName">name of the ini file</param>
         internal INIFile(string directory, string fileName)
-            : this(directory, fileName, Encoding.UTF8)
+            : this(directory, fileName, new UTF8Encoding(false))
         {
         }
 
@@ -124,15 +124,16 @@ namespace AlraLio.Utility.IniFile
             _fileLines.Clear();
             _dictionary.Clear();
 
-            // The flag is set before the existence check, so a missing file counts as loaded and
-            // stays empty until ReloadIniFile is called. A file created externally afterwards is
-            // not picked up.
-            _dictionaryLoaded = true;
-
+            // A missing file counts as loaded and stays empty until ReloadIniFile or Clear is
+            // called. A file created externally afterwards is not picked up.
             if (!File.Exists(_iniFileName))
+            {
+                _dictionaryLoaded = true;
                 return;
+            }
 
             var lines = File.ReadAllLines(_iniFileName, _encoding);
+            _dictionaryLoaded = true;
             string appName = null;
             foreach (var line in lines)
             {
@@ -238,9 +239,8 @@ namespace AlraLio.Utility.IniFile
                             {
                                 // Only the text up to and including '=' is kept from the original
                                 // line, so any comment after the old value is dropped. The offset
-                                // comes from the trimmed line, so a line with leading whitespace
-                                // is cut at the wrong place.
-                                _fileLines[i] = _fileLines[i].Substring(0, indexKeyDelimiter + 1) + value;
+                                // is taken from the original line, so leading whitespace is kept.
+                                _fileLines[i] = _fileLines[i].Substring(0, _fileLines[i].IndexOf("=", StringComparison.Ordinal) + 1) + value;
 
                                 break;
                             }
@@ -280,9 +280,9 @@ namespace AlraLio.Utility.IniFile
                     File.Create(_iniFileName).Close();
                 }
 
-                // This is written with the default encoding of WriteAllLines, not the _encoding
-                // used for reading.
-                File.WriteAllLines(_iniFileName, _fileLines.ToArray());
+                // This is written with the same _encoding used for reading; the default UTF-8
+                // one writes no byte order mark.
+                File.WriteAllLines(_iniFileName, _fileLines.ToArray(), _encoding);
             }
             catch (Exception ex)
             {
@@ -307,14 +307,14 @@ namespace AlraLio.Utility.IniFile
 
             // Unlike SetValue, the dictionary is not touched here, and write failures are not
             // wrapped.
-            File.WriteAllLines(_iniFileName, _fileLines.ToArray());
+            File.WriteAllLines(_iniFileName, _fileLines.ToArray(), _encoding);
         }
 
         public void Clear()
         {
-            // Only the cache is cleared. _dictionaryLoaded stays true, so lookups return defaults
-            // until ReloadIniFile is called.
+            // Only the cache is cleared. The file is re-read on the next get or set.
             _dictionary.Clear();
+            _dictionaryLoaded = false;
         }
 
         private int FindInsertPoint(string appname)

@@ -35,5 +35,32 @@ namespace AlraLio.Utility.IniFile
 
             Directory.Delete(directory, true);
         }
+
+        [Test]
+        public void test_SetValueOfIndentedKey()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "TestINIFileFactory");
+            Directory.CreateDirectory(directory);
+            File.WriteAllLines(Path.Combine(directory, "Indented.ini"), new[] { "[ui]", "  scale=1.25" });
+
+            INIFileFactory.CreateSpecifiedDirectoryINIFile(directory, "Indented.ini").SetValue("ui", "scale", "2");
+
+            IINIFile reread = new INIFileFactory(null).CreateLoadedINIFile(directory, "Indented.ini", Encoding.UTF8);
+            Assert.AreEqual("2", reread.GetString("ui", "scale", "none"));
+            Directory.Delete(directory, true);
+        }
+
+        [Test]
+        public void test_WriteAndRereadWithEncoding()
+        {
+            string directory = Path.Combine(Path.GetTempPath(), "TestINIFileFactory");
+            Encoding latin1 = Encoding.GetEncoding("iso-8859-1");
+
+            INIFileFactory.CreateSpecifiedDirectoryINIFile(directory, "Latin1.ini", latin1).SetValue("user", "name", "M\u00fcller");
+
+            IINIFile reread = new INIFileFactory(null).CreateLoadedINIFile(directory, "Latin1.ini", latin1);
+            Assert.AreEqual("M\u00fcller", reread.GetString("user", "name", ""));
+            Directory.Delete(directory, true);
+        }
     }
 }
