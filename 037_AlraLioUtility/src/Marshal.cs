@@ -38,8 +38,9 @@ namespace AlraLio.Utility
 		public static void TruncateDouble(ref double dRefls, int iPrecision)
 		{
 			double dTempPrecisionChanger = Math.Pow ( 10, (double)iPrecision );
-			dRefls= dRefls * dTempPrecisionChanger;
-			dRefls = Math.Floor ( dRefls );
+			double dScaled = dRefls * dTempPrecisionChanger;
+			double dNearest = Math.Round ( dScaled );
+			dRefls = ( dNearest / dTempPrecisionChanger == dRefls ) ? dNearest : Math.Floor ( dScaled );
 			dRefls = dRefls / dTempPrecisionChanger;
 		}
 
