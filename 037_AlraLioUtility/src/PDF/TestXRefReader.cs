@@ -39,5 +39,21 @@ namespace AlraLio.Utility.PDF
                 Assert.AreEqual (496, uniqueNonFreeOffsets [12]);
             }
         }
+
+        [Test]
+        public void test_FindUniqueNonFreeOffsets_SubsectionsAndPrev()
+        {
+            // an incremental update: its section has two subsections and names the original section
+            // with /Prev on a later line of the trailer dictionary
+            string original = "%PDF-1.4\n"
+                + "xref\n0 2\n0000000000 65535 f\r\n0000000100 00000 n\r\n"
+                + "trailer\n<< /Size 2 >>\nstartxref\n9\n%%EOF\n";
+            string update = "xref\n0 1\n0000000000 65535 f\r\n2 1\n0000000200 00000 n\r\n"
+                + "trailer\n<<\n/Size 3\n/Prev 9\n>>\nstartxref\n" + original.Length + "\n%%EOF\n";
+            using (var ms = new MemoryStream (System.Text.Encoding.ASCII.GetBytes (original + update)))
+            {
+                CollectionAssert.AreEqual (new long[] { 100, 200 }, this.target.FindUniqueNonFreeOffsets (ms));
+            }
+        }
     }
 }

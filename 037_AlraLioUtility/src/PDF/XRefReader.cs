@@ -97,51 +97,56 @@ namespace AlraLio.Utility.PDF
 				throw new System.ApplicationException ("Not an XRef");
 			}
 
-			String[] tokens = reader.ReadLine().Split(new char[]{' '});
-
-			int firstObjectNumber = Convert.ToInt32 (tokens[0]);
-			int objectCount = Convert.ToInt32 (tokens[1]);
-
-			for (int i = 0; i < objectCount; i++)
-			{
-				int objectNumber = firstObjectNumber + i;
-				tokens = reader.ReadLine().Split(new char[]{' '});
-
-				if ("n".Equals(tokens[2]))
-				{
-					// n for non-free entry
-					long address = Convert.ToInt64 (tokens[0]);
-					int  version = Convert.ToInt32 (tokens[1]);
-
-					if (map.ContainsKey(objectNumber))
-					{
-						// an object also need to have the version number considered
-						// in deciding if it is a duplicate, so, if the object number
-						// is already mapped, check the versions. Keep only the one with
-						// the lowest version number.
-						XRefRow p = (XRefRow) map[objectNumber];
-						if (p.version > version)
-						{
-							p.version = version;
-							p.address = address;
-							map[objectNumber] = p;
-						}
-					}
-					else
-					{
-						map.Add(objectNumber, new XRefRow(address, version));
-					}
-				}
-			}
-
-			// find the trailer and look for the Prev reference
+			// read every subsection until the trailer, then look for the Prev reference
 			string text = reader.ReadLine();
 			while (! text.Equals("trailer"))
 			{
+				String[] tokens = text.Split(new char[]{' '});
+
+				int firstObjectNumber = Convert.ToInt32 (tokens[0]);
+				int objectCount = Convert.ToInt32 (tokens[1]);
+
+				for (int i = 0; i < objectCount; i++)
+				{
+					int objectNumber = firstObjectNumber + i;
+					tokens = reader.ReadLine().Split(new char[]{' '});
+
+					if ("n".Equals(tokens[2]))
+					{
+						// n for non-free entry
+						long address = Convert.ToInt64 (tokens[0]);
+						int  version = Convert.ToInt32 (tokens[1]);
+
+						if (map.ContainsKey(objectNumber))
+						{
+							// an object also need to have the version number considered
+							// in deciding if it is a duplicate, so, if the object number
+							// is already mapped, check the versions. Keep only the one with
+							// the lowest version number.
+							XRefRow p = (XRefRow) map[objectNumber];
+							if (p.version > version)
+							{
+								p.version = version;
+								p.address = address;
+								map[objectNumber] = p;
+							}
+						}
+						else
+						{
+							map.Add(objectNumber, new XRefRow(address, version));
+						}
+					}
+				}
+
 				text = reader.ReadLine();
 			}
 
 			text = reader.ReadLine();
+			while (text != null && text.IndexOf ("/Prev ") < 0 && ! text.StartsWith("startxref"))
+			{
+				text = reader.ReadLine();
+			}
+			if (text == null) return 0;
 
 			int pos = text.IndexOf ("/Prev ");
 			if (pos < 0) return 0;
