@@ -429,10 +429,10 @@ namespace System.Data.SqlClient {
 								
 					foreach ( string I in src.Split(';') ) {
 						string [] Separated;    
-						Separated = I.Split ( '=' );
+						Separated = I.Split ( new char[] { '=' }, 2 );
 						
-						// Pairs that do not split into exactly two parts are ignored, including
-						// empty segments such as the one after a trailing semicolon.
+						// Only the first '=' separates key and value. Segments without one are
+						// ignored, including empty segments such as the one after a trailing semicolon.
 						if ( Separated.Length == 2 ) {										
 
 							//Set To Original Lw==ABC; ==					
