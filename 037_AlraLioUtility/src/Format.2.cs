@@ -1,4 +1,5 @@
 using System.Globalization;
+using System.Threading;
 using AlraLio.Localization;
 using NUnit.Framework;
 
@@ -50,6 +51,15 @@ namespace AlraLio.Utility
                 {
                 CultureManager.SetCurrentCulture(oldCulture);
                 }
+            }
+
+        [Test]
+        public void Test_ThreadUtilityLocalCulture_FormatsInTheGivenCulture()
+            {
+            string text = null;
+            Thread thread = ThreadUtilityLocalCulture.CreateAndStartThread(delegate { text = 1.23.ToString(); }, "Culture Test Thread", new CultureInfo("it-IT"));
+            thread.Join();
+            Assert.AreEqual("1,23", text);
             }
         }
     }

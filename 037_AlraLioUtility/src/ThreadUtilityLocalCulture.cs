@@ -19,8 +19,7 @@ namespace AlraLio.Utility
 		/// </summary>
 		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, ThreadPriority threadPriority, CultureInfo ci)
 		{
-			Thread wT = ThreadUtility.CreateAndStartThread(CallBackFunction, strThreadName, threadPriority);
-			CultureManager.SetThreadCulture(ci, wT);			
+			Thread wT = ThreadUtility.CreateAndStartThread(new ThreadStart(delegate { CultureManager.SetThreadCulture(ci, Thread.CurrentThread); CallBackFunction(); }), strThreadName, threadPriority);
 			return wT;
 		}
 
@@ -30,8 +29,7 @@ namespace AlraLio.Utility
 		/// </summary>
 		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, CultureInfo ci)
 		{
-			Thread wT = ThreadUtility.CreateAndStartThread(CallBackFunction, strThreadName);
-			CultureManager.SetThreadCulture(ci, wT);
+			Thread wT = ThreadUtility.CreateAndStartThread(new ThreadStart(delegate { CultureManager.SetThreadCulture(ci, Thread.CurrentThread); CallBackFunction(); }), strThreadName);
 			return wT;
 		}
 	}
