@@ -456,7 +456,6 @@ namespace AlraLio.Utility
 			else if (measurementSpec != null && measurementSpec.WavelengthRangeValue != null)
 			{
 				startWaveLength = measurementSpec.WavelengthRangeValue.StartWL;
-				increment = measurementSpec.WavelengthRangeValue.Increment;
 			}
 			else
 			{
