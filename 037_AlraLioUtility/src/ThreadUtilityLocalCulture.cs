@@ -29,8 +29,7 @@ namespace AlraLio.Utility
 		/// </summary>
 		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, CultureInfo ci)
 		{
-			Thread wT = ThreadUtility.CreateAndStartThread(new ThreadStart(delegate { CultureManager.SetThreadCulture(ci, Thread.CurrentThread); CallBackFunction(); }), strThreadName);
-			return wT;
+			return CreateAndStartThread(CallBackFunction, strThreadName, ThreadPriority.Normal, ci);
 		}
 	}
 }
