@@ -78,7 +78,7 @@ namespace ATSIICore.CapricornPaperInfo
 			m_timer = new System.Threading.Timer(OnTimerCallback, null, 0, 250);
 
 			if (parentDlg.InvokeRequired)
-				SynchronizedInvokeHelper.ExecuteOnCreateThread(parentDlg, (MethodInvoker)(ShowWaitDialogIfBusy));
+				SynchronizedInvokeHelper.ExecuteOnCreateThread(parentDlg, ShowWaitDialogIfBusy);
 			else
 				ShowWaitDialogIfBusy();
 		}
