@@ -245,8 +245,7 @@ namespace ATSIICore
             string perfectingStartOnBottomString = _iniFileReader.GetIniValue(Section.PRESS_TYPE, Key.PERFECTING_START_ON_BOTTOM, DEFAULT_PERFECTING_START_ON_BOTTOM.ToString());
             try
             {
-                int perfectingStartOnBottomInt = Convert.ToInt32(perfectingStartOnBottomString);
-                return perfectingStartOnBottomInt;
+                return Convert.ToInt32(perfectingStartOnBottomString);
             }
             catch
             {

@@ -56,8 +56,7 @@ namespace ATSIICore
 		public static string GetDatabaseConnectionString(INIFileFactory iniFileFactory, bool isCapricorn)
 		{
 			IFormattedINIFile iniDataBase = iniFileFactory.CreateINIFile("Database.ini");
-			string serverName = iniDataBase.GetString("ADO", "ServerName", "(local)\\" + ATSIIConstants.GetDefaultDatabaseServerInstance(isCapricorn));
-			return serverName;
+			return iniDataBase.GetString("ADO", "ServerName", "(local)\\" + ATSIIConstants.GetDefaultDatabaseServerInstance(isCapricorn));
 		}
 		/// <summary>
 		/// The listener is registered before connecting, so it also receives events from the update

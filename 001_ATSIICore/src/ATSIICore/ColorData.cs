@@ -473,8 +473,7 @@ namespace ATSIICore
 				throw new ExceptionColorDataNotFound(ResourceBundleColorLibIIIEx.GetResourceBundleColorLibIIIEx().GetString("ColorData does not contain density data for this ColorData instance"));
 			}
 			// The last five fields are -1, meaning "not present"; only V, C, M and Y are stored.
-			ColorStructs.DENSITYSTRUCT densityColor =new ColorStructs.DENSITYSTRUCT(m_densityV, m_densityC, m_densityM, m_densityY, -1, -1, -1, -1, -1);
-			return densityColor;
+			return new ColorStructs.DENSITYSTRUCT(m_densityV, m_densityC, m_densityM, m_densityY, -1, -1, -1, -1, -1);
         }
 
 		/// <summary>

@@ -374,8 +374,7 @@ namespace ATSIICore
 			int[] piTints = { 100, 100 };
 			ColorData combColor = ColorUtility.GetCombinedColor(piInkWells, piTints, inkWells, paperColor.ColorData, m_tarTolGenerator.GetEIllumObs(), m_tarTolGenerator.GetEDensityStatus(), m_tarTolGenerator.GetCalibrationSpaceType());
 			EDensityResponse comDR = ColorLibIIIEx.DetermineDensityResponse(combColor);
-			TargetColor tc = TargetColor.CreateOverprint(colorKey.GroupName, comDR, tc1.ColorName, tc1.ColorGroupName, tc1.ColorData, tc1.DensityResponse, tc2.ColorName, tc2.ColorGroupName, tc2.ColorData, tc2.DensityResponse);
-			return tc;
+			return TargetColor.CreateOverprint(colorKey.GroupName, comDR, tc1.ColorName, tc1.ColorGroupName, tc1.ColorData, tc1.DensityResponse, tc2.ColorName, tc2.ColorGroupName, tc2.ColorData, tc2.DensityResponse);
 		}
 
 		private string UploadGraysolidColor(ColorKey cKey, ColorBar.TPatchSignature tps, InkWellsInterface inkWells, TargetColor paperColor, DBColorDataSource templateColorDS, DBColorDataSource currentColorDS, DBColorDataSource currentSourceColorDS, bool bIsFrontSheetSide, SqlTransaction sqlTrans)
@@ -506,8 +505,7 @@ namespace ATSIICore
 			}
 			ColorData combColor = ColorUtility.GetCombinedColor(piInkWells, piTints, inkWells, paperColor.ColorData, m_tarTolGenerator.GetEIllumObs(), m_tarTolGenerator.GetEDensityStatus(), m_tarTolGenerator.GetCalibrationSpaceType());
 			EDensityResponse comDR = ColorLibIIIEx.DetermineDensityResponse(combColor);
-			TargetColor tc = TargetColor.CreateGrayBalance(cKey.GroupName, comDR, tc1.ColorName, tc1.ColorGroupName, tc1.ColorData, tps.ITintPercent1, tc1.DensityResponse, tc1.StandardType, tc2.ColorName, tc2.ColorGroupName, tc2.ColorData, tps.ITintPercent2, tc2.DensityResponse, tc2.StandardType, tc3.ColorName, tc3.ColorGroupName, tc3.ColorData, tps.ITintPercent3, tc3.DensityResponse, tc3.StandardType);
-			return tc;
+			return TargetColor.CreateGrayBalance(cKey.GroupName, comDR, tc1.ColorName, tc1.ColorGroupName, tc1.ColorData, tps.ITintPercent1, tc1.DensityResponse, tc1.StandardType, tc2.ColorName, tc2.ColorGroupName, tc2.ColorData, tps.ITintPercent2, tc2.DensityResponse, tc2.StandardType, tc3.ColorName, tc3.ColorGroupName, tc3.ColorData, tps.ITintPercent3, tc3.DensityResponse, tc3.StandardType);
 		}
 
 		[NUnit.Framework.TestFixture]

@@ -28,9 +28,7 @@ namespace ATSIICore
             DialogResult result = _shower.PopupYesNoCancelMessageBox(string.Format(ResourceBundleATSIICore.GetResourceBundle().GetString("IMPORT_UNKNOWN_CALSPACE"), colorName),
                 ResourceBundleATSIICore.GetResourceBundle().GetString("WARNING"));
 
-            ECalSpaceType newCalSpace = GetCalSpaceForPrompt(result);
-
-            return newCalSpace;
+            return GetCalSpaceForPrompt(result);
         }
 
         private ECalSpaceType GetCalSpaceForPrompt(DialogResult result)

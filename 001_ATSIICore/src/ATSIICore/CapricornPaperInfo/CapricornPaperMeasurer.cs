@@ -49,9 +49,7 @@ namespace ATSIICore.CapricornPaperInfo
 
                 Array.Copy(resultMemory, 0, wantedMemory, 0, wantedMemory.Length);
 
-                TCapricornPaperMeasurement paperMeasurement = (TCapricornPaperMeasurement)Marshal.RawDeserializeEx(wantedMemory, typeof(TCapricornPaperMeasurement));
-
-                return paperMeasurement;
+                return (TCapricornPaperMeasurement)Marshal.RawDeserializeEx(wantedMemory, typeof(TCapricornPaperMeasurement));
             }
             catch
             {

@@ -120,9 +120,7 @@ namespace ATSIICore.DefaultSettings
 				}
 			}
 
-			int[] tinPercentages = (int[])list.ToArray(typeof(int));
-
-			return tinPercentages;
+			return (int[])list.ToArray(typeof(int));
 		}
 	  
 		//Transaction safe

@@ -21,8 +21,7 @@ namespace ATSIICore.JobLoading
 
 		public override Press LoadPress(string strPressName)
 		{
-			Press p = this.GetPressDataSource().LoadPress(strPressName);
-			return p;
+			return this.GetPressDataSource().LoadPress(strPressName);
 		}
 
 		/// <summary>

@@ -71,8 +71,7 @@ namespace ATSIICore.UI
             int[] halftone = new int[] { 50, 75, 80, 30 };
             
             
-            TargetInk targetInk = new TargetInk(targetColor, halftone, EDeltaECalculation.LABCH, new TargetInk.TargetInkTest.ValidPrintContrastMock());
-            return targetInk;
+            return new TargetInk(targetColor, halftone, EDeltaECalculation.LABCH, new TargetInk.TargetInkTest.ValidPrintContrastMock());
         }
 
         [Test]

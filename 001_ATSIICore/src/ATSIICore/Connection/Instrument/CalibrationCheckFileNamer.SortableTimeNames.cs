@@ -44,9 +44,7 @@ namespace ATSIICore.Connection.Instrument
 				Directory.CreateDirectory(_htmlOuputDir);
 			}
 			var htmlFilename = string.Format("MeasureColorReference_{0}.html", currentTime.ToString("s").Replace(":", "-"));
-			var htmlOutputPathName = _htmlOuputDir + @"\" + htmlFilename;
-
-			return htmlOutputPathName;
+			return _htmlOuputDir + @"\" + htmlFilename;
 		}
 
 		/// <summary>

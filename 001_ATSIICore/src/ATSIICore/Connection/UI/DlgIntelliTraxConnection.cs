@@ -61,8 +61,7 @@ namespace ATSIICore.Connection.UI
                 // Convert.ToInt32 on a string returns 0 for null but throws FormatException for
                 // any other non-numeric text, so the label must only ever hold digits written by
                 // the setter below; the designer text loaded from resources must also parse.
-                int value = Convert.ToInt32(m_lblPortNumberValue.Text);
-                return value;
+                return Convert.ToInt32(m_lblPortNumberValue.Text);
             }
             set
             {

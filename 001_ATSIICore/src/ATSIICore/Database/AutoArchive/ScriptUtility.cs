@@ -29,8 +29,7 @@ namespace ATSIICore.Database.AutoArchive
 		{
 			using (StreamReader stream = new StreamReader(m_resourceBundle.GetManifestResourceStream(strResourcePath)))
 			{
-				string strScript = stream.ReadToEnd();
-				return strScript;
+				return stream.ReadToEnd();
 			}
 		}
 

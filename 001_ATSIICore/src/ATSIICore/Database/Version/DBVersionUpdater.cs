@@ -58,8 +58,7 @@ namespace ATSIICore.Database.Version {
 		/// <returns>Script from the file</returns>
 		private string GetScript(string strResourcePath) {
 			using(StreamReader reader = new StreamReader(ResourceBundleATSIICore.GetResourceBundle().GetManifestResourceStream(strResourcePath))) {
-				string strScript = reader.ReadToEnd();
-				return strScript;
+				return reader.ReadToEnd();
 			}
 		}
 

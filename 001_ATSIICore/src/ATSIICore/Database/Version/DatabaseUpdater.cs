@@ -67,8 +67,7 @@ namespace ATSIICore.Database.Version
 				string driveRoot = appDir.Substring(0,2);
                 // Fallback when no Database_Patches folder sits next to the executable; this path
                 // is returned without checking that it exists.
-                string initScriptPath = driveRoot + "\\ST\\IntelliTrax\\Setup\\Init_Database_Scripts\\Database_Patches"; ;
-				return initScriptPath;
+				return driveRoot + "\\ST\\IntelliTrax\\Setup\\Init_Database_Scripts\\Database_Patches";
 			}
 		}
 	}

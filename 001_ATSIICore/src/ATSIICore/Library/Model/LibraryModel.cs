@@ -108,8 +108,7 @@ namespace ATSIICore.Library.Model
         public virtual int GetItemInLibraryIndex(string name)
         {
             ArrayList itemList = GetItemNames();
-            int index = GoodItemNameInformationShower.GetIndexOfNameInListOfItems(name, itemList);
-            return index;
+            return GoodItemNameInformationShower.GetIndexOfNameInListOfItems(name, itemList);
         }
 
         /// <summary>
