@@ -696,7 +696,7 @@ namespace ATSIICore
             }
 
             // 31 is the # of spectral bands
-            for (int i = 0; i < 31; i++)
+            for (int i = 0; i < ATSIIConstants.NUM_WAVELENGTHS; i++)
             {
                 _iniFileReader.SetValue(Section.COLORBAREDITOR_INKWELL_COLORS, Key.COLORBAREDITOR_INKWELL_COLOR_PREFIX + "-" + inkwell + "-" + i, null);
             }
@@ -749,7 +749,7 @@ namespace ATSIICore
 
             // Every stored spectrum has exactly 31 bands. This length must match GetColor's array
             // size and the loop in RemoveColorBarInkWellColor.
-            if (refls.Length != 31)
+            if (refls.Length != ATSIIConstants.NUM_WAVELENGTHS)
             {
                 throw new ArgumentException(
                     string.Format(ResourceBundleATSIICore.GetResourceBundle().GetString("Array must be of size 31, was {0}."), refls.Length),
@@ -778,7 +778,7 @@ namespace ATSIICore
                 throw new ArgumentNullException("keyPrefix");
             }
 
-            double[] retVal = new double[31];
+            double[] retVal = new double[ATSIIConstants.NUM_WAVELENGTHS];
             for (int i = 0; i < retVal.Length; ++i)
             {
                 string valString = _iniFileReader.GetIniValue(sectionName, keyPrefix + i);

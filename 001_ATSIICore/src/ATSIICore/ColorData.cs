@@ -742,7 +742,7 @@ namespace ATSIICore
 			{
 				// Arrays of any other length are skipped without an error, leaving Lab and density
 				// missing.
-				if (darrRefls.Length == 31) // assume 31 element array
+				if (darrRefls.Length == ATSIIConstants.NUM_WAVELENGTHS) // assume 31 element array
 				{
 					SetLabFromRefls(darrRefls, illumObs);
 					ColorStructs.DENSITYSTRUCT density;
