@@ -77,7 +77,7 @@ namespace ATSII
             spectralData5 = new ColorData(spectralDataArray5,
                 EIllumObs.D50_2, EDensityStatus.STATUS_T, ECalSpaceType.ALRALIO08);
 
-            // Yellow, Green and Orange are given REFLECTIVE_METALLIC_GOLD here, so tests that
+            // Yellow, Green and Orange are given YELLOW_RESPONSE here, so tests that
             // depend on the response will see that value for them.
             inks[4] = new Ink("Yellow", "DefaultLibrary", EDensityResponse.YELLOW_RESPONSE,
                                   spectralData5, EStandardType.NONE);
@@ -134,7 +134,7 @@ namespace ATSII
             spectralData10 = new ColorData(spectralDataArray10,
                 EIllumObs.D50_2, EDensityStatus.STATUS_T, ECalSpaceType.ALRALIO08);
 
-            // Black uses REFLECTIVE_COLOR in this set.
+            // Black uses VISUAL_RESPONSE in this set.
             inks[9] = new Ink("Black", "DefaultLibrary", EDensityResponse.VISUAL_RESPONSE,
                                   spectralData10, EStandardType.NONE);      
 
