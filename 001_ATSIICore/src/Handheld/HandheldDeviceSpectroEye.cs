@@ -40,7 +40,7 @@ namespace Handheld
 
 		private void OnMessageReceived(MessageReceivedEvent messageReceivedEvent)
 		{
-			EventByteData byteData = messageReceivedEvent as EventByteData;
+			EventByteData byteData = messageReceivedEvent;
 			if (byteData == null || byteData.Data == null || byteData.Data.Length <= 2)
 			{
 				return;

@@ -428,7 +428,7 @@ namespace JobData
 			ArrayList listProjects = new ArrayList();
 			foreach ( JobDataSet.JobRow projectRowRaw in dataRows )
 			{
-				JobDataSet.JobRow projectRow = (JobDataSet.JobRow)projectRowRaw;
+				JobDataSet.JobRow projectRow = projectRowRaw;
 				// Names are unique because Name is the key used by FindByName.
 				listProjects.Add(projectRow.Name);
 			}

@@ -77,7 +77,7 @@ namespace PressInterface
             {
                 dAlleyZoneWidth = Convert.ToDouble(iniFile.GetIniValue("Press", "AlleyZoneWidth"), CultureInfo.InvariantCulture);
             }
-            Press press = PressFactory.Create(strName, strComments, (EPressType)iType, iInkUnits, dZoneWidth, dAlleyZoneWidth,
+            Press press = PressFactory.Create(strName, strComments, iType, iInkUnits, dZoneWidth, dAlleyZoneWidth,
                 iZones, bUseTopZoneAscending, bUseBottomZoneAscending, iTumblerLocation);
             return press;
         }

@@ -970,7 +970,7 @@ namespace ATSIICore.OutputGenerator
 					new AttributeTrackerMock(),
 					inkWellsFront,//InkWells
 					inkWellsBack,//InkWells
-					(PressInterface.PressSuperPerfected) (PressInterface.PressPerfected) PressInterface.PressFactory.Create("Press", "",PressInterface.EPressType.PRESS_PERFECTING, 5,30.0, 60.0, 30, true, true, 3 /*PrintingUnitOffset*/), //Press
+					(PressInterface.PressPerfected) PressInterface.PressFactory.Create("Press", "",PressInterface.EPressType.PRESS_PERFECTING, 5,30.0, 60.0, 30, true, true, 3 /*PrintingUnitOffset*/), //Press
 					279,//Anilox
 					EDensityStatus.STATUS_T, // iDensity 
 					EIllumObs.D50_2, // iIllum

@@ -278,7 +278,7 @@ namespace ATSIICore.OutputGenerator
 					else
 					{
 						// The density is looked up by zone within the signature's collector.
-						density = (DENSITYSTRUCT) m_densityMap[signature].GetValue(zone);
+						density = m_densityMap[signature].GetValue(zone);
 						WriteDoubleWidth10(density.v);
 						WriteDoubleWidth10(density.c);
 						WriteDoubleWidth10(density.m);

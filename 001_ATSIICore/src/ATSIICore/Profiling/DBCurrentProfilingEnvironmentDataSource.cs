@@ -38,7 +38,7 @@ namespace ATSIICore.Profiling
             // Parameter names must match the stored procedure exactly; a renamed or missing one
             // makes ExecuteNonQuery throw.
             DBProfilingTools.AddParam(cmd, "@peProjectFID",
-                (object)nProjectFID);
+                nProjectFID);
             DBProfilingTools.AddParam(cmd,
                 "@peProfileFolderName", item.ProfileFolderName);
             DBProfilingTools.AddParam(cmd,
@@ -48,23 +48,23 @@ namespace ATSIICore.Profiling
             DBProfilingTools.AddParam(cmd,
                 "@peProfileMeasuredFileName", item.ProfileMeasuredDataFileName);
             DBProfilingTools.AddParam(cmd, "@peFileFormat",
-                    (object)item.FileFormat);
+                    item.FileFormat);
             DBProfilingTools.AddParam(cmd, "@peDensityRangeTolerance",
-                (object)item.DensityRangeTolerance);
+                item.DensityRangeTolerance);
             DBProfilingTools.AddParam(cmd, "@peDensityBtnDisabled",
-                (object)item.DensityBtnDisabled);
+                item.DensityBtnDisabled);
             DBProfilingTools.AddParam(cmd, "@peDensityRangeWarning",
-                (object)item.DensityRangeWarning);
+                item.DensityRangeWarning);
             DBProfilingTools.AddParam(cmd, "@peDudMaxNum",
-                (object)item.DudMaxNumber);
+                item.DudMaxNumber);
             DBProfilingTools.AddParam(cmd, "@peDudFixReminder",
-                (object)item.DudFixReminder);
+                item.DudFixReminder);
             DBProfilingTools.AddParam(cmd, "@peDudShowViewer",
-                (object)item.DudShowViewer);
+                item.DudShowViewer);
             DBProfilingTools.AddParam(cmd, "@peSaveProfileFile",
-                (object)item.SaveProfileFile);
+                item.SaveProfileFile);
             DBProfilingTools.AddParam(cmd, "@peSaveProfileMeasuredData",
-                (object)item.SaveProfileMeasuredData);
+                item.SaveProfileMeasuredData);
             //Output
             SqlParameter p = cmd.CreateParameter();
             // The new row ID comes back through this output parameter and is read only after
@@ -95,7 +95,7 @@ namespace ATSIICore.Profiling
             SqlParameter p = cmd.CreateParameter();
             p.ParameterName = "@id";
             p.SqlDbType = SqlDbType.Int;
-            p.Value = (object)nProjectFID;
+            p.Value = nProjectFID;
             cmd.Parameters.Add(p);
             SqlParameter ProfileFolderNameParam
                     = DBProfilingTools.AddOutStringParam(cmd,

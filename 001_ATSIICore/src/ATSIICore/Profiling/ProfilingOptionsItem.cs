@@ -83,7 +83,7 @@ namespace ATSIICore.Profiling
             set
             {
                 // A value outside the five listed curves leaves the stored code unchanged.
-                ProxyPort.mgBlackGeneration curveType = (ProxyPort.mgBlackGeneration)value;
+                ProxyPort.mgBlackGeneration curveType = value;
                 switch (curveType)
                 {
                     case ProxyPort.mgBlackGeneration.mgeBgMedium:
@@ -143,7 +143,7 @@ namespace ATSIICore.Profiling
             }
             set
             {
-                ProxyPort.mgRenderingIntent curveType = (ProxyPort.mgRenderingIntent)value;
+                ProxyPort.mgRenderingIntent curveType = value;
                 switch (curveType)
                 {
                     case ProxyPort.mgRenderingIntent.mgeRiAbsoluteColorimetric:

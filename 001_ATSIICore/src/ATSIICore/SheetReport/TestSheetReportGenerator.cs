@@ -170,7 +170,7 @@ namespace ATSIICore.SheetReport
             // The generator throws after the builder has been set up; the exception must go to the
             // wait dialog's error box, not back to the caller.
             LastCall.Throw(ex);
-            ((Shower)shower).PopupErrorMessageBox(ex);
+            shower.PopupErrorMessageBox(ex);
             jobLock.Dispose();
 
             ReplayAndVerify(() =>

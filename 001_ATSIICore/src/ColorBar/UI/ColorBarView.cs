@@ -172,7 +172,7 @@ namespace ColorBar.UI
 		protected virtual void DrawPatch(PaintEventArgs e, int iWidth, int iXPos, Patch patch)
 		{
 			Brush brush = new SolidBrush(this.GetPatchColor(patch));
-			e.Graphics.FillRectangle(brush, (int)iXPos, 0, (int)iWidth, this.Size.Height);
+			e.Graphics.FillRectangle(brush, iXPos, 0, iWidth, this.Size.Height);
 		}
 
 		protected Color GetPatchColor(Patch patch)
@@ -246,7 +246,7 @@ namespace ColorBar.UI
 		{
 			// Gives the millimetre offset from the first drawn patch. Returns -1 when nothing is
 			// loaded.
-			double x = (double)iX / (double)m_dScreenToColorBarSizeFactor;
+			double x = (double)iX / m_dScreenToColorBarSizeFactor;
 			if (_cbSegment == null)
 			{
 				return -1;

@@ -159,7 +159,7 @@ namespace ATSIICore.Measurement.Capricorn
             if (IsConnected())
             {
                 // Disables events to the client.
-                SendResult result = ((ICapricornIO)_connection).SendAndReceive(_commandFactory.DisableInstrumentEvents);
+                SendResult result = _connection.SendAndReceive(_commandFactory.DisableInstrumentEvents);
                 SimpleResultError simpleResultError = _errorChecker.GetError(result);
             }
         }
@@ -308,7 +308,7 @@ namespace ATSIICore.Measurement.Capricorn
         {
             // Replies are read into a 1024 byte buffer. Any error result disconnects before
             // throwing, so a failed initialization never leaves the connection open.
-            SendResult instrumentResponse = ((ICapricornIO)_connection).SendAndReceive(command, 1024, timeout);
+            SendResult instrumentResponse = _connection.SendAndReceive(command, 1024, timeout);
             if (_errorChecker.HasError(instrumentResponse))
             {
                 _connection.Disconnect();
