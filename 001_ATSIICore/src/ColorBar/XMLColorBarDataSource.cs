@@ -128,8 +128,7 @@ namespace ColorBar
 		{
 			ColorBarDataSet cbds = ReloadData();
 
-			ColorBarDefinition cbd = new ColorBarDefinitionFromDataSet(name, cbds, _applicationOptions);
-			return cbd;
+			return new ColorBarDefinitionFromDataSet(name, cbds, _applicationOptions);
 		}//LoadColorBar()
 
 		public override ArrayList ListColorBarNames()

@@ -209,20 +209,17 @@ namespace ProjectLibrary
 
 		protected override ATSIICore.Profiling.IProfilingOptionsDataSource GetProfilingOptionsDataSource()
 		{
-			ATSIICore.Profiling.DBCurrentProfilingOptionsDataSource ds = new ATSIICore.Profiling.DBCurrentProfilingOptionsDataSource(this.Connection);
-			return ds;
+			return new ATSIICore.Profiling.DBCurrentProfilingOptionsDataSource(this.Connection);
 		}
 
 		protected override ATSIICore.Profiling.IProfilingEnvironmentDataSource GetProfilingEnvironmentDataSource()
 		{
-			ATSIICore.Profiling.DBCurrentProfilingEnvironmentDataSource ds = new ATSIICore.Profiling.DBCurrentProfilingEnvironmentDataSource(this.Connection);
-			return ds;
+			return new ATSIICore.Profiling.DBCurrentProfilingEnvironmentDataSource(this.Connection);
 		}
 
 		protected override ATSIICore.Profiling.IProfilingTargetDataSource GetProfilingTargetDataSource()
 		{
-			ATSIICore.Profiling.DBCurrentProfilingTargetDataSource ds = new ATSIICore.Profiling.DBCurrentProfilingTargetDataSource(this.Connection);
-			return ds;		
+			return new ATSIICore.Profiling.DBCurrentProfilingTargetDataSource(this.Connection);		
 		}
 
 		/// <summary>

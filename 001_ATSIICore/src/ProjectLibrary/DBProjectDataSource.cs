@@ -856,8 +856,7 @@ namespace ProjectLibrary
         protected virtual ProfilingEnvironmentItem ExtractProfilingEnvironment(int iProjectID)
         {
             IProfilingEnvironmentDataSource dataSource = GetProfilingEnvironmentDataSource();
-            ProfilingEnvironmentItem profilingEnvironment = dataSource.GetProfilingEnvironmentByProjectFID(iProjectID);
-            return profilingEnvironment;
+            return dataSource.GetProfilingEnvironmentByProjectFID(iProjectID);
         }
 
         /// <summary>
@@ -868,8 +867,7 @@ namespace ProjectLibrary
         protected virtual ProfilingOptionsItem ExtractProfilingOptions(int iProjectID)
         {
             IProfilingOptionsDataSource dataSource = GetProfilingOptionsDataSource();
-            ProfilingOptionsItem profilingOptions = dataSource.GetProfilingOptionsByProjectFID(iProjectID);
-            return profilingOptions;
+            return dataSource.GetProfilingOptionsByProjectFID(iProjectID);
         }
 
         /// <summary>

@@ -99,20 +99,17 @@ namespace ProjectLibrary
 
     protected override IProfilingOptionsDataSource GetProfilingOptionsDataSource()
     {
-      DBTemplateProfilingOptionsDataSource dsProfilingOptions = new DBTemplateProfilingOptionsDataSource(Connection);
-      return dsProfilingOptions;
+      return new DBTemplateProfilingOptionsDataSource(Connection);
     }
 
     protected override IProfilingEnvironmentDataSource GetProfilingEnvironmentDataSource()
     {
-      DBTemplateProfilingEnvironmentDataSource dsProfilingEnvironment = new DBTemplateProfilingEnvironmentDataSource(Connection);
-      return dsProfilingEnvironment;
+      return new DBTemplateProfilingEnvironmentDataSource(Connection);
     }
 
     protected override IProfilingTargetDataSource GetProfilingTargetDataSource()
     {
-      DBTemplateProfilingTargetDataSource profilingTargetDataSource = new DBTemplateProfilingTargetDataSource(Connection);
-      return profilingTargetDataSource;
+      return new DBTemplateProfilingTargetDataSource(Connection);
     }
 
     /// <remarks>

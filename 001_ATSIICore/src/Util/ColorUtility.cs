@@ -144,9 +144,7 @@ namespace Util
             }
 
             // Get the RGB color.
-            Color[] displayColor = GetDisplayColors(spectralData, mapIllumObs);
-
-            return displayColor;
+            return GetDisplayColors(spectralData, mapIllumObs);
         }
 
         /// <summary>

@@ -172,8 +172,7 @@ namespace ATSIICore.Profiling
             // The transform maps from the default profile of the source space to the monitor,
             // using perceptual intent.
             transform.BuildTransform(arrProfiles, mgRenderingIntent.mgeRiPerceptual);
-            mgColor[] result = transform.TranslateColors(srcColors);
-            return result;
+            return transform.TranslateColors(srcColors);
         }
 
         public mgColor[] EstimateDisplaySpectroColors(mgPatchData[] srcColors, mgIlluminantType it, mgObserver obs)
@@ -219,8 +218,7 @@ namespace ATSIICore.Profiling
                 srcCol[x].vals.Lab.b = srcPatches[x].vals.Lab.b;
             }
 
-            mgColor[] result = transform.TranslateColors(srcCol);
-            return result;
+            return transform.TranslateColors(srcCol);
         }
     }
 }

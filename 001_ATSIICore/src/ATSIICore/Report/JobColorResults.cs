@@ -52,8 +52,7 @@ namespace ATSIICore.Report
 		{			
 			get
 			{
-				List<ColorKey> keys = new List<ColorKey>(this.colorKeyToJobAttributeColorResults.Keys);
-				return keys;
+				return new List<ColorKey>(this.colorKeyToJobAttributeColorResults.Keys);
 			}
 		}
 		

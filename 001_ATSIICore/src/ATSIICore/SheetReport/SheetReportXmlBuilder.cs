@@ -30,8 +30,7 @@ namespace ATSIICore.SheetReport
             ATSIICore.Report.DBSheetReportDataSource rptDataSource = new ATSIICore.Report.DBSheetReportDataSource(ATSIIAppsHelper.GetSqlConnection(), doc, context, ResourceBundleSheetReport.GetResourceBundle());
             // Uses the values stored by Initialize; if it was never called the job id, sheet
             // number and flags are still their defaults (0 and false).
-            XmlElement element = rptDataSource.Generate(this.jobId, front, sheetNumber, attributes, actualMode);
-            return element;
+            return rptDataSource.Generate(this.jobId, front, sheetNumber, attributes, actualMode);
         }
 
         /// <summary>

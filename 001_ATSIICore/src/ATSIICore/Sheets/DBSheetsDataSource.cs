@@ -886,8 +886,7 @@ namespace ATSIICore.Sheets
             cmdSheet.Parameters.AddWithValue("@snNumber", iCurrentSheetNumber);
             DBDataSourceHelper.AddRetValParamToCommand(cmdSheet);
             cmdSheet.ExecuteNonQuery();
-            int iSheetID = (int)cmdSheet.Parameters["@RetVal"].Value;
-            return iSheetID;
+            return (int)cmdSheet.Parameters["@RetVal"].Value;
         }
 
         static int GetZoneIDFromSheetIDAndZoneNumber(SqlCommand cmdZone, int iSheetID, int iZoneNumber)
@@ -895,8 +894,7 @@ namespace ATSIICore.Sheets
             cmdZone.Parameters["@zoshID"].Value = iSheetID;
             cmdZone.Parameters["@zoNumber"].Value = iZoneNumber;
             cmdZone.ExecuteNonQuery();
-            int iZoneID = (int)cmdZone.Parameters["@RetVal"].Value;
-            return iZoneID;
+            return (int)cmdZone.Parameters["@RetVal"].Value;
         }
 
         SqlCommand PrepareDeleteMeasuredPatch(SqlTransaction sqlTrans)

@@ -159,9 +159,7 @@ namespace ATSIICore.Util
             double highestDensity = (double) MathEx.Max(a);
             // The spread between the highest and lowest of the three channel densities is never
             // negative. For example, C 1.10, M 1.05 and Y 1.20 give 0.15.
-            double result = highestDensity - lowestDensity;
-
-            return result;
+            return highestDensity - lowestDensity;
         }
 
         public double GetPrintContrast(ColorData colorData, ColorData tintData, ColorData paperData, EDensityResponse eDensityResponse)

@@ -308,8 +308,7 @@ namespace ATSIICore.Util
 				// Scan speed and sample rate are read from the Capricorn section, not the
 				// instrument section.
 				string strSpeed  = m_iniFile.GetIniValue(Sections.INSTRUMENT_CAPRICORN, Keys.SCANSPEED, Defaults.SCANSPEED_STRING);
-				double dSpeed = Double.Parse(strSpeed, ParseCulture);
-				return dSpeed;
+				return Double.Parse(strSpeed, ParseCulture);
 			}
 			catch
 			{								  
@@ -326,8 +325,7 @@ namespace ATSIICore.Util
 			try
 			{
 				string strRate	 = m_iniFile.GetIniValue(Sections.INSTRUMENT_CAPRICORN,Keys.SAMPLERATE, Defaults.SAMPLERATE_STRING);
-				double dRate = Double.Parse(strRate, ParseCulture);
-				return dRate; //[1/ms]!
+				return Double.Parse(strRate, ParseCulture); //[1/ms]!
 			}
 			catch
 			{

@@ -265,9 +265,7 @@ namespace ColorBar.UI
 				);
 			int iPatchWidth = (int)(((Patch)_cbSegment.Patches[iPatchIndex]).WidthMM * m_dScreenToColorBarSizeFactor);
 			int iInkWells = ((Patch)_cbSegment.Patches[iPatchIndex]).NumberOfInkWells;
-			int iPos = (iX - iPatchLeftPosition) / (iPatchWidth / iInkWells);
-
-			return iPos;
+			return (iX - iPatchLeftPosition) / (iPatchWidth / iInkWells);
 		}
 
 	}

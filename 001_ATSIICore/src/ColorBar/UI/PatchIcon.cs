@@ -224,8 +224,7 @@ namespace ColorBar.UI
             // number instead.
             if (iTintPercent < 100)
             {
-                string Descr = iTintPercent + "%";
-                return Descr;
+                return iTintPercent + "%";
             }
             else
             {

@@ -52,8 +52,7 @@ namespace ColorLibrary.UI
             if (m_strLibraryName == null)
                 throw new ApplicationException("No library was loaded.");
 
-            ArrayList arrNames = m_colorDataSource.ListTargetColorNames(m_strLibraryName, patchType);
-            return arrNames;
+            return m_colorDataSource.ListTargetColorNames(m_strLibraryName, patchType);
         }
 
         public virtual void LoadLibraryName(string name)
