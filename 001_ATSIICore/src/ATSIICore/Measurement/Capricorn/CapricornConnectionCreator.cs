@@ -308,7 +308,7 @@ namespace ATSIICore.Measurement.Capricorn
         {
             // Replies are read into a 1024 byte buffer. Any error result disconnects before
             // throwing, so a failed initialization never leaves the connection open.
-            SendResult instrumentResponse = _connection.SendAndReceive(command, 1024, timeout);
+            SendResult instrumentResponse = _connection.SendAndReceive(command, CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, timeout);
             if (_errorChecker.HasError(instrumentResponse))
             {
                 _connection.Disconnect();

@@ -38,7 +38,7 @@ namespace ATSIICore.Measurement.Capricorn
                 ICommandEncoder encodedCalCommand = calibrationCommandFactory.CalibrateCommand (dateTime.Now);
                 // The reply is read with a 1024 limit and a 20000 timeout, in the units
                 // SendAndReceive defines.
-                sendResult = capricornIO.SendAndReceive (encodedCalCommand.GetCommandStream (), 1024, 20000u);
+                sendResult = capricornIO.SendAndReceive (encodedCalCommand.GetCommandStream (), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 20000u);
                 if (errorChecker.HasError (sendResult))
                     return false;
             } catch {
