@@ -188,7 +188,7 @@ namespace Handheld
 			int serialNumber = this.GetCalibrationPlaqueSerialNumber();
 
 			// Plaque serials of 70000 and above use the combined polarized and non-polarized
-			// space. An unparseable reply yields -1, which falls to NONPOL.
+			// space. An unparseable reply yields -1, which falls to FORMER_XR.
 			if(serialNumber >= InstrumentHandheld5XX.MinimumXRGA530CalPlaqueSerialNumber)
 			{
 				return ColorEnumerations.ECalSpaceType.ALRALIO08;

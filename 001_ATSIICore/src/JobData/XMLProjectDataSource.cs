@@ -334,8 +334,8 @@ namespace JobData
 			{
 				// Rows saved before this column existed fall back to the legacy space. What that
 				// space is depends on the CalSpaceTypeUtility flags: the tests get
-				// CAPSPACE_UnknownCalSpaceWithSpectroEye, CAPSPACE_TRADITIONAL or
-				// CAPSPACE_UserDefinedSpace depending on the Capricorn and SpectroEye settings.
+				// FORMER_XR, ALRALIO08 or
+				// FORMER_GT depending on the Capricorn and SpectroEye settings.
 				projectResult.CalSpaceType = CalSpaceTypeUtility.GetLegacyCalSpace();
 			}
 
@@ -1055,7 +1055,7 @@ namespace JobData
 				Assert.AreEqual("Paper Color Library Name", project.StrPaperReflLibName);
 				Assert.AreEqual("Paper Color Name", project.StrBackPaperReflColName);
 				Assert.AreEqual("Paper Color Library Name", project.StrBackPaperReflLibName);
-				// The XRGA fixture gives CAPSPACE_TRADITIONAL. This test does not set the static
+				// The XRGA fixture gives ALRALIO08. This test does not set the static
 				// flags, so it relies on the stored value.
 				Assert.AreEqual(ECalSpaceType.ALRALIO08, project.CalSpaceType);
 
@@ -1111,7 +1111,7 @@ namespace JobData
 				Assert.AreEqual("Paper Color Library Name", project.StrPaperReflLibName);
 				Assert.AreEqual("Paper Color Name", project.StrBackPaperReflColName);
 				Assert.AreEqual("Paper Color Library Name", project.StrBackPaperReflLibName);
-				// With the Capricorn flag on, the expected space becomes CAPSPACE_TRADITIONAL for
+				// With the Capricorn flag on, the expected space becomes ALRALIO08 for
 				// the same fixture.
 				Assert.AreEqual(ECalSpaceType.ALRALIO08, project.CalSpaceType);
 
@@ -1148,7 +1148,7 @@ namespace JobData
 				//Load Fixture File
 				CalSpaceTypeUtility.SetIsCapricorn(false);
 				// The pre-G7 fixture has no CalSpaceType column. With SpectroEye enabled, the
-				// legacy fallback gives CAPSPACE_UserDefinedSpace.
+				// legacy fallback gives FORMER_GT.
 				CalSpaceTypeUtility.SetSpectroEyeEnabled(true);
 				ProjectDataSource datasource = new XMLProjectDataSourceMock(m_strTestDir + @"\GoodProject_PreG7.xml", m_profilingTargetDataSourceMock);
 

@@ -215,7 +215,7 @@ namespace Util
             aPatchLab.b = lab.b;
 
             mgPatchData aPatchData = new mgPatchData();
-            // The mgCOL type marks the patch as colorimetric (Lab) rather than spectral.
+            // The mgePdtLab type marks the patch as colorimetric (Lab) rather than spectral.
             aPatchData.type = mgPatchType.mgePdtLab;
             aPatchData.vals.Lab = aPatchLab;
 

@@ -27,7 +27,7 @@ namespace ATSIICore.Profiling
 
 	/// <summary>
 	/// Stored codes of a profiling target subtype, kept in a byte: NA, the -1 of
-	/// mgOutputTargetSubtype_none, is 255.
+	/// mgePssNone, is 255.
 	/// </summary>
 	public enum ProfilingTargetSubtypeHelper : byte
 	{

@@ -311,7 +311,7 @@ namespace ATSIICore.Profiling
             }
             get
             {
-                // An unrecognized stored type reads back as mgColorantMix.
+                // An unrecognized stored type reads back as mgePstStandard.
                 mgOutputTargetType retVal = mgOutputTargetType.mgePstStandard;
                 switch ((ProfilingTargetTypeHelper)m_nTargetType)
                 {

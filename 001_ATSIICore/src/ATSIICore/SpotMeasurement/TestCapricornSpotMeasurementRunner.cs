@@ -85,7 +85,7 @@ namespace ATSIICore.SpotMeasurement
         }
 
         /// <summary>
-        /// Checks that the Acceptable calibration space is passed through unchanged.
+        /// Checks that the FORMER_XR calibration space is passed through unchanged.
         /// </summary>
         [Test]
         public void TestRunFormerXR()

@@ -270,13 +270,13 @@ namespace ATSIICore.Util
 		/// <summary>
 		/// Get calspace standard for iTX instrument parameter from ini file
 		/// </summary>
-		/// <returns>parameter value; default: ESpectral = 0</returns>
+		/// <returns>parameter value; default: ALRALIO08 = 0</returns>
 		public virtual ECalSpaceType GetITXCalSpaceStandardType()
 		{
 			string strType = IniFileReaderHelper.GetString(m_iniFile, Sections.INSTRUMENT, Keys.ITX_MEASUREMENT_STANDARD, Defaults.ITX_MEASUREMENT_STANDARD);
 			int commType;
 			// Any integer is cast unchecked, so a value outside ECalSpaceType still comes back as
-			// that enum type; non-numeric text falls back to ESpectral.
+			// that enum type; non-numeric text falls back to ALRALIO08.
 			if (int.TryParse(strType, out commType))
 				return (ECalSpaceType)commType;
 
@@ -287,7 +287,7 @@ namespace ATSIICore.Util
 		/// <summary>
 		/// Set iTX measurement standard in ini file.
 		/// </summary>
-		/// <param name="calSpaceType"> ESpectral = 0, ST_574_4_Obs, ST_1331,ST_CIB_Absolute_White,
+		/// <param name="calSpaceType"> ALRALIO08 = 0, ST_574_4_Obs, ST_1331,ST_CIB_Absolute_White,
 		///		ST_CIB_Relative_White,ST_Willing_Specular, ST_Willing_Diffuse, EUser_Defined=0x7fffffff
 		///</param>
 		public virtual void SetITXCalSpaceStandardType(ECalSpaceType calSpaceType)
@@ -522,7 +522,7 @@ namespace ATSIICore.Util
 		/// <summary>
 		/// Get measurement standard for capricorn parameter from ini file
 		/// </summary>
-		/// <returns>parameter value; default: ESpectral = 0</returns>
+		/// <returns>parameter value; default: ALRALIO08 = 0</returns>
 		public virtual ECalSpaceType GetCalSpaceStandardType()
 		{
 			string strType = IniFileReaderHelper.GetString(m_iniFile, Sections.INSTRUMENT_CAPRICORN, Keys.CAPRICORN_MEASUREMENT_STANDARD,
@@ -539,7 +539,7 @@ namespace ATSIICore.Util
 		/// <summary>
 		/// Set Capricorn measurement standard in ini file.
 		/// </summary>
-		/// <param name="calSpaceType"> ESpectral = 0, ST_574_4_Obs, ST_1331,ST_CIB_Absolute_White,
+		/// <param name="calSpaceType"> ALRALIO08 = 0, ST_574_4_Obs, ST_1331,ST_CIB_Absolute_White,
 		///		ST_CIB_Relative_White,ST_Willing_Specular, ST_Willing_Diffuse, EUser_Defined=0x7fffffff
 		///</param>
 		public virtual void SetCalSpaceStandardType(ECalSpaceType calSpaceType)

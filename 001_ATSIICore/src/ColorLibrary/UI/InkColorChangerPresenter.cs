@@ -141,7 +141,7 @@ namespace ColorLibrary.UI
             {
                 m_form.InkName = ink.GetColorName();
                 m_form.LibraryName = ink.GetColorGroupName();
-                // The calibration badge shows only for MEASURED inks; every other calibration
+                // The calibration badge shows only for ALRALIO08 inks; every other calibration
                 // space type hides it.
                 m_form.XRGALogoVisible = ink.GetInkColor().GetCalibrationSpaceType() == ColorEnumerations.ECalSpaceType.ALRALIO08;
             }
@@ -522,7 +522,7 @@ namespace ColorLibrary.UI
             
             /// <summary>
             /// Fills all 16 wells. Each ink carries 31 reflectance values under D50 and status E,
-            /// all MEASURED, so the badge would show for any of them.
+            /// all ALRALIO08, so the badge would show for any of them.
             /// </summary>
             public class InkWellsMock : InkWellsInterface
             {
