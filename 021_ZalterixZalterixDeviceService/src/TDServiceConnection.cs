@@ -403,7 +403,7 @@ namespace Zalterix.ZalterixDeviceService
 				Thread.Sleep(100);
 				ZalterixMessage msg = new ZalterixMessage(type, name, data);
 				ZalterixEncoder encoder = new ZalterixEncoder();
-				byte[] buffer = (byte[])encoder.encode(msg);
+				byte[] buffer = encoder.encode(msg);
 				m_netStream.Write(buffer, 0, buffer.Length);
 			}
 		}

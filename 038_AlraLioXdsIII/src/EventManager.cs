@@ -77,13 +77,13 @@ namespace AlraLio.XdsIII
 			m_xdsErrorDelegate = new XdsListenerDelegate(OnError);
 			// Each delegate is assigned before its RegisterListener call so it is already rooted
 			// by a field when native code receives the pointer.
-			m_lErrorListenerHandle = RegisterListener((Int64) m_lConnectionHandle, EventType.XDSEVENT_ERROR, m_xdsErrorDelegate, (uint) 0, true);
+			m_lErrorListenerHandle = RegisterListener(m_lConnectionHandle, EventType.XDSEVENT_ERROR, m_xdsErrorDelegate, (uint) 0, true);
 			m_xdsMessageReceivedDelegate =  new XdsListenerDelegate(OnMessageReceived);
-			m_lMessageReceivedListenerHandle = RegisterListener((Int64) m_lConnectionHandle, EventType.XDSEVENT_MESSAGE_RECEIVED, m_xdsMessageReceivedDelegate, (uint) 0, true);
+			m_lMessageReceivedListenerHandle = RegisterListener(m_lConnectionHandle, EventType.XDSEVENT_MESSAGE_RECEIVED, m_xdsMessageReceivedDelegate, (uint) 0, true);
 			m_xdsUserDelegate = new XdsListenerDelegate(OnUser);
-			m_lUserListenerHandle = RegisterListener((Int64) m_lConnectionHandle, EventType.XDSEVENT_USER, m_xdsUserDelegate, (uint) 0, true);
+			m_lUserListenerHandle = RegisterListener(m_lConnectionHandle, EventType.XDSEVENT_USER, m_xdsUserDelegate, (uint) 0, true);
 			m_xdsFrameworkDelegate = new XdsListenerDelegate(OnFramework);
-			m_lFrameworkListenerHandle = RegisterListener((Int64) m_lConnectionHandle, EventType.XDSEVENT_FRAMEWORK, m_xdsFrameworkDelegate, (uint) 0, true);
+			m_lFrameworkListenerHandle = RegisterListener(m_lConnectionHandle, EventType.XDSEVENT_FRAMEWORK, m_xdsFrameworkDelegate, (uint) 0, true);
 		}
 
 		#endregion
@@ -96,10 +96,10 @@ namespace AlraLio.XdsIII
 		/// </summary>
 		public void DestroyEvents()
 		{
-			UnregisterListener((Int64) m_lConnectionHandle, (uint) m_lErrorListenerHandle);
-			UnregisterListener((Int64) m_lConnectionHandle, (uint) m_lMessageReceivedListenerHandle);
-			UnregisterListener((Int64) m_lConnectionHandle, (uint) m_lFrameworkListenerHandle);
-			UnregisterListener((Int64) m_lConnectionHandle, (uint) m_lUserListenerHandle);
+			UnregisterListener(m_lConnectionHandle, m_lErrorListenerHandle);
+			UnregisterListener(m_lConnectionHandle, m_lMessageReceivedListenerHandle);
+			UnregisterListener(m_lConnectionHandle, m_lFrameworkListenerHandle);
+			UnregisterListener(m_lConnectionHandle, m_lUserListenerHandle);
 
 			m_errorDelegateChain = null;
 			m_messageReceivedDelegateChain = null;
