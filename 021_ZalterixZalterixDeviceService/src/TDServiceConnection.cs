@@ -441,9 +441,7 @@ namespace Zalterix.ZalterixDeviceService
 			}
 
 			this.WaitInitMessage();
-			string buffer;
-			buffer = WaitForMessage("GetProperty", name, "");
-			return buffer;
+			return WaitForMessage("GetProperty", name, "");
 		}
 
 		/// <summary>
@@ -496,8 +494,7 @@ namespace Zalterix.ZalterixDeviceService
 		public string Connect(string name)
 		{
 			this.WaitInitMessage();
-			string check = WaitForMessage("Connect", "Connect", name);
-			return check;
+			return WaitForMessage("Connect", "Connect", name);
 		}
 
 

@@ -32,8 +32,7 @@ namespace Zalterix.ZalterixDeviceService
 				}
 				buffer += "END_DATA" + Environment.NewLine;
 				buffer += "END_MESSAGE" + Environment.NewLine;
-				byte[] tmpBuffer = Encoding.UTF8.GetBytes(buffer);
-				return tmpBuffer;
+				return Encoding.UTF8.GetBytes(buffer);
 			}
 			return null;
 		}

@@ -26,8 +26,7 @@ namespace AlraLio.DeviceServices
         {
             get
             {
-                int count = XRArrayGetCount(Pointer);
-                return count;
+                return XRArrayGetCount(Pointer);
             }
         }
 

@@ -110,8 +110,7 @@ namespace AlraLio.DeviceServices
             {
                 return null;
             }
-            var measurementSet = new XRMeasurementSetWrapper(pointer, true);
-            return measurementSet;
+            return new XRMeasurementSetWrapper(pointer, true);
         }
 
         public IXRDataWrapper Data

@@ -42,8 +42,7 @@ namespace AlraLio.DeviceServices
 			var devicesPointer = XRHardwareManagerCopyDevices(Pointer);
 			// Unlike other arrays here, this one is released on dispose because it is a copy the
 			// caller owns.
-			var arrayWrapper = new XRArrayWrapper(devicesPointer, true);
-			return arrayWrapper;
+			return new XRArrayWrapper(devicesPointer, true);
 		}
 
 		[DllImport("AlraLioDevice.dll", CallingConvention = CallingConvention.Cdecl)]
