@@ -100,7 +100,7 @@ namespace InstrumentUtility
                     return;
                 }
 
-                result = capricornIO.SendAndReceive(GetCalibrationCommand(commandFactory), 1024, 300000);
+                result = capricornIO.SendAndReceive(GetCalibrationCommand(commandFactory), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 300000);
                 if (errorChecker.HasError(result))
                 {
                     timer.Stop();
@@ -109,7 +109,7 @@ namespace InstrumentUtility
                 }
 
                 // The status query's reply is not checked.
-                capricornIO.SendAndReceive(commandFactory.CreateGenericCommandBytes("0100ST"), 1024, 5000);
+                capricornIO.SendAndReceive(commandFactory.CreateGenericCommandBytes("0100ST"), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 5000);
 
                 timer.Stop();
                 FireCalibrationCompletedEvent();
@@ -167,7 +167,7 @@ namespace InstrumentUtility
         {
             try
             {
-                SendResult result = capricornIO.SendAndReceive(commandFactory.SerialNumberCommand, 1024, 1000);
+                SendResult result = capricornIO.SendAndReceive(commandFactory.SerialNumberCommand, CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 1000);
                 return errorChecker.HasError(result);
             }
             catch

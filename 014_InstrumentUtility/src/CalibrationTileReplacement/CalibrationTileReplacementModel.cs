@@ -137,7 +137,7 @@ namespace InstrumentUtility.CalibrationTileReplacement
 
                 //Issue the load white calibration values command with the cal values that were 
                 //parsed from the xrc file.                
-                result = capricornIO.SendAndReceive(commandFactory.LoadWhiteCalibrationValues(calibrationTileValues), 1024,300000);
+                result = capricornIO.SendAndReceive(commandFactory.LoadWhiteCalibrationValues(calibrationTileValues), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE,300000);
 
                 if (errorChecker.HasError(result))
                 {

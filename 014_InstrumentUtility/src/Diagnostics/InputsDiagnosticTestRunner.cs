@@ -55,7 +55,7 @@ namespace InstrumentUtility.Diagnostics {
 
     private bool ConfigureDevice(){
       // A null result means the command succeeded. Anything else is reported as the failure.
-      var result = _helper.SendCommandToInstrument(_commandFactory.Configure, 1024, 4000u);
+      var result = _helper.SendCommandToInstrument(_commandFactory.Configure, CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 4000u);
 
       if (result != null) {
         _helper.FireErrorFromDeviceResult(result, _helper.GetString("Configure device for inputs failed"), DiagnosticFeedback);

@@ -62,7 +62,7 @@ namespace InstrumentUtility.Diagnostics
             ledSettings.LEDState = ELEDState.FlashingRed;
             ledSettings.SoftwareControl = true;
 
-            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), 1024, 2000);
+            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 2000);
 
             // A device error ends this test before the user is asked, so nobody has to confirm a
             // color the instrument did not accept.
@@ -106,7 +106,7 @@ namespace InstrumentUtility.Diagnostics
             // the user.
             ledSettings.LEDState = ELEDState.FlashingGreen;
             ledSettings.SoftwareControl = true;
-            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), 1024, 2000);
+            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 2000);
 
             if (error != null)
             {
@@ -145,7 +145,7 @@ namespace InstrumentUtility.Diagnostics
             // Same sequence as the red test; it still runs if the earlier color tests failed.
             ledSettings.LEDState = ELEDState.FlashingOrange;
             ledSettings.SoftwareControl = true;
-            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), 1024, 2000);
+            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 2000);
             
             if (error != null)
             {
@@ -186,7 +186,7 @@ namespace InstrumentUtility.Diagnostics
             // nothing, so only a device error can fail it.
             ledSettings.LEDState = ELEDState.Orange;
             ledSettings.SoftwareControl = false;
-            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), 1024, 2000);
+            SimpleResultError error = _helper.SendCommandToInstrument(_commandFactory.SetLEDState(ledSettings), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 2000);
 
             if (error != null)
             {

@@ -54,7 +54,7 @@ namespace InstrumentUtility.Diagnostics
         private bool ConfigureDevice()
         {
             // A non-null result carries the device error. Null means the command succeeded.
-            SimpleResultError result = _helper.SendCommandToInstrument(_commandFactory.Configure, 1024, 4000);
+            SimpleResultError result = _helper.SendCommandToInstrument(_commandFactory.Configure, CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 4000);
             if (result != null)
             {
                 _helper.FireErrorFromDeviceResult(result, _helper.GetString("Configure device for optics failed"), DiagnosticFeedback);
@@ -69,7 +69,7 @@ namespace InstrumentUtility.Diagnostics
             _shower.ShowMessage(_helper.GetString("Optics Check"), _helper.GetString("Open the calibration plaque assembly and align the measurement reticule with the targeting crosshairs."));
             try
             {
-                SendResult result = _capricornIO.SendAndReceive(_commandFactory.VerifyWhiteCalibration, 1024, 6000);
+                SendResult result = _capricornIO.SendAndReceive(_commandFactory.VerifyWhiteCalibration, CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 6000);
                 if (_errorChecker.HasError(result))
                 {
                     _helper.FireErrorFromDeviceResult(_errorChecker.GetError(result), _helper.GetString("White optical verification failed"), DiagnosticFeedback);

@@ -183,7 +183,7 @@ namespace InstrumentUtility.Diagnostics
                 GenericEventWithStringHandlerHelper.FireEvent(DiagnosticFeedback, _helper.GetString("Running instrument self test..."));
                 // The reply to "0100ST" is not checked. Pass or fail is decided only by the reply
                 // to the "ST" command sent after it.
-                _capricornIO.SendAndReceive(_commandFactory.CreateGenericCommandBytes("0100ST"), 1024, 5000);
+                _capricornIO.SendAndReceive(_commandFactory.CreateGenericCommandBytes("0100ST"), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 5000);
                 SendResult result = _capricornIO.SendAndReceive(_commandFactory.CreateGenericCommandBytes("ST"));
 
                 if (_errorChecker.HasError(result))

@@ -388,7 +388,7 @@ namespace InstrumentUtility.FirmwareLoader
         private void FlashNewSoftwareAndWait( int percentCompleted, long checksum )
         {
             FireFirmwareStatusUpdateEvent( percentCompleted, ResourceBundleInstrumentUtility.GetResourceBundle().GetString( "Flashing new data buffer.  Do not disconnect the device!" ) );
-            var result = capricornIO.SendAndReceive( commandFactory.FlashNewSoftwareCommand( checksum ), 1024, 15000 );
+            var result = capricornIO.SendAndReceive( commandFactory.FlashNewSoftwareCommand( checksum ), CapricornInstrumentConnectionWrapper.DEFAULT_RESPONSE_SIZE, 15000 );
             if( errorChecker.HasError( result ) )
             {
                 throw new Exception( ResourceBundleInstrumentUtility.GetResourceBundle().GetString( "Error while flashing new firmware.  Please cycle power the device and then reconnect.  The repeat the firmware download operation." ) );
