@@ -487,8 +487,7 @@ namespace AlraLio.Utility
 				}
 				wavelength += increment;
 			}
-			CxfSample sample = new CxfSample(sampleName, reflectances, calSpaceType, illumObs);
-			return sample;
+			return new CxfSample(sampleName, reflectances, calSpaceType, illumObs);
 		}
 		private static ECalSpaceType GetCalSpaceTypeForColorSpecification(CxF3MeasurementSpec measurementSpec)
 		{

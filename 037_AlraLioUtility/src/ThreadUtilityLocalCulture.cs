@@ -19,8 +19,7 @@ namespace AlraLio.Utility
 		/// </summary>
 		public static Thread CreateAndStartThread (ThreadStart CallBackFunction, string strThreadName, ThreadPriority threadPriority, CultureInfo ci)
 		{
-			Thread wT = ThreadUtility.CreateAndStartThread(new ThreadStart(delegate { CultureManager.SetThreadCulture(ci, Thread.CurrentThread); CallBackFunction(); }), strThreadName, threadPriority);
-			return wT;
+			return ThreadUtility.CreateAndStartThread(new ThreadStart(delegate { CultureManager.SetThreadCulture(ci, Thread.CurrentThread); CallBackFunction(); }), strThreadName, threadPriority);
 		}
 
 		/// <summary>

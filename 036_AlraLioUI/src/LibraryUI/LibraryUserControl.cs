@@ -53,9 +53,7 @@ namespace LibraryUI
         /// <returns></returns>
         public System.Drawing.Point GetOriginalLocation()
         {
-            System.Drawing.Point point = new Point();
-
-            return point;
+            return new Point();
         }
 
         /// <summary>

@@ -73,8 +73,7 @@ namespace AlraLio.IO
 			// reader is disposed even if reading throws.
 			using (StreamReader reader = new StreamReader(path))
 			{
-				var result = reader.ReadToEnd();
-				return result;
+				return reader.ReadToEnd();
 			}
 		}
 
