@@ -147,7 +147,7 @@ namespace AlraLio.Utility
 		{
 			// Both lists are always grown together, so the counts match; Max is taken in case a
 			// subclass changes one list alone.
-			return Math.Max((int)m_TheListTop.Count, (int)m_TheListBottom.Count);
+			return Math.Max(m_TheListTop.Count, m_TheListBottom.Count);
 		}
 
 		public ArrayList GetElementsArray(bool bIsFront)

@@ -88,7 +88,7 @@ namespace AlraLio.Utility.Cxf
 
                 // Integer division maps "400" to 0 and "700" to 30, and "405" also to 0. Names
                 // outside that range are ignored, and missing bands stay 0.
-                int index = (int)(intName / 10) - 40;
+                int index = (intName / 10) - 40;
                 if (index >= 0 && index < NumWaveLengths)
                 {
                     // en-US fixes '.' as the decimal point. Values are scaled by 100, so 0.5

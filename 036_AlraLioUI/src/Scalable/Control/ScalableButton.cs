@@ -251,7 +251,7 @@ namespace AlraLio.UI.Scalable.Control
             myEfontSize = value;
             try
             {
-               AlraLioFontSize = (EFontSize)Enum.Parse(typeof(EFontSize), (string)value);
+               AlraLioFontSize = (EFontSize)Enum.Parse(typeof(EFontSize), value);
             }
             catch
             {
