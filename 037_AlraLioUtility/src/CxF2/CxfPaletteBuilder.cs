@@ -146,7 +146,7 @@ namespace AlraLio.Utility.CxF2
 							samplesRefl[idxPoint++] = reflectancePointType.get_ReflectancePointType()*REFL_SCALE;
 						}
 
-						// Colours whose calibration standard comes back as INVALID are dropped
+						// Colours whose calibration standard comes back as UNKNOWN are dropped
 						// rather than failing the read.
 						var calSpace = _promptForUnknownCalStandard.PromptForColor(color.get_ColorName());
 
