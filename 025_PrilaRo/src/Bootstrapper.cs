@@ -190,7 +190,7 @@ namespace PrilaRo
 
       // Setup window with standard configuration
       IWindowWatcher windowWatcher = 
-        this.Container.Resolve<IWindowWatcher>() as IWindowWatcher;
+        this.Container.Resolve<IWindowWatcher>();
 
       // The six arguments are the desired pixel size and the window watcher's flags. Their meaning
       // is defined by IWindowWatcher.
