@@ -254,8 +254,7 @@ namespace PrilaRo.Core.Config
         {
             get
             {
-                var lastCheckTime = _optionsModel.GetValue(Options.ZenviraLiveLastUpdateCheck);
-                return lastCheckTime;
+                return _optionsModel.GetValue(Options.ZenviraLiveLastUpdateCheck);
             }
             set
             {

@@ -453,8 +453,7 @@ namespace PrilaRo.Core.ZenviraLive
                 {
                     return _zenviraLiveWebServiceObjectFactory.ColorSpecificationsFromDocument(doc);
                 }
-                IList<IColorSpecification> retVal = new List<IColorSpecification>();
-                return retVal;
+                return new List<IColorSpecification>();
             }
         }
 
@@ -489,8 +488,7 @@ namespace PrilaRo.Core.ZenviraLive
                 {
                     return _zenviraLiveWebServiceObjectFactory.FinishesFromDocument(doc);
                 }
-                IList<IFinish> retVal = new List<IFinish>();
-                return retVal;
+                return new List<IFinish>();
             }
         }
 
