@@ -98,7 +98,7 @@ namespace PrilaRo.Views.EasyExport
         {
             foreach(var item in items)
             {
-                // The toggle goes through the base type SelectableItemBase<IPalette>. A null entry
+                // The toggle goes through the base type SelectableItem<IPalette>. A null entry
                 // in the list would throw here.
                 var castedItem = (SelectableItem<IPalette>) item;
                 castedItem.IsSelected = !castedItem.IsSelected;
