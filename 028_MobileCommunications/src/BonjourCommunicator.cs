@@ -184,12 +184,12 @@ namespace MobileCommunications
             // The callback gives back the resolve handle, so the matching browse entry is found by
             // that handle. If no entry matches, the default pair has a null Key and the result is
             // dropped.
-            var result2 = _resolveList.Where(item => item.Value == service).FirstOrDefault();
-            if (result2.Key != null)
+            var resolveEntry = _resolveList.Where(item => item.Value == service).FirstOrDefault();
+            if (resolveEntry.Key != null)
             {
-                var browseData = result2.Key;
+                var browseData = resolveEntry.Key;
                 _handler.ServiceResolved(browseData, resolveData);
-                var deadService = result2.Value;
+                var deadService = resolveEntry.Value;
                 // Each resolve reports once and is then stopped and removed, so a later
                 // StartResolve for the same name can Add it again.
                 deadService.Stop();
