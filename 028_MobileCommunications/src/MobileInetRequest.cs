@@ -17,7 +17,7 @@ namespace MobileCommunications
         /// Counts live holders: the request itself and each live response. Each response's Dispose and the request's own Dispose lower this
         /// count, so the handle is closed by whichever comes last.
         /// </summary>
-        private int _responseCount;
+        private int _holderCount;
 
         public MobileInetRequest(IntPtr connectionHandle, string request, string verb)
         {
@@ -25,13 +25,13 @@ namespace MobileCommunications
             Request = request;
             Verb = verb;
             Headers = new Dictionary<string, string>();
-            _responseCount = 1;
+            _holderCount = 1;
         }
 
         public void Dispose()
         {
-            _responseCount--;
-            if (_responseCount > 0)
+            _holderCount--;
+            if (_holderCount > 0)
             {
                 return;
             }
@@ -107,7 +107,7 @@ namespace MobileCommunications
                 {
                     pinnedData.Free();
                 }
-                _responseCount++;
+                _holderCount++;
                 // The response reads status and headers through this request's handle, so the
                 // handle must stay open until the response is disposed.
                 return new MobileInetResponse(this);
