@@ -132,7 +132,7 @@ namespace WelroLio.Core.Serialization
             AssertNoLmxError(cxfMeasurementSet.append_Measurement());
             LMX.c_Measurement cxfMeasurement = cxfMeasurementSet.back_Measurement();
             // Tint level is rounded to one decimal, so 33.333 is written as 33.3.
-            AssertNoLmxError(cxfMeasurement.set_TintLevel(MathEx.Round(tintColor.TintPercentage, 1)));
+            AssertNoLmxError(cxfMeasurement.set_TintLevel(MathEx.Round(tintColor.TintPercentage, TintPercentageSignificantDigits)));
 
             // Each measurement refers to the color's local id, so the color must already be known
             // to the id tracker from the main document.

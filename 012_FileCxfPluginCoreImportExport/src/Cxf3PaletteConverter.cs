@@ -1145,7 +1145,7 @@ namespace FileCxfPlugin.Core.ImportExport
                 Quantity cxfQuantity = new Quantity();
                 AssertNoLmxError(cxfQuantity.set_Units(PhysicalAttributeNames.TintPercentage));
                 // The tint is written to one decimal place. For example, 33.333 becomes 33.3.
-                AssertNoLmxError(cxfQuantity.set_Quantity(MathEx.Round(color.TintPercentage, 1)));
+                AssertNoLmxError(cxfQuantity.set_Quantity(MathEx.Round(color.TintPercentage, TintPercentageSignificantDigits)));
                 AssertObjectIsValid(cxfQuantity.is_occurs_ok());
                 cxfPhysicalAttributes.assign_Quantity(cxfQuantity);
                 hasAttributes = true;
@@ -1246,9 +1246,9 @@ namespace FileCxfPlugin.Core.ImportExport
             }
             // Lab, LCh and CMYK components are written rounded to 3 decimals. For example,
             // 52.12345 becomes 52.123.
-            SetRoundedValue(cxfColorValue.set_L, colorValue.L, 3);
-            SetRoundedValue(cxfColorValue.set_A, colorValue.A, 3);
-            SetRoundedValue(cxfColorValue.set_B, colorValue.B, 3);
+            SetRoundedValue(cxfColorValue.set_L, colorValue.L, TristimulusOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_A, colorValue.A, TristimulusOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_B, colorValue.B, TristimulusOutputDecimals);
             TryAndSet(colorValue.Attributes, ColorValueAttributes.Name, cxfColorValue.set_Name);
             AssertObjectIsValid(cxfColorValue.is_occurs_ok());
 
@@ -1267,9 +1267,9 @@ namespace FileCxfPlugin.Core.ImportExport
             {
                 AssertNoLmxError(cxfColorValue.set_Name(colorValueName));
             }
-            SetRoundedValue(cxfColorValue.set_L, colorValue.L, 3);
-            SetRoundedValue(cxfColorValue.set_C, colorValue.C, 3);
-            SetRoundedValue(cxfColorValue.set_H, colorValue.H, 3);
+            SetRoundedValue(cxfColorValue.set_L, colorValue.L, TristimulusOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_C, colorValue.C, TristimulusOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_H, colorValue.H, TristimulusOutputDecimals);
             TryAndSet(colorValue.Attributes, ColorValueAttributes.Name, cxfColorValue.set_Name);
             AssertObjectIsValid(cxfColorValue.is_occurs_ok());
 
@@ -1308,7 +1308,7 @@ namespace FileCxfPlugin.Core.ImportExport
             for (uint reflectanceIndex = 0; reflectanceIndex < colorValue.Reflectances.Length; reflectanceIndex++)
             {
                 // Reflectances are rounded to 5 decimals. For example, 0.1234567 becomes 0.12346.
-                double cxfReflectancesValue = MathEx.Round(colorValue.Reflectances[reflectanceIndex], 5);
+                double cxfReflectancesValue = MathEx.Round(colorValue.Reflectances[reflectanceIndex], SpectralOutputDecimals);
                 AssertNoLmxError(cxfColorValue.insert_ReflectanceSpectrum(reflectanceIndex, cxfReflectancesValue));
             }
             TryAndSet(colorValue.Attributes, ColorValueAttributes.Name, cxfColorValue.set_Name);
@@ -1416,10 +1416,10 @@ namespace FileCxfPlugin.Core.ImportExport
             {
                 AssertNoLmxError(cxfColorValue.set_ProfileSpecification(cxfProfileSpecId));
             }
-            SetRoundedValue(cxfColorValue.set_Cyan, colorValue.Cyan, 3);
-            SetRoundedValue(cxfColorValue.set_Magenta, colorValue.Magenta, 3);
-            SetRoundedValue(cxfColorValue.set_Yellow, colorValue.Yellow, 3);
-            SetRoundedValue(cxfColorValue.set_Black, colorValue.Black, 3);
+            SetRoundedValue(cxfColorValue.set_Cyan, colorValue.Cyan, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Magenta, colorValue.Magenta, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Yellow, colorValue.Yellow, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Black, colorValue.Black, CmykOutputDecimals);
             AssertObjectIsValid(cxfColorValue.is_occurs_ok());
         }
 
@@ -1434,10 +1434,10 @@ namespace FileCxfPlugin.Core.ImportExport
             AssertNoLmxError(cxfColorValue.set_ColorSpecification(colorSpecIdLocalId));
             // Unlike CMYK, the profile id is set even when it is null.
             AssertNoLmxError(cxfColorValue.set_ProfileSpecification(cxfProfileSpecId));
-            SetRoundedValue(cxfColorValue.set_Cyan, colorValue.Cyan, 3);
-            SetRoundedValue(cxfColorValue.set_Magenta, colorValue.Magenta, 3);
-            SetRoundedValue(cxfColorValue.set_Yellow, colorValue.Yellow, 3);
-            SetRoundedValue(cxfColorValue.set_Black, colorValue.Black, 3);
+            SetRoundedValue(cxfColorValue.set_Cyan, colorValue.Cyan, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Magenta, colorValue.Magenta, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Yellow, colorValue.Yellow, CmykOutputDecimals);
+            SetRoundedValue(cxfColorValue.set_Black, colorValue.Black, CmykOutputDecimals);
 
             //SpotColorType array: Starting at Pana*chromatic Color 7: index=5 as per the CxF docs
             for (int panachromaticIndex = 5; panachromaticIndex <= colorValue.ValueCount; panachromaticIndex++)
@@ -1445,7 +1445,7 @@ namespace FileCxfPlugin.Core.ImportExport
                 AssertNoLmxError(cxfColorValue.append_SpotColor());
                 SpotColorType cxfSpotColor = cxfColorValue.back_SpotColor();
                 AssertNoLmxError(cxfSpotColor.set_Name(string.Empty));
-                SetRoundedValue(cxfSpotColor.set_Percentage, colorValue.GetColorValue(panachromaticIndex), 3);
+                SetRoundedValue(cxfSpotColor.set_Percentage, colorValue.GetColorValue(panachromaticIndex), CmykOutputDecimals);
             }
             AssertObjectIsValid(cxfColorValue.is_occurs_ok());
         }
