@@ -8,6 +8,7 @@ using WelroLio.Core.Utility;
 using Unity;
 using PrilaRo.Core.Config;
 using FileFanDeckPlugin.Core.Utility;
+using FileFanDeckPlugin.Core.ImportExport;
 using WelroLio.Core.Interop;
 using ColorObjects = WelroLio.Core.ColorObjects;
 
@@ -40,7 +41,7 @@ namespace FileFanDeckSaver
                     // report a logging error
 
                     Console.Write("ERROR: FileFanDeckSaver: Only specified {0} out of 2 arguments", args.Length);
-                    return -100;
+                    return (int)ExternalSaveReturnCodes.NoArgs;
                 }
 
                 var logPath = args[1];
@@ -55,7 +56,7 @@ namespace FileFanDeckSaver
                 {
                     
                     _logger.ErrorFormat("FileFanDeckSaver: No such config file! {0}", filePath);
-                    return -200;
+                    return (int)ExternalSaveReturnCodes.NoConfig;
                 }
 
                 container.RegisterAssembly(typeof(IFanDeckPaletteConverter).Assembly);
@@ -77,7 +78,7 @@ namespace FileFanDeckSaver
                 
                 _logger.InfoFormat("Save result: {0}", result ? "success" : "failure");
 
-                return result ? 0 : -300;
+                return (int)(result ? ExternalSaveReturnCodes.Success : ExternalSaveReturnCodes.SaveError);
             }
             catch (Exception exc)
             {
@@ -103,7 +104,7 @@ namespace FileFanDeckSaver
             _logger.ErrorFormat("Error saving:{0}{1}", Environment.NewLine, exc);
 
             Console.Write("Error saving:{0}{1}", Environment.NewLine, exc);
-            Environment.Exit(-400);
+            Environment.Exit((int)ExternalSaveReturnCodes.Exception);
         }
 
         private static IInjectionContainer GetContainer(ILogWrapper log)
