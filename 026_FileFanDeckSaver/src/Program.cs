@@ -28,7 +28,7 @@ namespace FileFanDeckSaver
             var container = GetContainer(tmpLogger);
             
 
-            var fileUtility = (IFileUtility)container.GetInstance<IFileUtility>();
+            var fileUtility = container.GetInstance<IFileUtility>();
 
             _logger = new LogWrapper(container);
 
