@@ -71,7 +71,7 @@ namespace WelroLio.Core.ItemObjects
                 }
                 _isSelected = value;
                 NotifyPropertyChanged("IsSelected");
-                _delegateHelper.Invoke(SelectionChanged, (ISelectable)this);
+                _delegateHelper.Invoke(SelectionChanged, this);
             }
         }
 

@@ -92,7 +92,7 @@ namespace WelroLio.Core.TaskProcessing
             {
                 IsRunning = false;
             }
-            _delegateHelper.Invoke(WorkComplete, (IBackgroundWorkerBase)this);
+            _delegateHelper.Invoke(WorkComplete, this);
         }
     }
 }
