@@ -61,7 +61,7 @@ namespace TwilightPlugin
         ///    Keeps a reference to the settings provider for as long as the
         ///    updater lives, since the native side calls back into it.
         /// </summary>
-        private IUpdateSettingsProvider _hack1;
+        private IUpdateSettingsProvider _updateSettingsProvider;
 
         /// <summary>
         /// Pins the UTF-8 URL bytes so the address stored in AppcastUrl stays valid while the
@@ -111,7 +111,7 @@ namespace TwilightPlugin
         {
             // The init structure holds delegates bound to this provider, so keeping the provider
             // here ties its lifetime to the updater's.
-            _hack1 = updateSettingsProvider;
+            _updateSettingsProvider = updateSettingsProvider;
 
             // Initialize the parameter structure.
             _initParams = new TwilightInitParams
