@@ -49,8 +49,7 @@ namespace FileCxfPlugin.Core.ImportExport
         /// </summary>
         public bool RemoveObjectsOfType<T>()
         {
-            var result = AssociationDictionary.Remove(typeof(T));
-            return result;
+            return AssociationDictionary.Remove(typeof(T));
         }
 
         public String GenerateNextId(String prefix)
@@ -64,8 +63,7 @@ namespace FileCxfPlugin.Core.ImportExport
             }
             ++idValue;
             IdGenerationDictionary[prefix] = idValue;
-            var result = String.Format(LocalIdFormat, prefix, idValue);
-            return result;
+            return String.Format(LocalIdFormat, prefix, idValue);
         }
 
         public bool HasAssociatedObjectWithId<T>(String localId)
@@ -107,8 +105,7 @@ namespace FileCxfPlugin.Core.ImportExport
             // Throws KeyNotFoundException when no object of type T was associated, or when localId
             // is unknown for that type; use HasAssociatedObjectWithId first when either may be
             // absent.
-            var result = (T)AssociationDictionary[typeof(T)][localId];
-            return result;
+            return (T)AssociationDictionary[typeof(T)][localId];
         }
 
         public bool DeassociateObjectWithId<T>(String localId)
@@ -118,8 +115,7 @@ namespace FileCxfPlugin.Core.ImportExport
             {
                 return false;
             }
-            var result = dictionary.Remove(localId);
-            return result;
+            return dictionary.Remove(localId);
         }
 
         /// <summary>
@@ -190,8 +186,7 @@ namespace FileCxfPlugin.Core.ImportExport
 
         public UInt32 GetIndex(string localId)
         {
-            var result = IndexAssociationDictionary[localId];
-            return result;
+            return IndexAssociationDictionary[localId];
         }
 
         #endregion
