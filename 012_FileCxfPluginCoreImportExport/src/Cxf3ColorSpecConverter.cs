@@ -502,8 +502,7 @@ namespace FileCxfPlugin.Core.ImportExport
             // The spec goes through the same import path as file data. A device spec therefore has
             // the same attribute layout, and its geometry resolves to Diff45S through the 45/0
             // angle match.
-            IColorSpec colorSpec = ConvertToColorSpec(cxfColorSpecification);
-            return colorSpec;
+            return ConvertToColorSpec(cxfColorSpecification);
         }
 
         #endregion

@@ -109,9 +109,7 @@ namespace FileCxfPlugin.Core.ImportExport
             // Matching specifications are not merged into one, so each kept color writes its own
             // specification.
             paletteExportSettings.ShouldReuseMatchingColorSpec = false;
-            string paletteString = WritePaletteToString(newPalette, paletteExportSettings);
-
-            return paletteString;
+            return WritePaletteToString(newPalette, paletteExportSettings);
         }
 
         private static List<IColor> GetColorsRepresentingUniqueSpecs(IPalette palette)
@@ -672,15 +670,13 @@ namespace FileCxfPlugin.Core.ImportExport
         private IColorValue ConvertCxfCmykColorValue(ColorCMYK colorCMYK)
         {
             IColorSpec colorSpec = _localIdTracker.GetObject<IColorSpec>(colorCMYK.get_ColorSpecification());
-            var colorValueCmyk = _colorValueFactory.CreateCmyk(ColorValueGenerated.True, colorSpec, colorCMYK.get_Cyan(), colorCMYK.get_Magenta(), colorCMYK.get_Yellow(), colorCMYK.get_Black());
-            return colorValueCmyk;
+            return _colorValueFactory.CreateCmyk(ColorValueGenerated.True, colorSpec, colorCMYK.get_Cyan(), colorCMYK.get_Magenta(), colorCMYK.get_Yellow(), colorCMYK.get_Black());
         }
 
         private IColorValue ConvertCxfHtmlColorValue(ColorHTML colorHtml)
         {
             IColorSpec colorSpec = _localIdTracker.GetObject<IColorSpec>(colorHtml.get_ColorSpecification());
-            var htmlColorValue = _colorValueFactory.CreateHtml(ColorValueGenerated.True, colorSpec, colorHtml.get_HTML());
-            return htmlColorValue;
+            return _colorValueFactory.CreateHtml(ColorValueGenerated.True, colorSpec, colorHtml.get_HTML());
         }
 
         private void ConvertCxfFormulationColorValue(ColorRecipe colorFormulation, IColor color)

@@ -83,9 +83,7 @@ namespace FileCxfPlugin.Core.ImportExport
             PaletteOrigins defaultPaletteOrigin, PaletteTypes defaultPaletteType,
             ColorLoadMode colorLoadMode = ColorLoadMode.PaletteOnly)
         {
-            var importedPalettes = _cxf3PaletteConverter.ReadFromFile(filePath, defaultPaletteOrigin, defaultPaletteType);
-
-            return importedPalettes;
+            return _cxf3PaletteConverter.ReadFromFile(filePath, defaultPaletteOrigin, defaultPaletteType);
         }
 
         /// <summary>
