@@ -64,9 +64,7 @@ namespace FileBasePlugin.Core.ImportExport
         {
             // The converter's list is returned as it is, so a file can produce any number of
             // palettes, including none.
-            var palettes = _cgatsPaletteConverter.ReadFromFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode);
-
-            return palettes;
+            return _cgatsPaletteConverter.ReadFromFile(filePath, defaultPaletteOrigin, defaultPaletteType, colorLoadMode);
         }
 
         #endregion

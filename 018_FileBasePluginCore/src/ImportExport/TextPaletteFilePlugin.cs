@@ -51,8 +51,7 @@ namespace FileBasePlugin.Core.ImportExport
         public override bool ExportPaletteFile(IPalette palette, string filePath, IPaletteExportSettings exportSettings)
         {
             // The converter's own success flag is passed back to the caller unchanged.
-            bool result = _textPaletteConverter.WritePaletteToFile(palette, filePath, exportSettings);
-            return result;
+            return _textPaletteConverter.WritePaletteToFile(palette, filePath, exportSettings);
         }
 
         /// <summary>

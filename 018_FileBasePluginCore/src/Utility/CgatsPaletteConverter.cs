@@ -320,8 +320,7 @@ namespace FileBasePlugin.Core.Utility
 			// Quark choose to use                                                             
 			// XML does not allow:                                                             
 			//    "  <  >  '  &                                                                
-			string result = value.Replace("\"", string.Empty).Replace("&", string.Empty).Replace("'", string.Empty).Replace("<", string.Empty).Replace(">", string.Empty);
-			return result;
+			return value.Replace("\"", string.Empty).Replace("&", string.Empty).Replace("'", string.Empty).Replace("<", string.Empty).Replace(">", string.Empty);
 		}
 
 		private static void AddHeaderInfo(cgats17_data_section dataSection, string baseFileName, ColorSpaces exportColorSpace)
