@@ -17,8 +17,7 @@ namespace WelroLio.ColorMunki.Core.Device
         {
             // The container builds the model with the given wrapper as its constructor argument,
             // so each device gets its own model even though this factory is a singleton.
-            IColorMunkiDeviceLevelModel colorMunkiDeviceLevelModel = _injectionContainer.GetInstance<IColorMunkiDeviceLevelModel, IXRDeviceWrapper>(deviceWrapper);
-            return colorMunkiDeviceLevelModel;
+            return _injectionContainer.GetInstance<IColorMunkiDeviceLevelModel, IXRDeviceWrapper>(deviceWrapper);
         }
     }
 }

@@ -77,9 +77,7 @@ namespace ExportBasePlugin.Core.ImportExport
             string backupDirPath = _fileUtility.CombinePath(true, _appFileUtility.ConflictPalettesPath, uniqueSubdirPath);
 
             string fileName = _fileUtility.GetDirOrFileName(conflictPath);
-            string aseFilePathInBackupDir = _backupFileLogic.GetFilePathInBackupDir(backupDirPath, fileName, batchQueue);
-
-            return aseFilePathInBackupDir;
+            return _backupFileLogic.GetFilePathInBackupDir(backupDirPath, fileName, batchQueue);
         }
 
         /// <summary>
