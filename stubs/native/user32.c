@@ -11,8 +11,7 @@
  * toggle state of Caps/Num/Scroll Lock, which GetKeyState reports (high bit down, low bit toggled).
  * So keys pressed on the on-screen keyboard type nothing into its text box here.
  * Not here: the other user32 functions the solution imports (037 ProcessUtility's window
- * functions, 001's WindowFromPoint); they give EntryPointNotFoundException, as before they gave
- * DllNotFoundException.
+ * functions, 001's WindowFromPoint); they give EntryPointNotFoundException.
  */
 #include <stdint.h>
 #include <stdlib.h>
