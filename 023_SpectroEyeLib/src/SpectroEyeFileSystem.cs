@@ -593,8 +593,7 @@ namespace SpectroEyeLib
 
         private static string ConvertToSingleByteHexValue(int value)
         {
-            var retVal = String.Format("{0:X2}", value);
-            return retVal;
+            return String.Format("{0:X2}", value);
         }
 
         /// <summary>
@@ -606,8 +605,7 @@ namespace SpectroEyeLib
             // For 512, the hex string is "0200", which reverses to "0002" in little-endian byte
             // order.
             var retVal = String.Format(DoubleByteHexFormat, value);
-            retVal = _stringUtility.ReverseHexString(retVal);
-            return retVal;
+            return _stringUtility.ReverseHexString(retVal);
         }
 
         /// <summary>
@@ -618,8 +616,7 @@ namespace SpectroEyeLib
         {
             // For 1024, the hex string is "00000400", which reverses to "00040000".
             var retVal = String.Format(FourByteHexFormat, value);
-            retVal = _stringUtility.ReverseHexString(retVal);
-            return retVal;
+            return _stringUtility.ReverseHexString(retVal);
         }
 
         #endregion
