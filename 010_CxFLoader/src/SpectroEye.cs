@@ -557,8 +557,7 @@ namespace CxFLoader
         private com.privilio.v3.CxF ToCxF(List<ByteBlock> contentBlocks)
         {
             string content = GetContentStream(contentBlocks);
-            com.privilio.v3.CxF cxf = new SpectroEyeFileManager(DeviceCalibrationSpace).SpectroEyeToCxF(content);
-            return cxf;
+            return new SpectroEyeFileManager(DeviceCalibrationSpace).SpectroEyeToCxF(content);
         }
 
         private string GetContentStream(List<ByteBlock> content)

@@ -62,8 +62,7 @@ namespace CxFLoader
 
             // Little-endian over four bytes: "78563412" gives 0x12345678. When the top byte is
             // 0x80 or more the result comes out negative.
-            int value = (value4 << 24) + (value3 << 16) + (value2 << 8) + value1;
-            return value;
+            return (value4 << 24) + (value3 << 16) + (value2 << 8) + value1;
         }
 
         /// <summary>
