@@ -71,8 +71,7 @@ namespace SpectroEyeLib
 		{
 			get
 			{
-				var portNames = SerialPort.GetPortNames();
-				return portNames;
+				return SerialPort.GetPortNames();
 			}
 		}
 

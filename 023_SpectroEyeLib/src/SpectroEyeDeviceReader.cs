@@ -195,8 +195,7 @@ namespace SpectroEyeLib
             }
 
             // get the remainder of the actual response data with no meaning to the drivers
-            Byte[] detailBytes = responseBytes.Skip(1).Take(nonEmpty - 1).ToArray();
-            return detailBytes;
+            return responseBytes.Skip(1).Take(nonEmpty - 1).ToArray();
         }
 
         protected IList<Byte> GetBytesFromHexResponse(String response)

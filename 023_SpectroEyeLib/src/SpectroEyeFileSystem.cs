@@ -236,8 +236,7 @@ namespace SpectroEyeLib
 
                 // Drops the three leading parts and the trailing file error. With 6 parts, indices
                 // 3 and 4 are returned.
-                var strippedResponse = responseParts.Skip(3).Take(responsePartCount - 4).ToArray();
-                return strippedResponse;
+                return responseParts.Skip(3).Take(responsePartCount - 4).ToArray();
             }
             // Not reachable in practice, because the last failed try throws.
             return null;
@@ -645,15 +644,13 @@ namespace SpectroEyeLib
                 _logger.ErrorFormat("Response to command [{0}] contained file error [{1}]", hexCommand, fileError);
                 throw new ApplicationException(Properties.Resources.ErrorInvalidResponse);
             }
-            var strippedResponse = responseBytes.Skip(2).Take(responsePartCount - 3).ToArray();
-            return strippedResponse;
+            return responseBytes.Skip(2).Take(responsePartCount - 3).ToArray();
         }
 
         public string GetStringFromHexResponse(string response)
         {
             IList<byte> responseBytes = GetBytesFromHexResponse(response);
-            var responseString = _stringUtility.ConvertAsciiBytes(responseBytes.ToArray());
-            return responseString;
+            return _stringUtility.ConvertAsciiBytes(responseBytes.ToArray());
         }
 
         #endregion

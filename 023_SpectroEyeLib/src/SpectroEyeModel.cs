@@ -29,8 +29,7 @@ namespace SpectroEyeLib
             // The port is assigned before negotiation because the driver works on this same
             // connection.
             _serialConnection.PortName = portName;
-            bool initialized = _spectroEyeDriver.InitializeWithBestBaudRate();
-            return initialized;
+            return _spectroEyeDriver.InitializeWithBestBaudRate();
         }
 
         public void BeginInitialize(string portName, System.Action<bool> completedAction)
