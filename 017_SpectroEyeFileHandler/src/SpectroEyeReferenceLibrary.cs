@@ -78,7 +78,7 @@ namespace SpectroEyeFileHandler
         {
             // Rounds up so a partial last block still counts, e.g. 1000 characters with blockSize
             // 256 give 4 blocks.
-            return (int)(Content.Length + blockSize - 1) / blockSize;
+            return (Content.Length + blockSize - 1) / blockSize;
         }
         /// <summary>
         /// Every block returned is exactly blockSize characters; the last one is padded with '0'
@@ -86,7 +86,7 @@ namespace SpectroEyeFileHandler
         /// </summary>
         public string GetDataBlock(int block, int blockSize)
         {
-            int start = (int)(block * blockSize);
+            int start = block * blockSize;
             if (Content.Length >= start + blockSize)
             {
                 return Content.Substring(start, blockSize);
