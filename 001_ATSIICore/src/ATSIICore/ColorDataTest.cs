@@ -215,7 +215,7 @@ namespace ATSIICore
 
             // lab alone equals lab given with the density values that match it.
             colorData1 = new ColorData(lab1, EIllumObs.D50_2, EDensityStatus.STATUS_I, ECalSpaceType.ALRALIO08);
-            // These four densities are what ColorData works out from lab1 under E4_2 and status I,
+            // These four densities are what ColorData works out from lab1 under D50_2 and status I,
             // so the two objects hold the same values and compare equal. If the Lab-to-density
             // conversion changes, these figures must change with it.
             colorData2 = new ColorData(lab1, .6371209720878126, 1.0569083637373693, .3511192405886697, .1522331000011077, EIllumObs.D50_2, EDensityStatus.STATUS_I, ECalSpaceType.ALRALIO08);
@@ -298,7 +298,7 @@ namespace ATSIICore
 			LorroRoTransformMock lorroRoTransformMock = new LorroRoTransformMock();
 			lorroRoTransformMock.TransformSpectralDataResult = transformedReflectances;
             // Only the plain reflectances are sent to the transform. The transform is told the
-            // record is in MeasuredData space now and should move to ATSIIWhite.
+            // record is in ALRALIO08 space now and should move to REFERENCE.
             colorData.TransformToCalibrationSpace(lorroRoTransformMock, ECalSpaceType.REFERENCE);
             Assert.AreEqual(1, lorroRoTransformMock.TransformSpectralDataCalled);
             Assert.AreEqual(reflections, lorroRoTransformMock.TransformSpectralDataCalledParamRefls);
@@ -509,7 +509,7 @@ namespace ATSIICore
 			double DB = data.GetDensity(EDensityResponse.YELLOW_RESPONSE);
 
 			// With only Lab given, density is still reported as available and is worked out from
-			// the Lab. The expected values hold only for E4_2 with density status I.
+			// the Lab. The expected values hold only for D50_2 with density status I.
 			Assert.AreEqual(0.613065422876152, DN, .001);
 			Assert.AreEqual(0.266787754088562, DR, .001);
 			Assert.AreEqual(1.72598456889236, DG, .001);

@@ -80,7 +80,7 @@ namespace ATSIICore.Jobs
             /*InitializeJobSheetsAndInkWells */ true,
             /* by default use input goals exactly */ true,
             /* create INI file */ new ATS2IniFile(new TestingINIFileFactory()),
-            ECalSpaceType.ALRALIO08)	// Default cal space is REFLECTANCE.		
+            ECalSpaceType.ALRALIO08)	// Default cal space is ALRALIO08.		
 		{
             // These fields are set again after the base constructor has run, so the values here
             // win over anything the base derived.

@@ -78,7 +78,7 @@ namespace ATSIICore.Jobs
             /*InitializeJobSheetsAndInkWells */ true,
             /* by default use input goals exactly */ true,
             /* create INI file */ new ATS2IniFile(new TestingINIFileFactory()),
-            ECalSpaceType.ALRALIO08)	// Default cal space is REFLECTANCE.		
+            ECalSpaceType.ALRALIO08)	// Default cal space is ALRALIO08.		
 		{
             // These run after the base constructor and override what it set. Unlike JobMock, no
             // paper target is passed to the base, so paper is null here.

@@ -78,7 +78,7 @@ namespace ATSIICore.Jobs
             /*InitializeJobSheetsAndInkWells */ true,
             /* by default use input goals exactly */ true,
             /* create INI file */ new ATS2IniFile(new TestingINIFileFactory()),
-            ECalSpaceType.ALRALIO08)	// Default cal space is REFLECTANCE.	
+            ECalSpaceType.ALRALIO08)	// Default cal space is ALRALIO08.	
 		{
             // This replaces the "JobPerfecting" name given to the base. Density and home view are
             // left as the base set them, unlike the single-sided mocks.
