@@ -295,7 +295,7 @@ namespace ATSIICore.OutputGenerator
                         bool bIsFirstSideWrittenInCLFFile = IsFirstSideWrittenInCLFFile(false, ePressType);
 
                         m_jobAndDensityInfoHolderSecond = m_jobAndDensityInfoHolderFactory.CreateJobAndDensityInfoHolder(m_job, 
-                                                                                                                          m_densityCollectorHolderFront, 
+                                                                                                                          m_densityCollectorHolderBack, 
                                                                                                                           m_fileWriterCLFUtility.GetStartingColumnNumberPerSide(m_job, bIsFirstSideWrittenInCLFFile),
                                                                                                                           false);
                     }
@@ -1128,6 +1128,27 @@ namespace ATSIICore.OutputGenerator
                 m_fileWriterVisitor.OnMeasurementDoneEvent(-1, -1);
                 Assert.IsFalse(m_clcProcessMock.GoCalled);
                 writeCLFFile2.Verify();
+            }
+
+            [Test]
+            public void TestWriteCLFFileBackSideWithContinuousModeUsesBackCollector()
+            {
+                // A back-side request with continuous measurement on builds the back holder from
+                // the back collector.
+                CreateAndExpectConstructorCLF();
+                SetupCLFOnAndDensityOnly(false);
+                m_jobPerfectingMock.SetupResult("IsPerfecting", true);
+                m_postScanOptionsMock.SetupResult("IsContinuousMeasurementModeOn", true);
+                m_jobPerfectingMock.ExpectAndReturn("Press", m_pressMock.MockInstance);
+                m_pressMock.ExpectAndReturn("GetPressType", EPressType.PRESS_PERFECTING);
+                m_fileWriterCLFUtilityMock.ExpectAndReturn("GetStartingColumnNumberPerSide", 1, m_jobPerfectingMock.MockInstance, false);
+                m_jobAndDensityInfoHolderFactoryMock.ExpectAndReturn("CreateJobAndDensityInfoHolder", m_jobAndDensityInfoHolderBack,
+                                                                      m_jobPerfectingMock.MockInstance, m_densityCollectorMapBackMock.MockInstance, 1, false);
+
+                string clfFilename;
+                Mock writeCLFFile = ExpectWriteCLFFile(out clfFilename, null, m_jobAndDensityInfoHolderBack, true);
+                m_fileWriterVisitor.WriteCLFFile(true);
+                writeCLFFile.Verify();
             }
 
             /// <summary>
