@@ -316,7 +316,7 @@ namespace ATSIICore.OutputGenerator
                         bool bIsFirstSideWrittenInCLFFile = IsFirstSideWrittenInCLFFile(false, ePressType);
                         
                         m_jobAndDensityInfoHolderSecond = m_jobAndDensityInfoHolderFactory.CreateJobAndDensityInfoHolder(m_job, 
-                                                                                                                          m_densityCollectorHolderFront,
+                                                                                                                          m_densityCollectorHolderBack,
                                                                                                                           m_fileWriterCLFUtility.GetStartingColumnNumberPerSide(m_job, bIsFirstSideWrittenInCLFFile),
                                                                                                                           false);
                     }
@@ -1130,15 +1130,17 @@ namespace ATSIICore.OutputGenerator
                 writeCLFFile2.Verify();
             }
 
-            [Test]
-            public void TestWriteCLFFileBackSideWithContinuousModeUsesBackCollector()
+            [TestCase(true)]
+            [TestCase(false)]
+            public void TestWriteCLFFileBackSideUsesBackCollector(bool bContinuousMeasurement)
             {
-                // A back-side request with continuous measurement on builds the back holder from
-                // the back collector.
+                // The back holder is built from the back collector both on a back-side request with
+                // continuous measurement on and, with it off, when the back sheet is shown.
                 CreateAndExpectConstructorCLF();
                 SetupCLFOnAndDensityOnly(false);
                 m_jobPerfectingMock.SetupResult("IsPerfecting", true);
-                m_postScanOptionsMock.SetupResult("IsContinuousMeasurementModeOn", true);
+                m_postScanOptionsMock.SetupResult("IsContinuousMeasurementModeOn", bContinuousMeasurement);
+                m_jobPerfectingMock.SetupResult("IsSheetFront", false);
                 m_jobPerfectingMock.ExpectAndReturn("Press", m_pressMock.MockInstance);
                 m_pressMock.ExpectAndReturn("GetPressType", EPressType.PRESS_PERFECTING);
                 m_fileWriterCLFUtilityMock.ExpectAndReturn("GetStartingColumnNumberPerSide", 1, m_jobPerfectingMock.MockInstance, false);
@@ -1146,8 +1148,8 @@ namespace ATSIICore.OutputGenerator
                                                                       m_jobPerfectingMock.MockInstance, m_densityCollectorMapBackMock.MockInstance, 1, false);
 
                 string clfFilename;
-                Mock writeCLFFile = ExpectWriteCLFFile(out clfFilename, null, m_jobAndDensityInfoHolderBack, true);
-                m_fileWriterVisitor.WriteCLFFile(true);
+                Mock writeCLFFile = ExpectWriteCLFFile(out clfFilename, null, m_jobAndDensityInfoHolderBack, bContinuousMeasurement);
+                m_fileWriterVisitor.WriteCLFFile(bContinuousMeasurement);
                 writeCLFFile.Verify();
             }
 
