@@ -45,14 +45,13 @@ namespace AlraLio.UI.Scalable.Control
         }
 
         /// <summary>
-        /// Items are added before InitializeComponent creates m_scalableListBoxHorizontal; this
-        /// constructor relies on it already existing.
+        /// Items are added once InitializeComponent has created m_scalableListBoxHorizontal.
         /// </summary>
         public CtrlScalableListBoxHorizontal( string[] arrListBoxItems, EListBoxItemType eLBItemType)
             : base()
         {
-            AddItems(arrListBoxItems, eLBItemType);
             InitializeComponent();
+            AddItems(arrListBoxItems, eLBItemType);
             ResizeAndRelocateComponentsBasedOnVisibleItems();
         }
         #endregion
