@@ -555,12 +555,11 @@ namespace ATSIICore.Util
         }
 
         /// <summary>
-        /// Multiplies by 60 before storing in the minutes key, so the argument is treated as hours
-        /// despite the method name.
+        /// Stores the argument unchanged in the minutes key.
         /// </summary>
         public void SetCalIntervalMinutes(int iCalInterval)
         {
-            INI.SetValue(Sections.CALIBRATION, Keys.CALIBRATION_INTERVAL, iCalInterval * 60);
+            INI.SetValue(Sections.CALIBRATION, Keys.CALIBRATION_INTERVAL, iCalInterval);
         }
 
         /// <summary>

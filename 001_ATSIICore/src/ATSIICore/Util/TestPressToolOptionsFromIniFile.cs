@@ -65,5 +65,12 @@ namespace ATSIICore.Util
             string expectedClosedLoopInboxDir = System.Environment.GetFolderPath( System.Environment.SpecialFolder.CommonApplicationData ) + @"\AlraLio Closed Loop";
             Assert.AreEqual(PressToolOptionsFromIniFile.Defaults.CLOSED_LOOP_INBOX_DIR, expectedClosedLoopInboxDir);
         } 
+
+        [Test]
+        public void Test_SetCalIntervalMinutes_ReadsBackTheSameMinutes()
+        {
+            _iniFile.SetCalIntervalMinutes(1440);
+            Assert.AreEqual(1440, _iniFile.GetCalIntervalMinutes());
+        }
     }
 }
