@@ -11,6 +11,7 @@ namespace AlraLio.UI.Scalable.Control
 		public BtnSpot()
 			: base() {
 			InitializeComponent();
+			Init();
 		}
 
 		/// <summary>
