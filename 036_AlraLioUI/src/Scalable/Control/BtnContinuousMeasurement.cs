@@ -8,12 +8,12 @@ namespace AlraLio.UI.Scalable.Control
 	public class BtnContinuousMeasurement : ScalableButton
 	{
 		/// <summary>
-		/// Init runs before InitializeComponent here, the reverse of the other buttons.
+		/// Init runs after InitializeComponent has assigned the images, as in the other buttons.
 		/// </summary>
 		public BtnContinuousMeasurement()
 		{
-			Init();
 			InitializeComponent();
+			Init();
 		}
 
 		private void InitializeComponent()
