@@ -585,8 +585,8 @@ namespace Zalterix.ZalterixDeviceService
 		/// <returns>TRUE, if an answer has been received.</returns>
 		private bool ReceivedAnswer(string type, string name)
 		{
-			// A disabled timer means no timed wait is active, as after a Connect or Init request,
-			// and counts as answered. The loop then returns without waiting for a reply.
+			// A disabled timer means no timed wait is active, as after a Connect or Disconnect
+			// request, and counts as answered. The loop then returns without waiting for a reply.
 			if(m_tmrTimeout.Enabled == false)
 			{
 				return true;
@@ -610,8 +610,10 @@ namespace Zalterix.ZalterixDeviceService
 		/// <param name="name">Name of the messages.</param>
 		private void InitWaitFor(string type, string name)
 		{
+			// No data of an earlier request is left to return.
+			this.m_waitForData = "";
 			// Connect and Disconnect both match here, so they set no wait state and return at once
-			// with the stale m_waitForData.
+			// with empty data; the device's answer comes as a ConnectionState message.
 			if(type.ToUpperInvariant().Contains("CONNECT"))
 			{
 				m_tmrTimeout.Enabled = false;

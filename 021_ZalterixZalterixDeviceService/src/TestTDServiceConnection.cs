@@ -53,6 +53,8 @@ namespace Zalterix.ZalterixDeviceService
 
 				Assert.AreEqual("<Aperture>8</Aperture>", connection.SetProperty("Aperture", "<Aperture>8</Aperture>"));
 				Assert.AreEqual("<Aperture>8</Aperture>", connection.GetProperty("Aperture"));
+				// Disconnect does not wait for the device; it gives nothing of the request before.
+				Assert.AreEqual("", connection.Disconnect());
 				connection.CloseTCPIPConnection();
 			}
 			finally
