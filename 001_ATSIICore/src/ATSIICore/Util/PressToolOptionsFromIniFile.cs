@@ -563,12 +563,11 @@ namespace ATSIICore.Util
         }
 
         /// <summary>
-        /// Stores the argument unchanged in the key that is read back as minutes, so the argument
-        /// is effectively minutes despite the method name.
+        /// Multiplies by 60 before storing in the minutes key.
         /// </summary>
         public void SetCalIntervalHours(int iCalInterval)
         {
-            INI.SetValue(Sections.CALIBRATION, Keys.CALIBRATION_INTERVAL, iCalInterval);
+            INI.SetValue(Sections.CALIBRATION, Keys.CALIBRATION_INTERVAL, iCalInterval * 60);
         }
 
         public int GetCalSnooze()

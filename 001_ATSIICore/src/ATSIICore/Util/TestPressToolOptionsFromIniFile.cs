@@ -72,5 +72,12 @@ namespace ATSIICore.Util
             _iniFile.SetCalIntervalMinutes(1440);
             Assert.AreEqual(1440, _iniFile.GetCalIntervalMinutes());
         }
+
+        [Test]
+        public void Test_SetCalIntervalHours_ReadsBackTheSameHours()
+        {
+            _iniFile.SetCalIntervalHours(24);
+            Assert.AreEqual(24, _iniFile.GetCalIntervalHours());
+        }
     }
 }
