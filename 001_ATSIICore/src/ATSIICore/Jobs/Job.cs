@@ -166,11 +166,12 @@ namespace ATSIICore.Jobs
 			m_colorBarDefinitions[0]	= colorBarDefinitionBottom;
 			m_colorBarDefinitions[1]	= colorBarDefinitionTop;
 			m_press						= press;
-			// Sheet length is stored as the press sheet width. This call reads m_pressSheet, which
-			// at this point is still the field-initialized PressSheet, because the pressSheet
-			// argument is assigned further down. Any length set here is lost when m_pressSheet is
-			// replaced, unless the passed sheet already carries it.
-			InitializeSheetLength(dSheetLength);
+			// Sheet length is stored as the press sheet width, so the passed sheet is taken first
+			// and the length written into it. A null sheet takes no length, and every later sheet
+			// length or alignment call throws.
+			m_pressSheet					= pressSheet;
+			if(m_pressSheet != null)
+				InitializeSheetLength(dSheetLength);
 			m_densityStatus             = densityStatus;
 			m_calSpaceType				= calSpaceType;
 			m_illumObs                  = illumObs;
@@ -211,10 +212,6 @@ namespace ATSIICore.Jobs
 			m_dCDeltaECIE2000				= dCDeltaECIE2000;
 			m_dCompensationFactorForDotGain	= dCompensationFactorForDotGain;
 			m_eVerbalColorType				= verbalColorType;
-			// Replaces the default PressSheet that InitializeSheetLength wrote into. After this
-			// line, GetSheetLength reads from the passed sheet, so a null argument makes every
-			// later sheet length or alignment call throw.
-			m_pressSheet					= pressSheet;
 			m_hashTargetColors				= hashTargetColors;
 			m_iSheetSideIDFront				= iSheetSideID;
 			// Print contrast receives the same array instance the job holds. SetColorBarDefinition
