@@ -65,7 +65,7 @@ namespace ATSIICore
             switch (result)
             {
                 case DialogResult.Yes:
-                    return ECalSpaceType.ALRALIO08;
+                    return ECalSpaceType.FORMER_GT;
                 case DialogResult.No:
                     return CalSpaceTypeUtility.GetLegacyCalSpace();
                 default:
