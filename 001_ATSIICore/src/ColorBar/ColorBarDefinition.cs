@@ -38,7 +38,7 @@ namespace ColorBar
 		protected double m_dStandardWidth;
 		protected double m_dHeight;
 		/// <summary>
-		/// -1 means no ID has been assigned; GetHashCode XORs it in unchanged.
+		/// -1 means no ID has been assigned.
 		/// </summary>
 		protected int m_iColorBarID = -1;
 		protected string m_strName;
@@ -160,17 +160,14 @@ namespace ColorBar
 		}
 
 		/// <summary>
-		/// XORs in the comments, standard width and ID, none of which Equals compares, so two equal
-		/// bars can hash differently. Throws when m_strComments is null.
+		/// XORs in only what Equals compares: the segment's patch count (the segment itself hashes
+		/// by reference) and the bar type, so two equal bars hash alike.
 		/// </summary>
 		public override int GetHashCode()
 		{
 			int iHashCode = 0;
-			iHashCode = iHashCode ^ m_strComments.GetHashCode();
-			iHashCode = iHashCode ^ m_dStandardWidth.GetHashCode();
-			iHashCode = iHashCode ^ this.ColorBarSegment.GetHashCode();
+			iHashCode = iHashCode ^ this.ColorBarSegment.Count;
 			iHashCode = iHashCode ^ this.ColorbarType.GetHashCode();
-			iHashCode = iHashCode ^ m_iColorBarID;
 
 			return (iHashCode);
 		}
