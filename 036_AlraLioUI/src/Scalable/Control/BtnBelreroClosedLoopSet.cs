@@ -58,10 +58,8 @@ namespace AlraLio.UI.Scalable.Control
 		public BtnBelreroClosedLoopSet()
 			: base()
 		{
-			// Here Init runs before the images and locations are assigned, the reverse of the
-			// sibling buttons. Swapping the order changes what Init sees.
-			Init();
 			InitializeComponent();
+			Init();
 		}
 		#endregion
 	}

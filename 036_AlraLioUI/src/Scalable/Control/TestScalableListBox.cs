@@ -60,5 +60,14 @@ namespace AlraLio.UI.Scalable.Control
 				Assert.LessOrEqual(button.Bottom, ctrl.Controls["m_ListBox"].Top);
 			}
 		}
+
+		[Test]
+		public void HorizontalListHoldsTheItemsGivenToItsConstructor()
+		{
+			using (CtrlScalableListBoxHorizontal ctrl = new CtrlScalableListBoxHorizontal(new string[] { "Alpha", "Beta", "Gamma" }, EListBoxItemType.NORMAL))
+			{
+				Assert.AreEqual(3, ((ScalableListBox)ctrl.Controls["m_scalableListBoxHorizontal"]).Count);
+			}
+		}
 	}
 }
