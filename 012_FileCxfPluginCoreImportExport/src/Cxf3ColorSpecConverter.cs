@@ -886,15 +886,20 @@ namespace FileCxfPlugin.Core.ImportExport
                 // Every other typed geometry, including Diff45S, Diff0P and values not handled
                 // above, ends up as a single-angle element.
                 SingleAngleType cxfSingleAngle = new SingleAngleType();
+                // A configuration stored on import is written back for every single angle;
+                // without one it is Standard.
+                IAttributeDictionary singleAngleDictionary = geometryDictionary.GetAttributesOrDefault(ColorSpecificationAttributes.SingleAngle);
                 if (colorSpec.MeasurementGeometry == MeasurementGeometries.Diff45S)
                 {
-                    cxfSingleAngle.setenum_SingleAngleConfiguration(SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard);
+                    SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
+                        cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
                     AssertNoLmxError(cxfSingleAngle.set_IlluminationAngle(45.0));
                     AssertNoLmxError(cxfSingleAngle.set_MeasurementAngle(0.0));
                 }
                 else if (colorSpec.MeasurementGeometry == MeasurementGeometries.Diff0P)
                 {
-                    cxfSingleAngle.setenum_SingleAngleConfiguration(SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard);
+                    SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
+                        cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
                     AssertNoLmxError(cxfSingleAngle.set_IlluminationAngle(0.0));
                     AssertNoLmxError(cxfSingleAngle.set_MeasurementAngle(45.0));
                 }
@@ -902,7 +907,6 @@ namespace FileCxfPlugin.Core.ImportExport
                 {
                     // Angles stored on import are replayed here. When none are stored the result
                     // is Standard 45/0, the same as the Diff45S branch.
-                    IAttributeDictionary singleAngleDictionary = geometryDictionary.GetAttributesOrDefault(ColorSpecificationAttributes.SingleAngle);
                     SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
                         cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
 
