@@ -37,15 +37,15 @@ namespace FileBasePlugin.Core.Utility
 				// Only items from the ExportColorSpaces will be exported.
 				foreach (IColor color in palette.Colors)
 				{
-					// The header row is built while processing the first color that resolves;
-					// colors that don't resolve add nothing.
-					if (!firstPass)
-						labelBuilder.Append("Name" + Delimiter);
-
 					var resolvedColorValues = _exportColorValueGetter.GetColorValuesByKey(color, exportSettings, palette.IsMasterStandard, out IColor resolvedColor, out name);
 
 					if (resolvedColor != null)
 					{
+						// The header row is built while processing the first color that resolves;
+						// colors that don't resolve add nothing.
+						if (!firstPass)
+							labelBuilder.Append("Name" + Delimiter);
+
 						valueBuilder.Append(name + Delimiter);
 
 						for (var index = 0; index < resolvedColorValues.Count; index++)
