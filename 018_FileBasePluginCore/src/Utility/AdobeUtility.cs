@@ -140,11 +140,11 @@ namespace FileBasePlugin.Core.Utility
                                     (byte)grayValues[0], (byte)grayValues[1], (byte)grayValues[2]);
                                 break;
                             case ACColorSpace.HSB:
-                                // The HSB coordinates are read as LCh and not as a hue/saturation
-                                // model.
-                                var lchValues = _colorUtility.GetLchValuesFromAdobe(coordinates);
-                                newColor = _colorFactory.CreateFromLch(ColorValueGenerated.True, ColorSpecListModel.DefaultD50ColorSpec,
-                                    lchValues[0], lchValues[1], lchValues[2]);
+                                // Hue, saturation and brightness are turned into sRGB, the space
+                                // they are a model of.
+                                var hsbRgbValues = GetRgbFromHsb(coordinates);
+                                newColor = _colorFactory.CreateFromSrgb(ColorValueGenerated.True,
+                                    (byte)hsbRgbValues[0], (byte)hsbRgbValues[1], (byte)hsbRgbValues[2]);
                                 break;
                             case ACColorSpace.Lab:
                                 var labValues = _colorUtility.GetLabFromAdobeValues(coordinates[0], coordinates[1], coordinates[2]);
@@ -164,6 +164,34 @@ namespace FileBasePlugin.Core.Utility
                         palette.Colors.Add(newColor);
                     }
                 }
+            }
+        }
+
+        /// <summary>
+        /// Hue, saturation and brightness on 0..1 scales to RGB on 0..255: the brightness is the
+        /// largest channel, brightness x (1 - saturation) the smallest, and the sixth of the hue
+        /// circle decides which channel is which and where the middle one lies between them.
+        /// </summary>
+        private double[] GetRgbFromHsb(double[] hsbCoordinates)
+        {
+            var max = hsbCoordinates[2];
+            var min = max * (1 - hsbCoordinates[1]);
+            var sector = hsbCoordinates[0] * 6 % 6;
+            var mid = min + (max - min) * (1 - Math.Abs(sector % 2 - 1));
+            switch ((int)sector)
+            {
+                case 0:
+                    return _colorUtility.GetRgbFromAdobeValues(max, mid, min);
+                case 1:
+                    return _colorUtility.GetRgbFromAdobeValues(mid, max, min);
+                case 2:
+                    return _colorUtility.GetRgbFromAdobeValues(min, max, mid);
+                case 3:
+                    return _colorUtility.GetRgbFromAdobeValues(min, mid, max);
+                case 4:
+                    return _colorUtility.GetRgbFromAdobeValues(mid, min, max);
+                default:
+                    return _colorUtility.GetRgbFromAdobeValues(max, min, mid);
             }
         }
 
