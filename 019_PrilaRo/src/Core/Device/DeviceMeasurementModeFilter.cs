@@ -35,7 +35,7 @@ namespace PrilaRo.Core.Device
             _deviceCenter = deviceCenter;
             _delegateHelper = delegateHelper;
 
-            UpdateDeviceTimerDictionary();
+            UpdateDeviceTimerDictionary(true);
             RegisterListeners();
         }
 
@@ -46,20 +46,22 @@ namespace PrilaRo.Core.Device
 
         /// <summary>
         /// The dictionary is synced first, so a newly attached device already has an entry when
-        /// DelayFiringDeviceUpdate looks it up.
+        /// DelayFiringDeviceUpdate looks it up. The sync reports nothing of its own: the update
+        /// itself names the device that arrived or departed.
         /// </summary>
         private void OnDeviceUpdateReceived(IDevice device, XRDeviceCenterDeviceChangeType changeType)
         {
-            UpdateDeviceTimerDictionary();
+            UpdateDeviceTimerDictionary(false);
 
             UpdateDeviceStatus(device, changeType);
         }
 
         /// <summary>
-        /// Syncs the dictionary with the devices now attached. If anything was added or removed, it
-        /// reports the first attached device with the last change type found.
+        /// Syncs the dictionary with the devices now attached. If anything was added or removed and
+        /// shouldReportChange is set, it reports the first attached device with the last change type
+        /// found.
         /// </summary>
-        private void UpdateDeviceTimerDictionary()
+        private void UpdateDeviceTimerDictionary(bool shouldReportChange)
         {
             var shouldFireChange = false;
             var deviceChangeType = default(XRDeviceCenterDeviceChangeType);
@@ -79,7 +81,7 @@ namespace PrilaRo.Core.Device
                 deviceChangeType = XRDeviceCenterDeviceChangeType.Departure;
             }
 
-            if (shouldFireChange)
+            if (shouldFireChange && shouldReportChange)
             {
                 // If the last device was detached, this is null and UpdateDeviceStatus does
                 // nothing.
