@@ -96,8 +96,9 @@ namespace PrilaRo.Core.Device
                 return;
             }
 
-            //see comments in DelayFiringDeviceUpdate() below
-            if (device.Name != "ColorMunki")
+            //see comments in DelayFiringDeviceUpdate() below; a departure is passed on at once,
+            //because the sync has already dropped the departed device's entry there
+            if (device.Name != "ColorMunki" || changeType == XRDeviceCenterDeviceChangeType.Departure)
             {
                 _delegateHelper.BeginInvoke(DeviceUpdateReceived, device, changeType);
             }
