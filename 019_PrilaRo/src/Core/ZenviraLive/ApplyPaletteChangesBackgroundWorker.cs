@@ -209,14 +209,13 @@ namespace PrilaRo.Core.ZenviraLive
                     _bridgingTarget = palette.IsUserCreatedGeneratedBridge ? palette : null;
                     _eventAggregator.Publish(
                         new RebridgePaletteRequestedEventPayload(palette, palette.BridgeConditions, palette.DisplayGamutConditions));
-                    // Only user-created generated bridges are waited on and saved here; other
-                    // rebridged palettes return without a save request.
-                    if (!palette.IsUserCreatedGeneratedBridge)
+                    // Only user-created generated bridges are waited on; other rebridged
+                    // palettes are saved without waiting.
+                    if (palette.IsUserCreatedGeneratedBridge)
                     {
-                        return;
+                        // wait until rebridging is complete, so we can save with full bridge info
+                        _bridgingWait.WaitOne();
                     }
-                    // wait until rebridging is complete, so we can save with full bridge info
-                    _bridgingWait.WaitOne();
                 }
 
                 // save any changes to the target palette,
