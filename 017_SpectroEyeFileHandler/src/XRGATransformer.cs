@@ -72,8 +72,11 @@ namespace SpectroEyeFileHandler
             // Polarized spectra are flagged for the native routine.
             int isPolarized = spectrum.PhysicalFilter == PhysicalFilter.ePolFilter ? 1 : 0;
             
-            // The native return value is ignored.
-            XRCalTransform(inSpectrum, inSpectrum.Length, this.GetSpace(from), this.GetSpace(to), isPolarized, transformed);
+            // A zero return means the native routine could not transform the spectrum.
+            if (XRCalTransform(inSpectrum, inSpectrum.Length, this.GetSpace(from), this.GetSpace(to), isPolarized, transformed) == 0)
+            {
+                throw new System.ApplicationException("Failed to transform the spectrum to the calibration space " + to);
+            }
 
             ReflectanceSpectrum rSpectrum = new ReflectanceSpectrum(spectrum.Name, spectrum.StartWavelength, transformed, spectrum.PhysicalFilter, to);
 
