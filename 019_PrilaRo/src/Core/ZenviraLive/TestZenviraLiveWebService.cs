@@ -63,6 +63,14 @@ namespace PrilaRo.Core.ZenviraLive
         }
 
         [Test]
+        public void ABrandOwnerIsFoundByItsId()
+        {
+            _webService.Credentials = _container.GetInstance<IPcmCredentialsModel>().StoredCredentials;
+            Guid harbourInks = new Guid("8f3e2a71-0c5b-4d6e-b9a4-2c7d1e6f0a22");
+            Assert.AreEqual("Harbour Inks", _webService.GetBrandOwnerForId(harbourInks).Name);
+        }
+
+        [Test]
         public void AWrongPasswordFailsWithTheServiceErrorText()
         {
             _options.ZenviraLivePassword = "wrong";

@@ -302,7 +302,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IBrandOwner GetBrandOwnerForId(Guid brandOwnerId)
         {
             var doc = CallWebService(ObjectTypes.BrandOwner);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.BrandOwnerFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.BrandOwnersFromDocument(doc).FirstOrDefault(x => x.ID == brandOwnerId);
         }
 
         public void BeginGetBrandOwnerForId(Guid brandOwnerID, Action<IBrandOwner> callBack)
@@ -466,7 +466,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IColorSpecification GetColorSpecificationForId(Guid colorSpecificationId)
         {
             var doc = CallWebService(ObjectTypes.ColorSpecification);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.ColorSpecificationFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.ColorSpecificationsFromDocument(doc).FirstOrDefault(x => x.ID == colorSpecificationId);
         }
 
         public void BeginGetColorSpecificationForId(Guid colorSpecificationId, Action<IColorSpecification> callBack)
@@ -501,7 +501,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IFinish GetFinishForId(Guid finishId)
         {
             var doc = CallWebService(ObjectTypes.Finish);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.FinishFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.FinishesFromDocument(doc).FirstOrDefault(x => x.ID == finishId);
         }
 
         public void BeginGetFinishForId(Guid finishId, Action<IFinish> callBack)
@@ -538,7 +538,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IZenviraLivePalette GetPaletteForId(Guid paletteId)
         {
             var doc = CallWebService(ObjectTypes.Palette);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PaletteFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.PalettesFromDocument(doc).FirstOrDefault(x => x.ID == paletteId);
         }
 
         public void BeginGetPaletteForId(Guid brandOwnerID, Action<IZenviraLivePalette> callBack)
@@ -569,7 +569,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IPrintingCondition GetPrintingConditionForId(Guid printingConditionsId)
         {
             var doc = CallWebService(ObjectTypes.PrintingCondition);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.PrintingConditionFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.PrintingConditionsFromDocument(doc).FirstOrDefault(x => x.ID == printingConditionsId);
         }
 
         public void BeginGetPrintingConditionForId(Guid printingConditionsId, Action<IPrintingCondition> callBack)
@@ -600,7 +600,7 @@ namespace PrilaRo.Core.ZenviraLive
         public ISubstrate GetSubstrateForId(Guid substrateId)
         {
             var doc = CallWebService(ObjectTypes.Substrate);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.SubstrateFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.SubstratesFromDocument(doc).FirstOrDefault(x => x.ID == substrateId);
         }
 
         public void BeginGetSubstrateForId(Guid substrateId, Action<ISubstrate> callBack)
@@ -631,7 +631,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IWorkflow GetWorkFlowForId(Guid workFlowId)
         {
             var doc = CallWebService(ObjectTypes.Workflow);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkflowFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.WorkflowsFromDocument(doc).FirstOrDefault(x => x.ID == workFlowId);
         }
 
         public void BeginGetWorkFlowForId(Guid workFlowId, Action<IWorkflow> callBack)
@@ -662,7 +662,7 @@ namespace PrilaRo.Core.ZenviraLive
         public IWorkingStandard GetWorkingStandardForId(Guid workingStandardId)
         {
             var doc = CallWebService(ObjectTypes.WorkingStandard);
-            return doc != null && doc.Root != null ? _zenviraLiveWebServiceObjectFactory.WorkingStandardFromElement(doc.Root.FirstNode as XElement) : null;
+            return _zenviraLiveWebServiceObjectFactory.WorkingStandardsFromDocument(doc).FirstOrDefault(x => x.ID == workingStandardId);
         }
 
         public void BeginGetWorkingStandardForId(Guid workingStandardId, Action<IWorkingStandard> callBack)
