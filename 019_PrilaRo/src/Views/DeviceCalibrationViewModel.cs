@@ -102,6 +102,10 @@ namespace PrilaRo.Views
 
         private void OnCalibrationFailed(IDevice device)
         {
+            // Only the instrument being calibrated, and only while this page is shown.
+            if (IsPageActive == false || _selectedDevice.Name != device.Name)
+                return;
+
             CheckDeviceState();
         }
 
@@ -185,6 +189,10 @@ namespace PrilaRo.Views
 
         private void OnCalibrationNeeded(IDevice device)
         {
+            // Only the instrument being calibrated, and only while this page is shown.
+            if (IsPageActive == false || _selectedDevice.Name != device.Name)
+                return;
+
             // Calibrates only when the status is explicitly not OK; other statuses leave the
             // instrument alone.
             if (_selectedDevice.CalibrationStatus == XRCalibrationStatus.NotCalibrated)
