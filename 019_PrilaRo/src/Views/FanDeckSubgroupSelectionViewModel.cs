@@ -26,11 +26,13 @@ namespace PrilaRo.Views
 
         protected override void OnPageActivated(IWizardPage senderPage, object userData)
         {
-            // Null userData keeps the previously stored parent group, for example when the page is
-            // re-activated. Activating it before any parent group was passed in throws.
+            // Null userData keeps the previously stored parent group and its list, for example when
+            // the page is re-activated. Activating it before any parent group was passed in throws.
             if (userData != null)
             {
                 _parentGroup = (IPaletteGroupItem)userData;
+                GeneratePaletteGroupItems();
+                NotifyPropertyChanged("PaletteGroups");
             }
             Title = _parentGroup.Name;
             // Clears the selection so that choosing the same subgroup again still sets the

@@ -68,7 +68,7 @@ namespace PrilaRo.Views
             get { return _paletteGroupItems ?? GeneratePaletteGroupItems(); }
         }
 
-        private IList<IPaletteGroupItem> GeneratePaletteGroupItems()
+        protected IList<IPaletteGroupItem> GeneratePaletteGroupItems()
         {
             _paletteGroupItems = new List<IPaletteGroupItem>();
             var groups = GetSourceOfPaletteGroups();
