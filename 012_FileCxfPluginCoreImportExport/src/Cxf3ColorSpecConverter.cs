@@ -889,17 +889,15 @@ namespace FileCxfPlugin.Core.ImportExport
                 // A configuration stored on import is written back for every single angle;
                 // without one it is Standard.
                 IAttributeDictionary singleAngleDictionary = geometryDictionary.GetAttributesOrDefault(ColorSpecificationAttributes.SingleAngle);
+                SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
+                    cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
                 if (colorSpec.MeasurementGeometry == MeasurementGeometries.Diff45S)
                 {
-                    SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
-                        cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
                     AssertNoLmxError(cxfSingleAngle.set_IlluminationAngle(45.0));
                     AssertNoLmxError(cxfSingleAngle.set_MeasurementAngle(0.0));
                 }
                 else if (colorSpec.MeasurementGeometry == MeasurementGeometries.Diff0P)
                 {
-                    SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
-                        cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
                     AssertNoLmxError(cxfSingleAngle.set_IlluminationAngle(0.0));
                     AssertNoLmxError(cxfSingleAngle.set_MeasurementAngle(45.0));
                 }
@@ -907,9 +905,6 @@ namespace FileCxfPlugin.Core.ImportExport
                 {
                     // Angles stored on import are replayed here. When none are stored the result
                     // is Standard 45/0, the same as the Diff45S branch.
-                    SetEnumFromDictionaryOrDefault(singleAngleDictionary, ColorSpecificationAttributes.SingleAngleConfiguration, SingleAngleType.Eenum_SingleAngleConfiguration.ESingleAngleConfiguration__Standard, 
-                        cxfSingleAngle.set_SingleAngleConfiguration, cxfSingleAngle.setenum_SingleAngleConfiguration);
-
                     SetValueFromDictionaryOrDefault<double>(singleAngleDictionary, ColorSpecificationAttributes.IlluminationAngle, 45.0,
                         cxfSingleAngle.set_IlluminationAngle);
 
