@@ -21,8 +21,8 @@ namespace PrilaRo.Views
     public class DeviceCalibrationViewModel : WizardPageViewModelBase<IDeviceCalibrationView>, IDeviceCalibrationViewModel
     {
         /// <summary>
-        /// Serialises device-list and device-update handling, which arrive through events rather
-        /// than direct calls from the page.
+        /// Serialises device-list, device-update and calibration-failure handling, which arrive
+        /// through events rather than direct calls from the page.
         /// </summary>
         private readonly object _lockObject = new object();
         private readonly IDeviceSelectionModel _deviceSelectionModel;
@@ -103,10 +103,13 @@ namespace PrilaRo.Views
         private void OnCalibrationFailed(IDevice device)
         {
             // Only the instrument being calibrated, and only while this page is shown.
-            if (IsPageActive == false || _selectedDevice.Name != device.Name)
+            if (IsPageActive == false || _selectedDevice?.Name != device.Name)
                 return;
 
-            CheckDeviceState();
+            lock (_lockObject)
+            {
+                CheckDeviceState();
+            }
         }
 
         private void OnDevicesUpdated()
@@ -128,9 +131,9 @@ namespace PrilaRo.Views
             if (IsPageActive == false)
                 return;
 
-            // Updates for other instruments are ignored; this assumes a page activation has
-            // already set the selected device.
-            if (_selectedDevice.Name != device.Name)
+            // Updates for other instruments are ignored, and so are updates that arrive before a
+            // page activation has set the selected device.
+            if (_selectedDevice?.Name != device.Name)
                 return;
 
             lock (_lockObject)
@@ -190,7 +193,7 @@ namespace PrilaRo.Views
         private void OnCalibrationNeeded(IDevice device)
         {
             // Only the instrument being calibrated, and only while this page is shown.
-            if (IsPageActive == false || _selectedDevice.Name != device.Name)
+            if (IsPageActive == false || _selectedDevice?.Name != device.Name)
                 return;
 
             // Calibrates only when the status is explicitly not OK; other statuses leave the
