@@ -163,18 +163,17 @@ namespace PrilaRo.Views
             IList<IPaletteExportColorSpaceSelectableItem> selectableItems = fileOption == _lastSelectedFileOption && _lastSelectableExportItems != null 
                 ? _lastSelectableExportItems
                 : _paletteExportSelectableItemGenerator.GetSelectableItems(palette, fileOption);
-            // Set even if the options dialog is cancelled; the stored items then still belong to
-            // the earlier format only when it was the same one.
-            _lastSelectedFileOption = fileOption;
             IPaletteExportOptionsViewModel viewModel = null;
             var result = _appDialogShower.CreateAndShowDialogFor<IPaletteExportOptionsViewModel>(vm =>
                                                              {
                                                                  vm.Configure(palette, fileOption, selectableItems);
                                                                  viewModel = vm;
                                                              });
-            // A null or false result leaves the previous stored items untouched.
+            // A null or false result leaves the previous stored format and items untouched, so
+            // they always belong together.
             if (result.HasValue && result.Value)
             {
+                _lastSelectedFileOption = fileOption;
                 _lastSelectableExportItems = viewModel.PaletteExportItems;
             }
         }
