@@ -773,18 +773,19 @@ namespace ATSIICore.Sheets
             }
 
             SqlTransaction sqlTrans = m_connection.BeginTransaction();
-            // The sheet ID is looked up by job, side and sheet number. The zone lookups below use
-            // it.
-            int iSheetID = GetCurrentSheetIDFromJobIDSheetSideIDSheetNumber(sqlTrans, iJobID, iSheetSideID, iCurrentSheetNumber);
-            
-            // PrepareZone with false gives the lookup command, so zones are found, not inserted.
-            SqlCommand cmdZone = PrepareZone(sqlTrans, false);
-            SqlCommand cmdMeasuredPatchDelete = PrepareDeleteMeasuredPatch(sqlTrans);
-            SqlCommand cmdZoneDelete = PrepareDeleteZone(sqlTrans);
-            SqlCommand cmdZoneAvgAdd = PrepareAddZoneAverages(sqlTrans);
-            SqlCommand cmdZoneAvgDelete = PrepareDeleteZoneAverages(sqlTrans);
             try
             {
+                // The sheet ID is looked up by job, side and sheet number. The zone lookups below use
+                // it.
+                int iSheetID = GetCurrentSheetIDFromJobIDSheetSideIDSheetNumber(sqlTrans, iJobID, iSheetSideID, iCurrentSheetNumber);
+
+                // PrepareZone with false gives the lookup command, so zones are found, not inserted.
+                SqlCommand cmdZone = PrepareZone(sqlTrans, false);
+                SqlCommand cmdMeasuredPatchDelete = PrepareDeleteMeasuredPatch(sqlTrans);
+                SqlCommand cmdZoneDelete = PrepareDeleteZone(sqlTrans);
+                SqlCommand cmdZoneAvgAdd = PrepareAddZoneAverages(sqlTrans);
+                SqlCommand cmdZoneAvgDelete = PrepareDeleteZoneAverages(sqlTrans);
+
                 UpdateZoneOnKeysOnOffStatusChange(cmdZone, cmdZoneDelete, cmdZoneAvgDelete,
                                                   cmdZoneAvgAdd, cmdMeasuredPatchDelete,
                                                   sheet, iJobID, iSheetID, jobCalSpaceType);
