@@ -334,6 +334,7 @@ namespace ProjectLibrary
                                        ? EColorbarLocation.COLORBAR_GRIPPER
                                        : EColorbarLocation.COLORBAR_TRAILING;
                 dWideTolFactor = (double)reader.GetValue(reader.GetOrdinal("ssWideTolFactor"));
+                alignment = (ColorBar.EAlignment)reader.GetInt32(reader.GetOrdinal("ssCBAlignment"));
                 sheetSideId = reader.GetInt32(reader.GetOrdinal("ssID"));
             }
         }
