@@ -627,9 +627,8 @@ namespace ProjectLibrary
             cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjCompensationFactorForDotGain", project.dCompensationFactorForDotGain));
             cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjVerbalColorType", (int)project.eVerbalColor));
             cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjSheetLength", project.DSheetLength));
-            // The cast to int truncates towards zero, so 2.7 mm is stored as 2. The value is read
-            // back with GetDouble on load.
-            cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjPaperAlignmentOffset", (int)project.dAlignmentOffsetMM));
+            // The offset is stored as the full double, and read back with GetDouble on load.
+            cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjPaperAlignmentOffset", project.dAlignmentOffsetMM));
             cmdRemainingInfo.Parameters.Add(new SqlParameter("@pjPaperAlignmentOnPress", (int)project.eSheetAlignment));
 
 
