@@ -210,6 +210,7 @@ namespace MobileCommunications
             {
                 failed.Value.Stop();
                 _resolveList.Remove(failed.Key);
+                _handler.OperationFailed(failed.Key);
             }
         }
     }
