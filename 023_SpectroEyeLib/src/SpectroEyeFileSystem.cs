@@ -552,15 +552,15 @@ namespace SpectroEyeLib
         }
 
         /// <summary>
-        /// the block checksum returned from spectro eye requests adds all the bytes in the block together using 32 bit int type adding semantics
-        /// in integer addition, the value will overflow over to the negatives limit on int32 types)
+        /// the block checksum returned from spectro eye requests adds all the bytes in the block together
+        /// and keeps only the low 16 bits of the sum, as the device sends and expects it in two bytes
         /// </summary>
         private static int GetPayloadChecksum(IEnumerable<byte> payloadBytes)
         {
             var payloadChecksum = 0;
             foreach (var payloadByte in payloadBytes)
             {
-                // overflow is OK, it is required to be so in SpectroEye illogical checksum conversion implementation (but for int32's only)
+                // a 512 byte block sums to at most 130560, so the int sum does not overflow before it is cut to 16 bits
                 payloadChecksum += payloadByte;
             }
             payloadChecksum &= 0xFFFF;

@@ -76,5 +76,15 @@ namespace SpectroEyeLib
             fileSystem.DeleteFile("NOTES   .TXT");
             Assert.AreEqual(0, instrument.Files("B:").Count);
         }
+
+        [Test]
+        public void UploadsAndDownloadsBlockSummingPast16Bits()
+        {
+            Assert.IsTrue(driver.InitializeWithBestBaudRate());
+            fileSystem.ChangeDrive("B:");
+            byte[] data = Enumerable.Range(0, 512).Select(i => (byte)(0x80 + i % 128)).ToArray();
+            fileSystem.UploadFile("IMAGE   .BIN", data);
+            CollectionAssert.AreEqual(data, fileSystem.DownloadFile("IMAGE   .BIN"));
+        }
     }
 }
