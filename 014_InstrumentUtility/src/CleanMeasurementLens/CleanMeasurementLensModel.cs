@@ -14,8 +14,8 @@ namespace InstrumentUtility.CleanMeasurementLens {
     }
 
     public void IncrementStep() {
-      // Moves one step forward but stops at Complete. This assumes the enum values run
-      // consecutively from Warning to Complete.
+      // Moves one step forward but stops at LowerReadHead. This assumes the enum values run
+      // consecutively from Warning to LowerReadHead.
       currentStep = (ECleanMeasurementLensStep)((int)currentStep + 1);
       currentStep = (ECleanMeasurementLensStep)Math.Min((int)currentStep, (int)ECleanMeasurementLensStep.LowerReadHead);
     }
