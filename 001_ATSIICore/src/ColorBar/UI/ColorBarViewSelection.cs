@@ -186,7 +186,9 @@ namespace ColorBar.UI
                 return;
 
             #region DrawRectangle
-            int iRectStartPoint = (int)(MathEx.Round(_cbSegment.GetPatchPositionMM(iCBIndexStart) * m_dScreenToColorBarSizeFactor, 0));
+            // OnPaint draws patch m_iCBIndexBegine at x = 0, so the start is taken from there.
+            int iRectStartPoint = (int)(MathEx.Round((_cbSegment.GetPatchPositionMM(iCBIndexStart) -
+                                                      _cbSegment.GetPatchPositionMM(m_iCBIndexBegine)) * m_dScreenToColorBarSizeFactor, 0));
 
             // The width runs to the start of patch iCBIndexEnd + 1, so the end patch is inside the
             // rectangle.
